@@ -1,0 +1,6 @@
+/// <summary>
+/// This class declares no members, so it holds no state.
+/// </summary>
+internal class ILLicenseModule
+{
+}

@@ -1,0 +1,221 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using LuckyDraw.Bll;
+
+namespace LuckyDraw
+{
+    public partial class frmMain : Form
+    {
+        private void OnFullScreenClick(object b, EventArgs e)
+        {
+            // Stores the current bounds, size and location before maximizing, so the window
+            // settings can be saved as they were.
+            this.au73y5kScO.SaveScreenResolution(Screen.FromControl(this).Bounds, this.Size, this.Location, this.WindowState == FormWindowState.Minimized, false);
+            this.au73y5kScO.MaxToFullScreen(this);
+            // Lets the pending resize and layout messages from the switch to full screen be
+            // handled before the layout is rebuilt from the new size.
+            Application.DoEvents();
+            this.HMkDsH8IrG(null, null);
+        }
+
+        private void OnResetButtonsClick(object b, EventArgs e)
+        {
+            // "No" is the default button, so pressing Enter does not reset the button order.
+            if (MessageBox.Show(this, "重置按钮状态可能会丢失您先前的设置（如按钮排序等）。\r\n继续重置按钮状态吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                this.abk3YsaDEd.Restore();
+                this.HMkDsH8IrG(null, null);
+            }
+        }
+
+        private void InitSizeToolbar()
+        {
+            this.Snt3zja3Zd.Text = this.Width.ToString();
+            this.YjtY4ZvsZ2.Text = this.Height.ToString();
+            // The size entry, drag and related items are only shown in windowed mode, and their
+            // handlers are only attached then. Removing a handler that was never attached does
+            // nothing, so ReleaseSizeToolbarEvents can be called in either mode.
+            bool flag = !MainConfigs.Config.FullScreen;
+            this.Snt3zja3Zd.Visible = flag;
+            this.YjtY4ZvsZ2.Visible = flag;
+            this.fEy3xlYxhn.Visible = flag;
+            this.AOB3bGlxIM.Visible = flag;
+            this.YvTYmtdcbP.Visible = flag;
+            this.uId3QR8r88.Visible = flag;
+            this.AKMYpADI4b.Visible = flag;
+            if (flag)
+            {
+                this.fEy3xlYxhn.MouseDown += new MouseEventHandler(this.OnDragButtonMouseDown);
+                this.Snt3zja3Zd.KeyPress += new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
+                this.Snt3zja3Zd.Leave += new EventHandler(this.OnSizeTextBoxLeave);
+                this.YjtY4ZvsZ2.KeyPress += new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
+                this.YjtY4ZvsZ2.Leave += new EventHandler(this.OnSizeTextBoxLeave);
+            }
+        }
+
+        private void ReleaseSizeToolbarEvents()
+        {
+            this.fEy3xlYxhn.MouseDown -= new MouseEventHandler(this.OnDragButtonMouseDown);
+            this.Snt3zja3Zd.KeyPress -= new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
+            this.Snt3zja3Zd.Leave -= new EventHandler(this.OnSizeTextBoxLeave);
+            this.YjtY4ZvsZ2.KeyPress -= new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
+            this.YjtY4ZvsZ2.Leave -= new EventHandler(this.OnSizeTextBoxLeave);
+        }
+
+        private void OnSizeTextBoxLeave(object b, EventArgs e)
+        {
+            ToolStripTextBox box = (ToolStripTextBox) b;
+            string str = null;
+            if (box.Text.Trim().Length > 0)
+            {
+                if (box.Name.Equals(this.Snt3zja3Zd.Name))
+                {
+                    int width = int.Parse(box.Text.Trim());
+                    // Accepts MinimumSize.Width to 9999. For example, with a minimum of 800,
+                    // entering 500 leaves the width unchanged and shows the range.
+                    if ((width < this.MinimumSize.Width) || (width > 9999))
+                    {
+                        str = string.Format("可用值的范围是：{0} - {1}。", this.MinimumSize.Width, 9999);
+                    }
+                    else
+                    {
+                        this.Width = width;
+                    }
+                }
+                else
+                {
+                    int height = int.Parse(box.Text.Trim());
+                    if ((height < this.MinimumSize.Height) || (height > 9999))
+                    {
+                        str = string.Format("可用值的范围是：{0} - {1}。", this.MinimumSize.Height, 9999);
+                    }
+                    else
+                    {
+                        this.Height = height;
+                    }
+                }
+            }
+            else
+            {
+                str = "请输入数值。";
+            }
+            if (str != null)
+            {
+                MessageBox.Show(str, "提提示");
+                // Focus goes back to the box so the rejected value is corrected before moving on.
+                box.Focus();
+            }
+        }
+
+        private void OnSizeTextBoxKeyPress(object b, KeyPressEventArgs e)
+        {
+            // Enter runs the same check as leaving the box, so a value can be applied without
+            // moving focus.
+            if (e.KeyChar == '\r')
+            {
+                this.OnSizeTextBoxLeave(b, null);
+            }
+            // Under a double-byte default code page, full-width digits also pass char.IsDigit but
+            // encode to 2 bytes, so the byte count keeps only plain ASCII digits.
+            byte[] bytes = Encoding.Default.GetBytes(e.KeyChar.ToString());
+            if (!char.IsDigit(e.KeyChar) || (bytes.Length == 2))
+            {
+                e.Handled = true;
+            }
+            // Backspace is not a digit and would be blocked above, so it is let through again here
+            // to allow editing.
+            if (e.KeyChar == 8)
+            {
+                e.Handled = false;
+            }
+        }
+
+        private void OnDragButtonMouseDown(object b, MouseEventArgs e)
+        {
+            ReleaseCapture();
+            // Posts WM_SYSCOMMAND with SC_MOVE combined with the caption hit-test code, so Windows
+            // drags the whole form as if its title bar were grabbed. ReleaseCapture must run
+            // first, otherwise the button keeps the mouse capture and the move loop never starts.
+            SendMessage(base.Handle, 0x112, 0xf012, 0);
+        }
+
+        private void OnFormSizeChanged(object b, EventArgs e)
+        {
+            // The background is rescaled to the new form size on every resize, and the drawing
+            // graphics are set up again for it.
+            this.ChangeDrawingBgImage();
+        }
+
+        public void ChangeDrawingBgImage(string virBgFileName)
+        {
+            this.BackgroundImage = Image.FromFile(virBgFileName);
+            this.jhU370V8RP.InitGraphics();
+        }
+
+        public void ChangeDrawingBgImage()
+        {
+            Image image = MainConfigs.Config.GetDrawingBgImage();
+            this.BackgroundImage = (Image) ImagePro.PicZoom(image, new Rectangle(0, 0, this.Width, this.Height), MainConfigs.Config.DrawingBgLayout);
+            this.jhU370V8RP.InitGraphics();
+        }
+
+        private void OnFormPaint(object b, PaintEventArgs e)
+        {
+            Pen pen = new Pen(Color.Gray);
+            e.Graphics.DrawRectangle(pen, e.ClipRectangle.X, e.ClipRectangle.Y, (e.ClipRectangle.X + e.ClipRectangle.Width) - 1, (e.ClipRectangle.Y + e.ClipRectangle.Height) - 1);
+        }
+
+        private void OnFormClosing(object b, FormClosingEventArgs e)
+        {
+            // Runs before the settings are saved, while the form is still open.
+            this.jhU370V8RP.FillBgColorToDrawImg(false);
+            this.au73y5kScO.SaveScreenResolution(Screen.FromControl(this).Bounds, this.Size, this.Location, this.WindowState == FormWindowState.Minimized, true);
+        }
+
+        private void OnInitDataClick(object b, EventArgs e)
+        {
+            string message = "您确定要初始化数据吗？";
+            // The warning that old data cannot be recovered is only added when data exists.
+            if (!IsDataEmpty())
+            {
+                message = message + "\r\n初始化数据后原有数据将不可恢复。";
+            }
+            if (MessageBox.Show(this, message, "继续吗？", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                this.InitializeData();
+            }
+        }
+
+        private void OnDrawingAreaChanged(object b, EventArgs e)
+        {
+            this.jhU370V8RP.InitGraphics();
+        }
+
+        private void OnShowStartForm(object b, EventArgs e)
+        {
+            if (frmStart.InstanceIsNotNull)
+            {
+                frmStart.Instance.ShowFormState(true);
+            }
+        }
+
+        private void OnDeactivateStartButtons(object b, EventArgs e)
+        {
+            if (frmStart.InstanceIsNotNull)
+            {
+                frmStart.Instance.SetButtonActiveState(false);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.h0C3uTGFeG != null))
+            {
+                this.h0C3uTGFeG.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

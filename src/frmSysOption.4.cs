@@ -1,0 +1,148 @@
+namespace LuckyDraw
+{
+    using jAv4ubXurrLVv84n5x;
+    using LuckyDraw;
+    using LuckyDraw.Bll;
+    using LuckyDraw.Model;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using System.Xml;
+
+    public partial class frmSysOption : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SQ70m2X04u(object b, EventArgs e)
+        {
+            // Handler that keeps the dependent control usable only while the check box is ticked,
+            // so re-checking it here after any load keeps the two in step.
+            this.SUXIkhcbva.Enabled = this.apOjiSXljn.Checked;
+        }
+
+        /// <summary>
+        /// Fills both option lists; the numeric keys, not the list order, are what callers match
+        /// on, so the second list may be ordered differently from its keys.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void kAf0pspEh2()
+        {
+            this.lJJjG64gKN.Items.Clear();
+            this.lJJjG64gKN.Items.Add(new ListItem(1, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29100)));
+            this.lJJjG64gKN.Items.Add(new ListItem(2, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29110)));
+            this.lJJjG64gKN.Items.Add(new ListItem(4, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29118)));
+            this.lJJjG64gKN.Items.Add(new ListItem(5, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29130)));
+            // Text is set before and after refilling the second list, so the value it finally
+            // shows is 2, not 1.
+            this.iOyV4PYvAH.Text = 1.ToString();
+            this.iOyV4PYvAH.Items.Clear();
+            this.iOyV4PYvAH.Items.Add(new ListItem(0, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29148)));
+            this.iOyV4PYvAH.Items.Add(new ListItem(1, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29100)));
+            this.iOyV4PYvAH.Items.Add(new ListItem(3, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29156)));
+            this.iOyV4PYvAH.Items.Add(new ListItem(4, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29118)));
+            this.iOyV4PYvAH.Items.Add(new ListItem(2, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29110)));
+            this.iOyV4PYvAH.Text = 2.ToString();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void oWj04eWWG5()
+        {
+            // Reads the XML configuration into the controls. A missing document, root or first
+            // section returns early, which also skips the program-settings part further down.
+            XmlNode node = null;
+            try
+            {
+                if (this.HLa0gslgZh == null)
+                {
+                    return;
+                }
+                if (this.HLa0gslgZh.DocumentElement == null)
+                {
+                    return;
+                }
+                node = this.HLa0gslgZh.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1568));
+                if (node == null)
+                {
+                    return;
+                }
+
+                string value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168));
+                // A missing attribute leaves the control's current text, so designer defaults
+                // survive an incomplete file.
+                this.cKXIqtltjP.Text = value ?? this.cKXIqtltjP.Text;
+                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1612));
+                // Parsed as double and truncated, so a stored value such as "12.7" shows as 12; a
+                // non-numeric value throws and lands in the catch below.
+                this.jd7IHO9E4j.Text = value != null ? ((int) double.Parse(value)).ToString() : this.jd7IHO9E4j.Text;
+                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1638));
+                this.J6XILp4GD0.Text = value != null ? ((int) double.Parse(value)).ToString() : this.J6XILp4GD0.Text;
+                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29186));
+                this.EqbIyrIlZf.Text = value ?? this.EqbIyrIlZf.Text;
+                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29206));
+                this.ExXIrciqZJ.Text = value ?? this.ExXIrciqZJ.Text;
+                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458));
+                this.tCLINPRoaT.Text = value ?? this.tCLINPRoaT.Text;
+                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226));
+                // bool.Parse accepts only true or false, ignoring case; anything else throws and
+                // stops the remaining loading.
+                this.VOtI6J3o6m.Checked = value == null ? this.VOtI6J3o6m.Checked : bool.Parse(value);
+
+                node = this.HLa0gslgZh.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29242));
+                if (node != null)
+                {
+                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262));
+                    this.L3Pjc7SXXO.Checked = value == null ? this.L3Pjc7SXXO.Checked : bool.Parse(value);
+                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168));
+                    this.z8aj3U1YbT.Text = value ?? this.z8aj3U1YbT.Text;
+                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130));
+                    // Two attributes are joined into one text box with a separator, each falling
+                    // back to its own default when absent.
+                    this.JhQjy0CuRi.Text = value ?? jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(2616);
+                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150));
+                    this.JhQjy0CuRi.Text = this.JhQjy0CuRi.Text + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218) + (value ?? jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29280));
+                }
+
+                node = this.HLa0gslgZh.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29288));
+                if (node != null)
+                {
+                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262));
+                    this.JWCjZpa3Yq.Checked = value == null ? this.JWCjZpa3Yq.Checked : bool.Parse(value);
+                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310));
+                    // Unlike the other fields, a missing attribute clears this box instead of
+                    // keeping its text.
+                    this.xCijhQZynK.Text = value ?? string.Empty;
+                }
+
+                // Privacy fields are filled only when the mode is enabled; otherwise the controls
+                // keep whatever they held.
+                if (MainConfigs.Config.PrivacyMode.Enable)
+                {
+                    this.hdOj68dbvI.Checked = MainConfigs.Config.PrivacyMode.Enable;
+                    this.UgYjdO2BAp.Text = MainConfigs.Config.PrivacyMode.Start.ToString();
+                    this.GqWjasWtTb.Text = MainConfigs.Config.PrivacyMode.Counts.ToString();
+                    this.MwLjPOoX0V.Text = MainConfigs.Config.PrivacyMode.Replacement.ToString();
+                }
+
+                // Assigning a Value outside the control's Minimum or Maximum throws
+                // ArgumentOutOfRangeException, which ends loading here.
+                this.kAEjE08ZLc.Value = MainConfigs.Config.PhotoInfo.Width;
+                this.Mc6jofdWn0.Value = (decimal) MainConfigs.Config.PhotoInfo.PhotoDrawToolTime;
+                this.QMLjnYypZd.Checked = MainConfigs.Config.PhotoInfo.Enable;
+                this.caRjkhtUTQ.Value = MainConfigs.Config.PhotoInfo.Height;
+                // Selects the entry whose key matches the stored size mode, passing 4 as the
+                // fallback key.
+                ComboBoxPro.SetSelected(this.lJJjG64gKN, ((int) MainConfigs.Config.PhotoInfo.SizeMode).ToString(), 4.ToString());
+                this.TXFjxZmaTE.Checked = MainConfigs.Config.IsPhotoDraw;
+                this.hEPjsVuEHL.Enabled = MainConfigs.Config.IsPrivacy;
+                this.Lb7jQ4HOHl.Checked = MainConfigs.Config.PhotoInfo.Stretch;
+                this.amAjbCZZE4.Value = MainConfigs.Config.PhotoInfo.MinWidth;
+                this.amAjbCZZE4.Enabled = MainConfigs.Config.PhotoInfo.MinWidthEnable;
+            }
+            catch (Exception exception)
+            {
+                // Any failure shows one message with the exception text; settings read before the
+                // failure stay applied.
+                MessageBox.Show(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29330) + exception.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LuckyDraw
+{
+	public partial class frmSysOption : Form
+	{
+		/// <summary>
+		/// On cancel the label keeps its previous value.
+		/// </summary>
+		private void btnFont_Click(object b, EventArgs e)
+		{
+			FontDialog fontDialog = new FontDialog();
+			fontDialog.MinSize = 5;
+			fontDialog.MaxSize = 500;
+			fontDialog.ShowEffects = false;
+			// Parses the label's "name,size" text, dropping any "pt" suffix: "Arial,12" gives
+			// Arial at 12. With no comma, IndexOf returns -1 and Substring throws.
+			fontDialog.Font = new Font(this.JhQjy0CuRi.Text.Substring(0, this.JhQjy0CuRi.Text.IndexOf(',')), float.Parse(this.JhQjy0CuRi.Text.Substring(this.JhQjy0CuRi.Text.IndexOf(',') + 1).Replace("pt", "")));
+			if (fontDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			// Size is cast to int, so 10.5 is stored as 10 and the label keeps the format read
+			// back above.
+			this.JhQjy0CuRi.Text = fontDialog.Font.FontFamily.Name + "," + (int)fontDialog.Font.Size;
+		}
+		private void chkPath_CheckedChanged(object b, EventArgs e)
+		{
+			this.z8aj3U1YbT.Enabled = this.L3Pjc7SXXO.Checked;
+			this.a2Gjl40V14.Enabled = this.L3Pjc7SXXO.Checked;
+		}
+		private void chkExtraFields_CheckedChanged(object b, EventArgs e)
+		{
+			this.UgYjdO2BAp.Enabled = this.hdOj68dbvI.Checked;
+			this.GqWjasWtTb.Enabled = this.hdOj68dbvI.Checked;
+			this.MwLjPOoX0V.Enabled = this.hdOj68dbvI.Checked;
+		}
+		private void chkGroup_CheckedChanged(object b, EventArgs e)
+		{
+			this.hEPjsVuEHL.Enabled = this.TXFjxZmaTE.Checked;
+		}
+		private void chkNumber_CheckedChanged(object b, EventArgs e)
+		{
+			this.amAjbCZZE4.Enabled = this.Lb7jQ4HOHl.Checked;
+		}
+	}
+}

@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Windows.Forms;
+using LuckyDraw.Bll;
+
+namespace LuckyDraw
+{
+	public partial class frmSysOption : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool ValidateUniqueKeys(List<string> keys)
+		{
+			foreach (string key in keys)
+			{
+				// The first key found twice is reported. An empty list passes.
+				List<string> source = keys.FindAll((string item) => item == key);
+				if (source.Count > 1)
+				{
+					MessageBox.Show(string.Format("快捷键配置发生冲突:{0}，请重新配置！", source[0]));
+					return false;
+				}
+			}
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void LoadUserInfo()
+		{
+			copyrightTextBox.Text = LuckyDraw.Bll.Users.UserInfo.UserName;
+			aboutTextBox.Text = LuckyDraw.Bll.Users.UserInfo.UserPwd;
+			aboutCheckBox.Checked = LuckyDraw.Bll.Users.UserInfo.RememberPwd;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool SaveUser()
+		{
+			try
+			{
+				return new Users().SaveUserInfo(copyrightTextBox.Text, aboutCheckBox.Checked, aboutTextBox.Text);
+			}
+			catch (Exception exception)
+			{
+				MessageBox.Show(exception.Message);
+				return false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnClearPwdClick(object sender, EventArgs e)
+		{
+			// The flag is set only by typing while the box has focus, so filling it from code does
+			// not ask for confirmation.
+			if (copyrightTextBox.Text.Length > 0 && isBusy)
+			{
+				if (new frmSysOptionConfirmPwd(copyrightTextBox.Text).ShowDialog(this) != DialogResult.OK)
+				{
+					copyrightTextBox.Text = string.Empty;
+				}
+				// The flag is cleared after the text is blanked, so the blanking itself cannot ask
+				// again.
+				isBusy = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPasswordBoxLeave(object sender, EventArgs e)
+		{
+			if (aboutTextBox.Text.Length > 0 && isLoading)
+			{
+				if (new frmSysOptionConfirmPwd(aboutTextBox.Text).ShowDialog(this) != DialogResult.OK)
+				{
+					aboutTextBox.Text = string.Empty;
+				}
+				// Cleared last for the same reason as the user name flag.
+				isLoading = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnCopyrightTextChanged(object sender, EventArgs e)
+		{
+			if (copyrightTextBox.Focused)
+			{
+				isBusy = true;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPasswordBoxTextChanged(object sender, EventArgs e)
+		{
+			if (aboutTextBox.Focused)
+			{
+				isLoading = true;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnRememberPwdChanged(object sender, EventArgs e)
+		{
+			aboutTextBox.Enabled = aboutCheckBox.Checked;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPasswordBoxEnter(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnUserNameLeave(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnBrowseCheckChanged(object sender, EventArgs e)
+		{
+			folderPathBox.Enabled = autoUpdateCheckBox.Checked;
+			browseButton.Enabled = autoUpdateCheckBox.Checked;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnBrowseFolderClick(object sender, EventArgs e)
+		{
+			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+			folderBrowserDialog.SelectedPath = folderPathBox.Text;
+			if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+			{
+				folderPathBox.Text = folderBrowserDialog.SelectedPath;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnApplyClick(object sender, EventArgs e)
+		{
+			ApplyOptions();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnDigitKeyPress(object sender, KeyPressEventArgs e)
+		{
+			// A two-byte result in the system ANSI code page marks a double-byte character, so
+			// full-width digits are rejected even though char.IsDigit accepts them.
+			byte[] bytes = Encoding.Default.GetBytes(e.KeyChar.ToString());
+			if (!char.IsDigit(e.KeyChar) || bytes.Length == 2)
+			{
+				e.Handled = true;
+			}
+			// This must follow the digit check, which has already blocked backspace because it is
+			// not a digit.
+			if (e.KeyChar == '\b')
+			{
+				e.Handled = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnDecimalKeyPress(object sender, KeyPressEventArgs e)
+		{
+			byte[] bytes = Encoding.Default.GetBytes(e.KeyChar.ToString());
+			// Same filter as the digit handler, but a minus sign also passes.
+			if ((!char.IsDigit(e.KeyChar) && e.KeyChar != '-') || bytes.Length == 2)
+			{
+				e.Handled = true;
+			}
+			if (e.KeyChar == '\b')
+			{
+				e.Handled = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnFormKeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.Control)
+			{
+				return;
+			}
+			// The exit key is ignored while a text box or combo box has focus, so it can still be
+			// typed or picked there.
+			if (e.KeyCode == MainConfigs.Config.ShortKey.ExitKey && !(ActiveControl is TextBox) && !(ActiveControl is ComboBox))
+			{
+				Close();
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnFormClosing(object sender, FormClosingEventArgs e)
+		{
+			OnCloseButtonClick(null, null);
+			RestoreMainFormState();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnFormLoad(object sender, EventArgs e)
+		{
+			InitOptions();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnSaveButtonClick(object sender, EventArgs e)
+		{
+			resetButton.Enabled = false;
+			applyButton.Enabled = false;
+			// The sections save in this order and stop at the first failure. Buttons are disabled
+			// during the save so it cannot run twice.
+			if (SaveBasicOptions() && SaveDrawOptions() && SaveShortKeys() && SaveOtherOptions())
+			{
+				SaveUser();
+				ReloadConfig(true, true);
+				RefreshMainForm(GetMainForm(), true, true);
+				if (ShouldApplyToMainForm())
+				{
+					ApplyToMainForm(GetMainForm());
+					// sender must be a Button. The button captioned with string 30870 keeps the
+					// form open. Any other button sets DialogResult, which closes a modal form.
+					if (((Button)sender).Text.Equals(Strings.StringTable.Get(30870)))
+					{
+						configDocument = MainConfigs.XmlDoc;
+					}
+					else
+					{
+						DialogResult = DialogResult.OK;
+					}
+				}
+			}
+			applyButton.Enabled = true;
+			resetButton.Enabled = true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string GetHotKeyText()
+		{
+			string text = string.Empty;
+			ShortKey shortKey = MainConfigs.Config.ShortKey;
+			// A key value of 0 means it is unset. The start/stop text appears only when both keys
+			// are set.
+			if ((int)shortKey.StartDrawKey != 0 && (int)shortKey.StopDrawKey != 0)
+			{
+				if (shortKey.StartDrawKey != shortKey.StopDrawKey)
+				{
+					text = string.Format(Strings.StringTable.Get(30920), KeyPro.GetKeyName(shortKey.StartDrawKey), KeyPro.GetKeyName(shortKey.StopDrawKey));
+				}
+				else
+				{
+					text = string.Format(Strings.StringTable.Get(30890), KeyPro.GetKeyName(shortKey.StartDrawKey));
+				}
+			}
+			string format = Strings.StringTable.Get(30964);
+			// The five values fill {0} to {4} of the format, in this order.
+			object[] args = new string[]
+			{
+				text,
+				shortKey.ExitKey.ToString(),
+				shortKey.LoadFileKey.ToString(),
+				shortKey.Att_DrawLotteryKey.ToString(),
+				shortKey.Att_DrawLotteryResetKey.ToString()
+			};
+			return string.Format(format, args);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string GetHintText()
+		{
+			return string.Format(Strings.StringTable.Get(31068), new object[0]);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

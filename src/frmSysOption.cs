@@ -1,0 +1,344 @@
+#pragma warning disable 1591
+
+namespace LuckyDraw
+{
+    using LuckyDraw.Bll;
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+    using System.Xml;
+
+    public partial class frmSysOption : Form
+    {
+        private XmlDocument configDocument;
+        private bool isReady = true;
+        private bool isBusy;
+        private bool isLoading;
+        private System.ComponentModel.IContainer components;
+        private Button saveButton;
+        private Button cancelButton;
+        private Label titleLabel;
+        private Label pathLabel;
+        private Label timeLabel;
+        private Button browseButton2;
+        private Button resetButton;
+        private TextBox mainPathTextBox;
+        private TextBox extraPathTextBox;
+        private ComboBox themeComboBox;
+        private ComboBox languageComboBox;
+        private Button testButton;
+        private TextBox nameTextBox;
+        private TextBox titleTextBox;
+        private Button chooseButton;
+        private ComboBox modeComboBox;
+        private Label statusLabel;
+        private TabControl optionTabs;
+        private TabPage generalTab;
+        private TabPage displayTab;
+        private TabPage audioTab;
+        private CheckBox showTimerCheckBox;
+        private CheckBox showNamesCheckBox;
+        private CheckBox autoPlayCheckBox;
+        private CheckBox autoSaveCheckBox;
+        private CheckBox autoStartCheckBox;
+        private CheckBox muteCheckBox;
+        private GroupBox displayGroup;
+        private CheckBox showLogoCheckBox;
+        private CheckBox fullScreenCheckBox;
+        private GroupBox prizeGroup;
+        private TextBox prizeNameTextBox;
+        private Label prizeNameLabel;
+        private TextBox prizeCountTextBox;
+        private Label prizeCountLabel;
+        private CheckBox showCursorCheckBox;
+        private CheckBox showCounterCheckBox;
+        private GroupBox counterGroup;
+        private TextBox counterTextBox;
+        private Label counterLabel;
+        private GroupBox optionsGroup;
+        private CheckBox stretchCheckBox;
+        private CheckBox rightMenuCheckBox;
+        private Button previewButton;
+        private Label speedLabel;
+        private ComboBox speedComboBox;
+        private Label fontLabel;
+        private Label infoLabel;
+        private GroupBox fontGroup;
+        private TextBox fontNameTextBox;
+        private TextBox fontSizeTextBox;
+        private Label fontSizeLabel;
+        private TextBox backColorTextBox;
+        private TextBox foreColorTextBox;
+        private Label backColorLabel;
+        private Label foreColorLabel;
+        private Label imageLabel;
+        private Label soundLabel;
+        private Label timeoutLabel;
+        private Label delayLabel;
+        private Button playButton;
+        private ComboBox soundComboBox;
+        private TabPage advancedTab;
+        private Label fontNameLabel;
+        private ComboBox fontComboBox;
+        private Label modeLabel;
+        private ComboBox styleComboBox;
+        private GroupBox networkGroup;
+        private GroupBox logGroup;
+        private CheckBox enableLogCheckBox;
+        private GroupBox backupGroup;
+        private Label backupLabel;
+        private GroupBox timerGroup;
+        private Label timerLabel;
+        private ComboBox timerComboBox;
+        private ComboBox intervalComboBox;
+        private ComboBox columnComboBox;
+        private Label columnLabel;
+        private ComboBox sortComboBox;
+        private Label sortLabel;
+        private Label scoreLabel;
+        private ComboBox scoreComboBox;
+        private Label roundLabel;
+        private Label winnerLabel;
+        private Label noteLabel;
+        private Label hintLabel;
+        private ComboBox hintComboBox;
+        private Label descriptionLabel;
+        private GroupBox exportGroup;
+        private TextBox exportPathTextBox;
+        private Label exportPathLabel;
+        private Label exportNoteLabel;
+        private Button exportButton;
+        private Label exportStatusLabel;
+        private CheckBox exportCheckBox;
+        private ComboBox exportFormatComboBox;
+        private Label exportFormatLabel;
+        private GroupBox reportGroup;
+        private CheckBox reportCheckBox;
+        private Label reportLabel;
+        private TextBox reportPathTextBox;
+        private TextBox reportNameTextBox;
+        private TextBox reportTitleTextBox;
+        private CheckBox showHeaderCheckBox;
+        private CheckBox showFooterCheckBox;
+        private CheckBox showBorderCheckBox;
+        private CheckBox showGridCheckBox;
+        private ToolTip helpTip;
+        private TabPage aboutTab;
+        private GroupBox aboutGroup;
+        private Label aboutLabel;
+        private TextBox aboutTextBox;
+        private TextBox copyrightTextBox;
+        private Label copyrightLabel;
+        private CheckBox aboutCheckBox;
+        private Button applyButton;
+        private CheckBox showTipCheckBox;
+        private CheckBox showHintCheckBox;
+        private ComboBox aboutComboBox;
+        private Label aboutVersionLabel;
+        private CheckBox autoUpdateCheckBox;
+        private GroupBox securityGroup;
+        private Label passwordLabel;
+        private Button browseButton;
+        private TextBox folderPathBox;
+        private GroupBox buttonGroup;
+        private Button addButton;
+        private Button deleteButton;
+        private Button editButton;
+        private Label buttonHintLabel;
+        private Label buttonInfoLabel;
+        private GroupBox numberGroup;
+        private NumericUpDown maxCountNumeric;
+        private NumericUpDown minCountNumeric;
+        private NumericUpDown stepNumeric;
+        private Label stepLabel;
+        private CheckBox repeatCheckBox;
+        private Label repeatLabel;
+        private Label weightLabel;
+        private ComboBox weightComboBox;
+        private Label rangeLabel;
+        private ComboBox rangeComboBox;
+        private Label countLabel;
+        private NumericUpDown countNumeric;
+        private CheckBox shuffleCheckBox;
+        private CheckBox skipCheckBox;
+        private ComboBox skipComboBox;
+        private Label skipLabel;
+        private Label seedLabel;
+        private ComboBox seedComboBox;
+        private Label seedNoteLabel;
+
+        /// <summary>
+        /// Sends a Windows MCI command string. The return value is an MCI error code, with zero
+        /// meaning success.
+        /// </summary>
+        [DllImport("winmm.dll")]
+        public static extern int mciSendString(string m_strCmd, string m_strReceive, int m_v1, int m_v2);
+
+        public frmSysOption()
+        {
+            // Creates and lays out the designer controls. The load handler and every loading step
+            // assume these fields are no longer null.
+            this.InitializeComponent();
+        }
+
+        private void OnFormLoad2(object sender, EventArgs e)
+        {
+            // Takes the document held by MainConfigs. A null here is tolerated, because
+            // LoadControlValues checks for it before any XML lookup.
+            this.configDocument = LuckyDraw.Bll.MainConfigs.XmlDoc;
+            this.LoadThemeList();
+            this.LoadLanguageList();
+            this.LoadFontList();
+            this.LoadUserInfo();
+            this.LoadControlValues();
+            this.LoadExportOptions();
+            this.LoadReportOptions();
+            this.UpdateControlStates();
+            // isReady starts true and stays true through every loading step. It is cleared only
+            // after all of them run. OnModeChanged is then called directly with null sender and
+            // event args, after the flag is cleared.
+            this.isReady = false;
+            this.OnModeChanged(null, null);
+        }
+
+        /// <summary>
+        /// Fills the option controls from two sources. Plain Config properties are read first. The
+        /// saved XML document is read second, node by node, where a missing node generally leaves a
+        /// control untouched.
+        /// </summary>
+        private void LoadControlValues()
+        {
+            try
+            {
+                this.stretchCheckBox.Checked = LuckyDraw.Bll.MainConfigs.Config.Stretch;
+                this.showHintCheckBox.Checked = LuckyDraw.Bll.MainConfigs.Config.ShowHint;
+                this.fullScreenCheckBox.Checked = LuckyDraw.Bll.MainConfigs.Config.FullScreen;
+                this.infoLabel.Text = LuckyDraw.Bll.MainConfigs.Config.InfoText;
+                this.counterTextBox.Text = LuckyDraw.Bll.MainConfigs.Config.Counter.ToString();
+                // A missing document or root stops here, after the values taken from
+                // MainConfigs.Config above are already shown. Every control filled from the XML
+                // below then keeps its designer state.
+                if (this.configDocument == null || this.configDocument.DocumentElement == null)
+                {
+                    return;
+                }
+                // This attribute name is shared by every option node below. Each node's checked
+                // state is read under the same key.
+                string checkedKey = Strings.StringTable.GetString(1274);
+                // SelectSingleNode evaluates its path relative to the root element and returns the
+                // first match, or null when none exists.
+                XmlNode optionNode = this.configDocument.DocumentElement.SelectSingleNode(Strings.StringTable.GetString(1690));
+                string value = GetAttributeValue(optionNode, Strings.StringTable.GetString(28246));
+                // A null value falls back to the stored Config setting rather than to unchecked.
+                // The next line follows the same rule. Both read attributes of the same node.
+                this.showCursorCheckBox.Checked = (value == null) ? LuckyDraw.Bll.MainConfigs.Config.ShowCursor : bool.Parse(value);
+                value = GetAttributeValue(optionNode, Strings.StringTable.GetString(28262));
+                this.rightMenuCheckBox.Checked = (value == null) ? LuckyDraw.Bll.MainConfigs.Config.RightMenu : bool.Parse(value);
+                optionNode = this.configDocument.DocumentElement.SelectSingleNode(Strings.StringTable.GetString(28284));
+                if (optionNode != null)
+                {
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    // This differs from the cursor and menu boxes. A node without the attribute
+                    // means unchecked, while a missing node leaves the box as it was.
+                    this.showLogoCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                // Nodes inside this group are looked up relative to the group node, not the root.
+                // A missing group skips both check boxes it holds.
+                XmlNode groupNode = this.configDocument.DocumentElement.SelectSingleNode(Strings.StringTable.GetString(1522));
+                if (groupNode != null)
+                {
+                    optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(11722));
+                    if (optionNode != null)
+                    {
+                        value = GetAttributeValue(optionNode, checkedKey);
+                        this.showTimerCheckBox.Checked = value != null && bool.Parse(value);
+                    }
+                    optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(11742));
+                    if (optionNode != null)
+                    {
+                        value = GetAttributeValue(optionNode, checkedKey);
+                        this.showTipCheckBox.Checked = value != null && bool.Parse(value);
+                    }
+                }
+                // Without this group the path, name and title boxes below are never filled.
+                // Everything above has already been applied at this point.
+                groupNode = this.configDocument.DocumentElement.SelectSingleNode(Strings.StringTable.GetString(1072));
+                if (groupNode == null)
+                {
+                    return;
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(9040));
+                if (optionNode != null)
+                {
+                    // The element text fills the path box, and the same element's checked
+                    // attribute drives a separate check box. The three nodes that follow pair a
+                    // text box with a check box in the same way.
+                    this.mainPathTextBox.Text = optionNode.InnerText;
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.showHeaderCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(9102));
+                if (optionNode != null)
+                {
+                    this.extraPathTextBox.Text = optionNode.InnerText;
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.showFooterCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(11016));
+                if (optionNode != null)
+                {
+                    this.nameTextBox.Text = optionNode.InnerText;
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.showGridCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(11050));
+                if (optionNode != null)
+                {
+                    this.titleTextBox.Text = optionNode.InnerText;
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.showBorderCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(9156));
+                if (optionNode != null)
+                {
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.showNamesCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(9012));
+                if (optionNode != null)
+                {
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.autoSaveCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(906));
+                if (optionNode != null)
+                {
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.autoStartCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(936));
+                if (optionNode != null)
+                {
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.autoPlayCheckBox.Checked = value != null && bool.Parse(value);
+                }
+                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(968));
+                if (optionNode != null)
+                {
+                    value = GetAttributeValue(optionNode, checkedKey);
+                    this.muteCheckBox.Checked = value != null && bool.Parse(value);
+                }
+            }
+            catch (Exception exception)
+            {
+                // Any exception aborts the rest of the method. Controls filled before the throw
+                // keep their new values, and later ones keep their old ones. bool.Parse throws
+                // FormatException for text other than "True" or "False", ignoring case and
+                // surrounding white space, so one malformed attribute leaves the remaining boxes
+                // unfilled.
+                MessageBox.Show(Strings.StringTable.GetString(28308) + exception.Message);
+            }
+        }
+    }
+}
