@@ -245,9 +245,9 @@ namespace LuckyDraw
         }
         
         /// <summary>
-        /// Layout modes come from Bll.ImageSizeMode. Zoom is the default.
+        /// Layout modes come from Bll.ImageSizeMode. Fitting the whole picture is the default.
         /// </summary>
-        Bll.ImageSizeMode imageLayout = Bll.ImageSizeMode.Zoom;
+        Bll.ImageSizeMode imageLayout = Bll.ImageSizeMode.MaxWH;
         /// <summary>
         /// 指定图片伸缩方式
         /// </summary>

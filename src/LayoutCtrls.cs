@@ -7,7 +7,6 @@ using System.IO;
 using LuckyDraw.Bll;
 using LuckyDraw.Model;
 using System.Drawing;
-using LuckyDraw.Common;
 
 namespace LuckyDraw
 {
@@ -78,7 +77,7 @@ namespace LuckyDraw
                 ctrl.Visible = element.Visible;
 
                 if (!string.IsNullOrEmpty(element.ImageFile))
-                    ctrl.BackgroundImage = ImagePro.FromFile(element.ImageFile);
+                    ctrl.BackgroundImage = ImagePro.FromImage(element.ImageFile);
             }
             catch (Exception ex)
             {
@@ -107,7 +106,7 @@ namespace LuckyDraw
                 ctrl.BackColor = element.BackColor;
 
                 if (!string.IsNullOrEmpty(element.ImageFile))
-                    ctrl.BackgroundImage = ImagePro.FromFile(element.ImageFile);
+                    ctrl.BackgroundImage = ImagePro.FromImage(element.ImageFile);
 
                 // A button showing an image is drawn flat with no border; without an image it goes
                 // back to the standard style.
@@ -210,36 +209,36 @@ namespace LuckyDraw
                 XmlElement xmlelem = MainConfigs.XmlDoc.DocumentElement;
                 node = xmlelem.SelectSingleNode("lay_controls");
                 if (node == null)
-                    node = XmlHelper.AppendRootNode("lay_controls");
+                    node = XmlHelper.AddNode("lay_controls");
 
                 newNode = node.SelectSingleNode(a.Name);
                 if (newNode == null)
-                    newNode = node.AppendChildNode(a.Name);
+                    newNode = XmlHelper.AddNode(node, a.Name);
 
-                newNode.SetAttributeValue("x", a.Location.X.ToString());
-                newNode.SetAttributeValue("y", a.Location.Y.ToString());
-                newNode.SetAttributeValue("width", a.Width.ToString());
-                newNode.SetAttributeValue("height", a.Height.ToString());
+                XmlHelper.SetAttribute(newNode, "x", a.Location.X.ToString());
+                XmlHelper.SetAttribute(newNode, "y", a.Location.Y.ToString());
+                XmlHelper.SetAttribute(newNode, "width", a.Width.ToString());
+                XmlHelper.SetAttribute(newNode, "height", a.Height.ToString());
 
                 // GetName(16) asks for the family name in the language with id 16. Reading the
                 // file back depends on ControlElement accepting that same name.
-                newNode.SetAttributeValue("font", a.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(newNode, "font", a.Font.FontFamily.GetName(16));
                 // The font size is rounded to a whole number here, for example 10.5 is saved as 10
                 // because Convert.ToInt32 rounds half to even, whereas SaveButtonConfig stores the
                 // exact float.
-                newNode.SetAttributeValue("font_size", Convert.ToInt32(a.Font.Size).ToString());
-                newNode.SetAttributeValue("font_color", ColorTranslator.ToHtml(a.ForeColor));
-                newNode.SetAttributeValue("font_bold", a.Font.Bold.ToString());
-                newNode.SetAttributeValue("font_italic", a.Font.Italic.ToString());
-                newNode.SetAttributeValue("font_underline", a.Font.Underline.ToString());
+                XmlHelper.SetAttribute(newNode, "font_size", Convert.ToInt32(a.Font.Size).ToString());
+                XmlHelper.SetAttribute(newNode, "font_color", ColorTranslator.ToHtml(a.ForeColor));
+                XmlHelper.SetAttribute(newNode, "font_bold", a.Font.Bold.ToString());
+                XmlHelper.SetAttribute(newNode, "font_italic", a.Font.Italic.ToString());
+                XmlHelper.SetAttribute(newNode, "font_underline", a.Font.Underline.ToString());
 
-                newNode.SetAttributeValue("back_color", ColorTranslator.ToHtml(a.BackColor));
+                XmlHelper.SetAttribute(newNode, "back_color", ColorTranslator.ToHtml(a.BackColor));
                 // The saved image path comes from Image.Tag, so an image assigned without a Tag
                 // saves as an empty backimg.
-                newNode.SetAttributeValue("backimg", a.Image != null && a.Image.Tag != null ? a.Image.Tag.ToString() : "");
+                XmlHelper.SetAttribute(newNode, "backimg", a.Image != null && a.Image.Tag != null ? a.Image.Tag.ToString() : "");
 
-                newNode.SetAttributeValue("autoSize", a.AutoSize.ToString());
-                newNode.SetAttributeValue("visible", a.Visible.ToString());
+                XmlHelper.SetAttribute(newNode, "autoSize", a.AutoSize.ToString());
+                XmlHelper.SetAttribute(newNode, "visible", a.Visible.ToString());
 
                 // IndexOf tests whether the control name is a substring of "lbl_noSaveText". A
                 // label named "lbl_noSaveText", or any name contained in it, keeps its text out of
@@ -259,31 +258,31 @@ namespace LuckyDraw
             XmlNode node = null, newNode = null;
             try
             {
-                XmlElement xmlelem = XmlHelper.GetXmlDoc().DocumentElement;
+                XmlElement xmlelem = XmlHelper.Document.DocumentElement;
                 node = xmlelem.SelectSingleNode("lay_controls");
                 if (node == null)
-                    node = XmlHelper.AppendRootNode("lay_controls");
+                    node = XmlHelper.AddNode("lay_controls");
 
                 newNode = node.SelectSingleNode(a.Name);
                 if (newNode == null)
-                    newNode = node.AppendChildNode(a.Name);
+                    newNode = XmlHelper.AddNode(node, a.Name);
 
-                newNode.SetAttributeValue("x", a.Location.X.ToString());
-                newNode.SetAttributeValue("y", a.Location.Y.ToString());
-                newNode.SetAttributeValue("width", a.Width.ToString());
-                newNode.SetAttributeValue("height", a.Height.ToString());
+                XmlHelper.SetAttribute(newNode, "x", a.Location.X.ToString());
+                XmlHelper.SetAttribute(newNode, "y", a.Location.Y.ToString());
+                XmlHelper.SetAttribute(newNode, "width", a.Width.ToString());
+                XmlHelper.SetAttribute(newNode, "height", a.Height.ToString());
 
-                newNode.SetAttributeValue("font", a.Font.FontFamily.GetName(16));
-                newNode.SetAttributeValue("font_size", a.Font.Size.ToString());
-                newNode.SetAttributeValue("font_color", ColorTranslator.ToHtml(a.ForeColor));
-                newNode.SetAttributeValue("font_bold", a.Font.Bold.ToString());
-                newNode.SetAttributeValue("font_italic", a.Font.Italic.ToString());
-                newNode.SetAttributeValue("font_underline", a.Font.Underline.ToString());
+                XmlHelper.SetAttribute(newNode, "font", a.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(newNode, "font_size", a.Font.Size.ToString());
+                XmlHelper.SetAttribute(newNode, "font_color", ColorTranslator.ToHtml(a.ForeColor));
+                XmlHelper.SetAttribute(newNode, "font_bold", a.Font.Bold.ToString());
+                XmlHelper.SetAttribute(newNode, "font_italic", a.Font.Italic.ToString());
+                XmlHelper.SetAttribute(newNode, "font_underline", a.Font.Underline.ToString());
 
-                newNode.SetAttributeValue("back_color", ColorTranslator.ToHtml(a.BackColor));
+                XmlHelper.SetAttribute(newNode, "back_color", ColorTranslator.ToHtml(a.BackColor));
 
-                newNode.SetAttributeValue("backimg", a.BackgroundImage == null || ((Image)a.BackgroundImage).Tag == null ? "" : a.BackgroundImage.Tag.ToString());
-                newNode.SetAttributeValue("visible", a.Visible.ToString());
+                XmlHelper.SetAttribute(newNode, "backimg", a.BackgroundImage == null || ((Image)a.BackgroundImage).Tag == null ? "" : a.BackgroundImage.Tag.ToString());
+                XmlHelper.SetAttribute(newNode, "visible", a.Visible.ToString());
 
                 newNode.InnerText = a.Text;
             }
@@ -299,28 +298,28 @@ namespace LuckyDraw
             string tag = null;
             try
             {
-                XmlElement xmlelem = XmlHelper.GetXmlDoc().DocumentElement;
+                XmlElement xmlelem = XmlHelper.Document.DocumentElement;
                 node = xmlelem.SelectSingleNode("lay_pictures");
                 if (node == null)
-                    node = XmlHelper.AppendRootNode("lay_pictures");
+                    node = XmlHelper.AddNode("lay_pictures");
 
                 newNode = node.SelectSingleNode(a.Name);
                 if (newNode == null)
-                    newNode = node.AppendChildNode(a.Name);
+                    newNode = XmlHelper.AddNode(node, a.Name);
 
-                newNode.SetAttributeValue("x", a.Location.X.ToString());
-                newNode.SetAttributeValue("y", a.Location.Y.ToString());
+                XmlHelper.SetAttribute(newNode, "x", a.Location.X.ToString());
+                XmlHelper.SetAttribute(newNode, "y", a.Location.Y.ToString());
 
-                newNode.SetAttributeValue("width", a.Width.ToString());
-                newNode.SetAttributeValue("height", a.Height.ToString());
-                newNode.SetAttributeValue("back_color", ColorTranslator.ToHtml(a.BackColor));
-                newNode.SetAttributeValue("visible", a.Visible.ToString());
+                XmlHelper.SetAttribute(newNode, "width", a.Width.ToString());
+                XmlHelper.SetAttribute(newNode, "height", a.Height.ToString());
+                XmlHelper.SetAttribute(newNode, "back_color", ColorTranslator.ToHtml(a.BackColor));
+                XmlHelper.SetAttribute(newNode, "visible", a.Visible.ToString());
 
                 // Unlike labels and buttons, a picture with no tagged image leaves any earlier
                 // backimg attribute in place instead of clearing it.
                 tag = a.BackgroundImage != null && ((Image)a.BackgroundImage).Tag != null ? a.BackgroundImage.Tag.ToString() : null;
                 if (tag != null)
-                    newNode.SetAttributeValue("backimg", tag);
+                    XmlHelper.SetAttribute(newNode, "backimg", tag);
             }
             catch (Exception ex)
             {
@@ -333,30 +332,30 @@ namespace LuckyDraw
             XmlNode node = null;
             try
             {
-                XmlElement lead = XmlHelper.GetXmlDoc().DocumentElement;
+                XmlElement lead = XmlHelper.Document.DocumentElement;
                 node = lead.SelectSingleNode("lay_jump");
                 if (node == null)
-                    node = XmlHelper.AppendRootNode("lay_jump");
+                    node = XmlHelper.AddNode("lay_jump");
 
                 // The rolling-name panel writes its attributes straight onto the single "lay_jump"
                 // node, so only one JumpPanel's layout can be stored; a second one would overwrite
                 // it.
-                node.SetAttributeValue("x", a.Location.X.ToString());
-                node.SetAttributeValue("y", a.Location.Y.ToString());
-                node.SetAttributeValue("width", a.Width.ToString());
-                node.SetAttributeValue("height", a.Height.ToString());
+                XmlHelper.SetAttribute(node, "x", a.Location.X.ToString());
+                XmlHelper.SetAttribute(node, "y", a.Location.Y.ToString());
+                XmlHelper.SetAttribute(node, "width", a.Width.ToString());
+                XmlHelper.SetAttribute(node, "height", a.Height.ToString());
 
-                node.SetAttributeValue("font", a.Font.FontFamily.GetName(16));
-                node.SetAttributeValue("fontColor", ColorTranslator.ToHtml(a.ForeColor));
-                node.SetAttributeValue("font_bold", a.Font.Bold.ToString());
-                node.SetAttributeValue("font_italic", a.Font.Italic.ToString());
-                node.SetAttributeValue("font_underline", a.Font.Underline.ToString());
+                XmlHelper.SetAttribute(node, "font", a.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(node, "fontColor", ColorTranslator.ToHtml(a.ForeColor));
+                XmlHelper.SetAttribute(node, "font_bold", a.Font.Bold.ToString());
+                XmlHelper.SetAttribute(node, "font_italic", a.Font.Italic.ToString());
+                XmlHelper.SetAttribute(node, "font_underline", a.Font.Underline.ToString());
 
-                node.SetAttributeValue("minFontSize", a.MinFontSize.ToString());
-                node.SetAttributeValue("maxFontSize", a.MaxFontSize.ToString());
+                XmlHelper.SetAttribute(node, "minFontSize", a.MinFontSize.ToString());
+                XmlHelper.SetAttribute(node, "maxFontSize", a.MaxFontSize.ToString());
 
-                node.SetAttributeValue("back_color", ColorTranslator.ToHtml(a.BackColor));
-                node.SetAttributeValue("visible", a.Visible.ToString());
+                XmlHelper.SetAttribute(node, "back_color", ColorTranslator.ToHtml(a.BackColor));
+                XmlHelper.SetAttribute(node, "visible", a.Visible.ToString());
             }
             catch (Exception ex)
             {
@@ -378,28 +377,28 @@ namespace LuckyDraw
 
             try
             {
-                XmlElement xmlelem = XmlHelper.GetXmlDoc().DocumentElement;
+                XmlElement xmlelem = XmlHelper.Document.DocumentElement;
                 node = xmlelem.SelectSingleNode("screenResolutions");
                 if (node == null)
                 {
-                    node = XmlHelper.GetXmlDoc().CreateElement("screenResolutions");
+                    node = XmlHelper.Document.CreateElement("screenResolutions");
                     xmlelem.AppendChild(node);
                 }
 
-                node.SetAttributeValue("screenWidth", rect.Width);
-                node.SetAttributeValue("screenHeight", rect.Height);
+                XmlHelper.SetAttribute(node, "screenWidth", rect.Width);
+                XmlHelper.SetAttribute(node, "screenHeight", rect.Height);
 
-                node.SetAttributeValue("width", frmSize.Width);
-                node.SetAttributeValue("height", frmSize.Height);
+                XmlHelper.SetAttribute(node, "width", frmSize.Width);
+                XmlHelper.SetAttribute(node, "height", frmSize.Height);
                 // Negative coordinates are clamped to 0 so the window reopens on screen; for
                 // example -8 is stored as 0.
-                node.SetAttributeValue("x", frmLocation.X < 0 ? 0 : frmLocation.X);
-                node.SetAttributeValue("y", frmLocation.Y < 0 ? 0 : frmLocation.Y);
+                XmlHelper.SetAttribute(node, "x", frmLocation.X < 0 ? 0 : frmLocation.X);
+                XmlHelper.SetAttribute(node, "y", frmLocation.Y < 0 ? 0 : frmLocation.Y);
 
                 // When isWinClosing is false the values are only changed in memory and are written
                 // to disk by a later save.
                 if (isWinClosing)
-                    XmlHelper.SaveXmlDoc();
+                    XmlHelper.Save();
             }
             catch (Exception ex)
             {
@@ -608,7 +607,7 @@ namespace LuckyDraw
                 // The config object is written into the XML document first and the document is
                 // then saved to disk, so the order of these two calls matters.
                 LuckyDraw.Bll.MainConfigs.SaveConfigInfo();
-                XmlHelper.SaveXmlDoc();
+                XmlHelper.Save();
                 ((frmMain)frmMain.Instance).ChangeDrawingBgImage();
             }
         }
@@ -634,7 +633,7 @@ namespace LuckyDraw
                         LuckyDraw.Bll.MainConfigs.Config.DrawingBgFile = @"\beijing\" + LuckyDraw.Bll.FilePro.CopyFile(opd.FileName, @"\beijing\");
 
                         LuckyDraw.Bll.MainConfigs.SaveConfigInfo();
-                        XmlHelper.SaveXmlDoc();
+                        XmlHelper.Save();
                         ((frmMain)frmMain.Instance).ChangeDrawingBgImage();
                     }
                     catch (Exception ex)

@@ -215,6 +215,19 @@ namespace LuckyDraw
         }
 
         /// <summary>
+        /// 窗体全屏：去掉边框并铺满所在屏幕
+        /// </summary>
+        /// <param name="frm">程序主窗体</param>
+        public void MaxToFullScreen(Form frm)
+        {
+            frm.FormBorderStyle = FormBorderStyle.None;
+            // A window that is already maximized is restored first, so it is maximized again
+            // without the border and covers the whole screen.
+            frm.WindowState = FormWindowState.Normal;
+            frm.WindowState = FormWindowState.Maximized;
+        }
+
+        /// <summary>
         /// 保存窗体控件的布局配置
         /// </summary>
         /// <param name="frm">程序主窗体</param>
@@ -258,35 +271,35 @@ namespace LuckyDraw
                     return;
                 }
                 // Labels read the parent node from MainConfigs.XmlDoc, while the other save
-                // methods use ControlConfigs.GetXmlDoc().
+                // methods use XmlHelper.Document.
                 XmlNode parentNode = MainConfigs.XmlDoc.DocumentElement.SelectSingleNode("Labels");
                 if (parentNode == null)
                 {
-                    parentNode = ControlConfigs.CreateNode("Labels");
+                    parentNode = XmlHelper.AddNode("Labels");
                 }
                 // Each control's node is found by its Name, so two controls with the same name
                 // share one node and the last one saved wins.
                 XmlNode xmlNode = parentNode.SelectSingleNode(b.Name);
                 if (xmlNode == null)
                 {
-                    xmlNode = ControlConfigs.GetOrCreateNode(parentNode, b.Name);
+                    xmlNode = XmlHelper.GetOrAddNode(parentNode, b.Name);
                 }
-                ControlConfigs.SetNodeValue(xmlNode, "X", b.Location.X);
-                ControlConfigs.SetNodeValue(xmlNode, "Y", b.Location.Y);
-                ControlConfigs.SetNodeValue(xmlNode, "Width", b.Width);
-                ControlConfigs.SetNodeValue(xmlNode, "Height", b.Height);
-                ControlConfigs.SetNodeValue(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(xmlNode, "X", b.Location.X);
+                XmlHelper.SetAttribute(xmlNode, "Y", b.Location.Y);
+                XmlHelper.SetAttribute(xmlNode, "Width", b.Width);
+                XmlHelper.SetAttribute(xmlNode, "Height", b.Height);
+                XmlHelper.SetAttribute(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
                 // The label font size is saved rounded to a whole number with banker's rounding,
                 // e.g. 12.5 becomes 12 and 13.5 becomes 14. Buttons keep the fractional size.
-                ControlConfigs.SetNodeValue(xmlNode, "FontSize", Convert.ToInt32(b.Font.Size));
-                ControlConfigs.SetNodeValue(xmlNode, "FontColor", ColorTranslator.ToHtml(b.ForeColor));
-                ControlConfigs.SetNodeValue(xmlNode, "Bold", b.Font.Bold);
-                ControlConfigs.SetNodeValue(xmlNode, "Italic", b.Font.Italic);
-                ControlConfigs.SetNodeValue(xmlNode, "Underline", b.Font.Underline);
-                ControlConfigs.SetNodeValue(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
-                ControlConfigs.SetNodeValue(xmlNode, "AutoSize", b.AutoSize);
-                ControlConfigs.SetNodeValue(xmlNode, "TextAlign", b.TextAlign);
-                ControlConfigs.SetNodeValue(xmlNode, "Visible", b.Visible);
+                XmlHelper.SetAttribute(xmlNode, "FontSize", Convert.ToInt32(b.Font.Size));
+                XmlHelper.SetAttribute(xmlNode, "FontColor", ColorTranslator.ToHtml(b.ForeColor));
+                XmlHelper.SetAttribute(xmlNode, "Bold", b.Font.Bold);
+                XmlHelper.SetAttribute(xmlNode, "Italic", b.Font.Italic);
+                XmlHelper.SetAttribute(xmlNode, "Underline", b.Font.Underline);
+                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
+                XmlHelper.SetAttribute(xmlNode, "AutoSize", b.AutoSize);
+                XmlHelper.SetAttribute(xmlNode, "TextAlign", b.TextAlign);
+                XmlHelper.SetAttribute(xmlNode, "Visible", b.Visible);
                 // The three award labels are skipped, so their run-time text never overwrites the
                 // stored template.
                 if ("LabelAwardNum,LabelAwardInfo,LabelAwardTitle".IndexOf(b.Name) == -1)
@@ -308,32 +321,32 @@ namespace LuckyDraw
         {
             try
             {
-                XmlNode parentNode = ControlConfigs.GetXmlDoc().DocumentElement.SelectSingleNode("Buttons");
+                XmlNode parentNode = XmlHelper.Document.DocumentElement.SelectSingleNode("Buttons");
                 if (parentNode == null)
                 {
-                    parentNode = ControlConfigs.CreateNode("Buttons");
+                    parentNode = XmlHelper.AddNode("Buttons");
                 }
                 XmlNode xmlNode = parentNode.SelectSingleNode(b.Name);
                 if (xmlNode == null)
                 {
-                    xmlNode = ControlConfigs.GetOrCreateNode(parentNode, b.Name);
+                    xmlNode = XmlHelper.GetOrAddNode(parentNode, b.Name);
                 }
-                ControlConfigs.SetNodeValue(xmlNode, "X", b.Location.X);
-                ControlConfigs.SetNodeValue(xmlNode, "Y", b.Location.Y);
-                ControlConfigs.SetNodeValue(xmlNode, "Width", b.Width);
-                ControlConfigs.SetNodeValue(xmlNode, "Height", b.Height);
-                ControlConfigs.SetNodeValue(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
-                ControlConfigs.SetNodeValue(xmlNode, "FontSize", b.Font.Size);
-                ControlConfigs.SetNodeValue(xmlNode, "FontColor", ColorTranslator.ToHtml(b.ForeColor));
-                ControlConfigs.SetNodeValue(xmlNode, "Bold", b.Font.Bold);
-                ControlConfigs.SetNodeValue(xmlNode, "Italic", b.Font.Italic);
-                ControlConfigs.SetNodeValue(xmlNode, "Underline", b.Font.Underline);
-                ControlConfigs.SetNodeValue(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
+                XmlHelper.SetAttribute(xmlNode, "X", b.Location.X);
+                XmlHelper.SetAttribute(xmlNode, "Y", b.Location.Y);
+                XmlHelper.SetAttribute(xmlNode, "Width", b.Width);
+                XmlHelper.SetAttribute(xmlNode, "Height", b.Height);
+                XmlHelper.SetAttribute(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(xmlNode, "FontSize", b.Font.Size);
+                XmlHelper.SetAttribute(xmlNode, "FontColor", ColorTranslator.ToHtml(b.ForeColor));
+                XmlHelper.SetAttribute(xmlNode, "Bold", b.Font.Bold);
+                XmlHelper.SetAttribute(xmlNode, "Italic", b.Font.Italic);
+                XmlHelper.SetAttribute(xmlNode, "Underline", b.Font.Underline);
+                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
                 // A button without a tagged image saves an empty ImageFile, which clears any
                 // earlier value.
-                ControlConfigs.SetNodeValue(xmlNode, "ImageFile", (b.BackgroundImage != null && b.BackgroundImage.Tag != null) ? b.BackgroundImage.Tag.ToString() : "");
-                ControlConfigs.SetNodeValue(xmlNode, "TextAlign", b.TextAlign);
-                ControlConfigs.SetNodeValue(xmlNode, "Visible", b.Visible);
+                XmlHelper.SetAttribute(xmlNode, "ImageFile", (b.BackgroundImage != null && b.BackgroundImage.Tag != null) ? b.BackgroundImage.Tag.ToString() : "");
+                XmlHelper.SetAttribute(xmlNode, "TextAlign", b.TextAlign);
+                XmlHelper.SetAttribute(xmlNode, "Visible", b.Visible);
                 xmlNode.InnerText = b.Text;
             }
             catch (Exception exc)
@@ -350,22 +363,22 @@ namespace LuckyDraw
         {
             try
             {
-                XmlNode parentNode = ControlConfigs.GetXmlDoc().DocumentElement.SelectSingleNode("Pictures");
+                XmlNode parentNode = XmlHelper.Document.DocumentElement.SelectSingleNode("Pictures");
                 if (parentNode == null)
                 {
-                    parentNode = ControlConfigs.CreateNode("Pictures");
+                    parentNode = XmlHelper.AddNode("Pictures");
                 }
                 XmlNode xmlNode = parentNode.SelectSingleNode(b.Name);
                 if (xmlNode == null)
                 {
-                    xmlNode = ControlConfigs.GetOrCreateNode(parentNode, b.Name);
+                    xmlNode = XmlHelper.GetOrAddNode(parentNode, b.Name);
                 }
-                ControlConfigs.SetNodeValue(xmlNode, "X", b.Location.X);
-                ControlConfigs.SetNodeValue(xmlNode, "Y", b.Location.Y);
-                ControlConfigs.SetNodeValue(xmlNode, "Width", b.Width);
-                ControlConfigs.SetNodeValue(xmlNode, "Height", b.Height);
-                ControlConfigs.SetNodeValue(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
-                ControlConfigs.SetNodeValue(xmlNode, "Visible", b.Visible);
+                XmlHelper.SetAttribute(xmlNode, "X", b.Location.X);
+                XmlHelper.SetAttribute(xmlNode, "Y", b.Location.Y);
+                XmlHelper.SetAttribute(xmlNode, "Width", b.Width);
+                XmlHelper.SetAttribute(xmlNode, "Height", b.Height);
+                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
+                XmlHelper.SetAttribute(xmlNode, "Visible", b.Visible);
                 // For picture boxes, ImageFile is written only when a tagged image exists.
                 // Otherwise the previous value stays in the XML.
                 string imageFile = null;
@@ -375,7 +388,7 @@ namespace LuckyDraw
                 }
                 if (imageFile != null)
                 {
-                    ControlConfigs.SetNodeValue(xmlNode, "ImageFile", imageFile);
+                    XmlHelper.SetAttribute(xmlNode, "ImageFile", imageFile);
                 }
             }
             catch (Exception exc)
@@ -394,25 +407,25 @@ namespace LuckyDraw
             {
                 // There is a single JumpPanel node rather than one per name, so all JumpPanel
                 // controls write to the same place.
-                XmlNode xmlNode = ControlConfigs.GetXmlDoc().DocumentElement.SelectSingleNode("JumpPanel");
+                XmlNode xmlNode = XmlHelper.Document.DocumentElement.SelectSingleNode("JumpPanel");
                 if (xmlNode == null)
                 {
-                    xmlNode = ControlConfigs.CreateNode("JumpPanel");
+                    xmlNode = XmlHelper.AddNode("JumpPanel");
                 }
-                ControlConfigs.SetNodeValue(xmlNode, "X", b.Location.X);
-                ControlConfigs.SetNodeValue(xmlNode, "Y", b.Location.Y);
-                ControlConfigs.SetNodeValue(xmlNode, "Width", b.Width);
-                ControlConfigs.SetNodeValue(xmlNode, "Height", b.Height);
-                ControlConfigs.SetNodeValue(xmlNode, "TextAlign", b.TextAlign);
-                ControlConfigs.SetNodeValue(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
-                ControlConfigs.SetNodeValue(xmlNode, "ForeColor", ColorTranslator.ToHtml(b.ForeColor));
-                ControlConfigs.SetNodeValue(xmlNode, "Bold", b.Font.Bold);
-                ControlConfigs.SetNodeValue(xmlNode, "Italic", b.Font.Italic);
-                ControlConfigs.SetNodeValue(xmlNode, "Underline", b.Font.Underline);
-                ControlConfigs.SetNodeValue(xmlNode, "MinFontSize", b.MinFontSize);
-                ControlConfigs.SetNodeValue(xmlNode, "MaxFontSize", b.MaxFontSize);
-                ControlConfigs.SetNodeValue(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
-                ControlConfigs.SetNodeValue(xmlNode, "Visible", b.Visible);
+                XmlHelper.SetAttribute(xmlNode, "X", b.Location.X);
+                XmlHelper.SetAttribute(xmlNode, "Y", b.Location.Y);
+                XmlHelper.SetAttribute(xmlNode, "Width", b.Width);
+                XmlHelper.SetAttribute(xmlNode, "Height", b.Height);
+                XmlHelper.SetAttribute(xmlNode, "TextAlign", b.TextAlign);
+                XmlHelper.SetAttribute(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(xmlNode, "ForeColor", ColorTranslator.ToHtml(b.ForeColor));
+                XmlHelper.SetAttribute(xmlNode, "Bold", b.Font.Bold);
+                XmlHelper.SetAttribute(xmlNode, "Italic", b.Font.Italic);
+                XmlHelper.SetAttribute(xmlNode, "Underline", b.Font.Underline);
+                XmlHelper.SetAttribute(xmlNode, "MinFontSize", b.MinFontSize);
+                XmlHelper.SetAttribute(xmlNode, "MaxFontSize", b.MaxFontSize);
+                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
+                XmlHelper.SetAttribute(xmlNode, "Visible", b.Visible);
             }
             catch (Exception exc)
             {
@@ -432,35 +445,34 @@ namespace LuckyDraw
         {
             try
             {
-                XmlElement documentElement = ControlConfigs.GetXmlDoc().DocumentElement;
-                XmlNode xmlNode = documentElement.SelectSingleNode("ScreenResolution");
+                XmlElement documentElement = XmlHelper.Document.DocumentElement;
+                XmlNode xmlNode = documentElement.SelectSingleNode(MainConfigs.rootName);
                 if (xmlNode == null)
                 {
-                    xmlNode = ControlConfigs.GetXmlDoc().CreateElement("ScreenResolution");
+                    xmlNode = XmlHelper.Document.CreateElement(MainConfigs.rootName);
                     documentElement.AppendChild(xmlNode);
                 }
-                ControlConfigs.SetNodeValue(xmlNode, "FullScreen", MainConfigs.Config.FullScreen);
-                // The MainMenuAutoHide value is stored under the element name "LoginWay". Any
-                // reader of this file must use that name.
-                ControlConfigs.SetNodeValue(xmlNode, "LoginWay", MainConfigs.Config.MainMenuAutoHide);
-                ControlConfigs.SetNodeValue(xmlNode, "ScreenWidth", screenRect.Width);
-                ControlConfigs.SetNodeValue(xmlNode, "ScreenHeight", screenRect.Height);
+                XmlHelper.SetAttribute(xmlNode, "FullScreen", MainConfigs.Config.FullScreen);
+                // Written to the node that MainConfigs reads the window settings from.
+                XmlHelper.SetAttribute(xmlNode, "MainMenuAutoHide", MainConfigs.Config.MainMenuAutoHide);
+                XmlHelper.SetAttribute(xmlNode, "ScreenWidth", screenRect.Width);
+                XmlHelper.SetAttribute(xmlNode, "ScreenHeight", screenRect.Height);
                 // Size and position are written only when the window is not minimized, so the last
                 // normal bounds stay in the file.
                 if (!frmWindowStateMinimized)
                 {
-                    ControlConfigs.SetNodeValue(xmlNode, "Width", frmSize.Width);
-                    ControlConfigs.SetNodeValue(xmlNode, "Height", frmSize.Height);
+                    XmlHelper.SetAttribute(xmlNode, "Width", frmSize.Width);
+                    XmlHelper.SetAttribute(xmlNode, "Height", frmSize.Height);
                     // A coordinate at or below -3200 is stored as 0. For example, X = -3200 saves
                     // 0, and X = -3199 saves -3199.
-                    ControlConfigs.SetNodeValue(xmlNode, "X", (frmLocation.X > -3200) ? frmLocation.X : 0);
-                    ControlConfigs.SetNodeValue(xmlNode, "Y", (frmLocation.Y > -3200) ? frmLocation.Y : 0);
+                    XmlHelper.SetAttribute(xmlNode, "X", (frmLocation.X > -3200) ? frmLocation.X : 0);
+                    XmlHelper.SetAttribute(xmlNode, "Y", (frmLocation.Y > -3200) ? frmLocation.Y : 0);
                 }
                 // The document is written to disk only while the window is closing. Other calls
                 // change only the XML held in memory.
                 if (isWinClosing)
                 {
-                    ControlConfigs.SaveConfigInfo();
+                    XmlHelper.Save();
                 }
             }
             catch (Exception ex)
@@ -680,7 +692,7 @@ namespace LuckyDraw
                 // Both configuration files are written before the image changes, so the choice is
                 // kept even if applying it fails.
                 MainConfigs.SaveConfigInfo();
-                ControlConfigs.SaveConfigInfo();
+                XmlHelper.Save();
                 frmMain.Instance.ChangeDrawingBgImage();
             }
         }
@@ -703,7 +715,7 @@ namespace LuckyDraw
                     // unchanged.
                     MainConfigs.Config.DrawingBgFile = "/images/bgs/" + FilePro.CopyFile(openFileDialog.FileName, "/images/bgs/");
                     MainConfigs.SaveConfigInfo();
-                    ControlConfigs.SaveConfigInfo();
+                    XmlHelper.Save();
                     frmMain.Instance.ChangeDrawingBgImage();
                 }
                 catch (Exception ex)

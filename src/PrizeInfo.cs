@@ -229,6 +229,27 @@ namespace LuckyDraw
         }
         List<List<PersonInfo>> _fixWinnerItem = new List<List<PersonInfo>>();
 
+        private WinPrizeWay winWay;
+        private string winWayValue;
+
+        /// <summary>
+        /// 中奖方式
+        /// </summary>
+        public WinPrizeWay WinWay
+        {
+            get { return winWay; }
+            set { winWay = value; }
+        }
+
+        /// <summary>
+        /// 中奖方式的按键
+        /// </summary>
+        public string WinWayValue
+        {
+            get { return winWayValue; }
+            set { winWayValue = value; }
+        }
+
         /// <summary>
         /// 获取奖品图片
         /// </summary>

@@ -9,6 +9,18 @@ namespace LuckyDraw
 {
 	public class frmHelpPicture : Form
 	{
+		/// <summary>
+		/// Centred on startPosition (the caller's bounds), with the title as caption and the
+		/// text above the picture.
+		/// </summary>
+		public frmHelpPicture(Rectangle startPosition, string title, string text)
+		{
+			this.startPosition = startPosition;
+			InitializeComponent();
+			Text = title;
+			this.helpTextLabel.Text = text;
+		}
+
 		private void frmHelpPicture_Load(object sender, EventArgs e)
 		{
 			try

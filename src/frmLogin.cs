@@ -66,7 +66,7 @@ namespace LuckyDraw
 			{
 				type = UserType.Amdin;
 			}
-			else if (this.txtPassword.Text == Users.UserInfo.UserPwd)
+			else if (Users.UserInfo.UserPwdEnabled && this.txtPassword.Text == Users.UserInfo.UserPwd)
 			{
 				// Once the session is administrator, the user password is refused, so a locked
 				// admin screen only unlocks with the admin password.

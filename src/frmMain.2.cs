@@ -17,24 +17,24 @@ namespace LuckyDraw
 
             // The start and stop keys are checked before the guard below, so they still work while
             // a draw is running.
-            if (e.KeyCode == shortKey.StartDrawKey || e.KeyCode == S9i65r3745jfXOR7lCo(shortKey))
+            if (e.KeyCode == shortKey.StartDrawKey || e.KeyCode == GetStopDrawKey(shortKey))
             {
-                if (yERgxe3eSi6ULiudJa6(h5Y3NnwYr9))
+                if (IsControlEnabled(button1))
                 {
                     ToggleDrawByKey(e.KeyCode);
                 }
             }
 
-            // Every other shortcut is ignored while h5Y3NnwYr9 fails the check or while the draw
+            // Every other shortcut is ignored while button1 fails the check or while the draw
             // is running, so the screen cannot change during a draw.
-            if (!yERgxe3eSi6ULiudJa6(h5Y3NnwYr9) || TiUZE13ORbO0E4C0C8U(jhU370V8RP))
+            if (!IsControlEnabled(button1) || IsJumpTimerEnabled(jumpPanel))
             {
                 return;
             }
 
             if (e.Control && e.KeyCode == Keys.W)
             {
-                affDVYe9OY(null, null);
+                CancelWinnerMenuItem_Click(null, null);
                 return;
             }
             if (e.Control && e.KeyCode == Keys.D)
@@ -42,33 +42,33 @@ namespace LuckyDraw
                 this.WindowState = FormWindowState.Minimized;
                 return;
             }
-            if (uCuYNC3olCjFlJWCYLm(e) && e.KeyCode == shortKey.ChoosePrize)
+            if (IsControlKeyPressed(e) && e.KeyCode == shortKey.ChoosePrize)
             {
-                RK48Wo3WVpDRL25ABxj(new LuckyDraw.Bll.LayoutContextMenu(), ((System.Windows.Forms.Screen)Qi4jiS33shJHGG0w7yL(this)).Bounds.Size);
+                BuildNotDrawedPrizeMenu(new LuckyDraw.Bll.LayoutContextMenu(), ((System.Windows.Forms.Screen)GetScreenFromControl(this)).Bounds.Size);
                 return;
             }
-            if (uCuYNC3olCjFlJWCYLm(e) && e.KeyCode == Keys.O)
+            if (IsControlKeyPressed(e) && e.KeyCode == Keys.O)
             {
-                pn3xAO3nZZIPFp82y2A();
+                OpenAppPath();
                 return;
             }
-            if (uCuYNC3olCjFlJWCYLm(e) && e.KeyCode == Keys.Q)
+            if (IsControlKeyPressed(e) && e.KeyCode == Keys.Q)
             {
-                axHD2dfjoZ(null, null);
+                FastAddPrizeMenuItem_Click(null, null);
                 return;
             }
-            if (uCuYNC3olCjFlJWCYLm(e) && e.KeyCode == CAJvyR3JvRq6Yt8MCfp(shortKey))
+            if (IsControlKeyPressed(e) && e.KeyCode == GetReStartKey(shortKey))
             {
-                Oc8DArP7SX(null, null);
+                DeleteHistoryMenuItem_Click(null, null);
                 return;
             }
             // Ctrl-style modifier plus the second modifier plus Delete replaces the fixed winners
             // and the blacklist with new instances and cancels the blacklist.
-            if (uCuYNC3olCjFlJWCYLm(e) && WDn7hD39hMCp42e3bxu(e) && e.KeyCode == Keys.Delete)
+            if (IsControlKeyPressed(e) && IsShiftPressed(e) && e.KeyCode == Keys.Delete)
             {
-                mZosnH3yQnTD6rpuyP3(new LuckyDraw.Bll.FixWinners());
-                a0H6Gv36ba1EvUrSrcT(new LuckyDraw.Bll.Blackers());
-                OSN3vafORg.CancelBlack(null);
+                DeleteFixWinners(new LuckyDraw.Bll.FixWinners());
+                DeleteBlackers(new LuckyDraw.Bll.Blackers());
+                persons.CancelBlack(null);
                 return;
             }
             if (e.KeyCode == shortKey.PreviewPrize)
@@ -77,54 +77,54 @@ namespace LuckyDraw
                 LoadPrizeAndPersons();
                 return;
             }
-            if (e.KeyCode == dyhN8foz5IMogLM43V5(shortKey))
+            if (e.KeyCode == GetPlayWinnerKey(shortKey))
             {
-                hBED0F1HbB(kbeYvWrBjO, null);
+                mnuItem_Click(menuLottery, null);
                 return;
             }
-            if (e.KeyCode == ygNLHqoVuC5rUNecAmu(shortKey))
+            if (e.KeyCode == GetWinnerListKey(shortKey))
             {
-                hBED0F1HbB(arD3AyJEgR, null);
+                mnuItem_Click(menuPositiveRunApp, null);
                 return;
             }
-            if (e.KeyCode == RqoubH3SvnZPDYRXOD1(shortKey))
+            if (e.KeyCode == GetPersonListKey(shortKey))
             {
-                hBED0F1HbB(LQ23qkaUA4, null);
+                mnuItem_Click(menuPersonList, null);
                 return;
             }
-            if (e.KeyCode == BCZXZi3TdcIrZQ8u0tl(shortKey))
+            if (e.KeyCode == GetPrizeListKey(shortKey))
             {
-                hBED0F1HbB(YIT3gZTNGb, null);
+                mnuItem_Click(menuBindPersonList, null);
                 return;
             }
             // This key acts only without Control, so a Control chord with the same key can be used
             // elsewhere.
-            if (!e.Control && e.KeyCode == EjXvaeoxhIS3UWeUtlP(shortKey))
+            if (!e.Control && e.KeyCode == GetConfigSetKey(shortKey))
             {
-                hBED0F1HbB(UKn39MPfZs, null);
+                mnuItem_Click(menuRestorePic, null);
                 return;
             }
             if (e.KeyCode == shortKey.CeremonyMusic)
             {
-                nF9DXywIBA(null, null);
+                mnuMusic_Click(null, null);
                 return;
             }
-            if (e.KeyCode == AJPQnp3AhWDqVTqPO0j(shortKey))
+            if (e.KeyCode == GetAbstainPrizeKey(shortKey))
             {
-                CDFDCO1K5a(null, null);
+                AbstainPrizeMenuItem_Click(null, null);
                 return;
             }
-            if (e.KeyCode == Vh8ABL3QWjrh1qmCgo3(shortKey))
+            if (e.KeyCode == GetWelcomeKey(shortKey))
             {
-                new frmScene(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(6852), GGHi403Dt40AeW3iybC(this), this.WindowState == FormWindowState.Maximized).ShowDialog(this);
+                new frmScene(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(6852), GetControlBounds(this), this.WindowState == FormWindowState.Maximized).ShowDialog(this);
                 return;
             }
-            // Escape acts only when yyn3O8MfRS passes the check; it is unchecked first and then
+            // Escape acts only when menuItem15 passes the check; it is unchecked first and then
             // its handler runs.
-            if (e.KeyCode == Keys.Escape && lGVY3b3Bw7h2P9WlpLV(yyn3O8MfRS))
+            if (e.KeyCode == Keys.Escape && IsMenuItemChecked(menuItem15))
             {
-                yyn3O8MfRS.Checked = false;
-                Gs5DZ72oiJ(null, null);
+                menuItem15.Checked = false;
+                AutoHideMenuItem_CheckedChanged(null, null);
             }
         }
 
@@ -132,7 +132,7 @@ namespace LuckyDraw
         private void ToggleDrawByKey(Keys key)
         {
             // A disabled control blocks both starting and stopping.
-            if (!h5Y3NnwYr9.Enabled)
+            if (!button1.Enabled)
             {
                 return;
             }
@@ -140,35 +140,35 @@ namespace LuckyDraw
             LuckyDraw.Bll.ShortKey shortKey = LuckyDraw.Bll.MainConfigs.Config.ShortKey;
             // When start and stop share one key, that key toggles between them based on whether
             // the draw is running; otherwise each key does only its own action.
-            if (Gp01nC3IbLHQ0eKNfhX(shortKey) == S9i65r3745jfXOR7lCo(shortKey))
+            if (GetStartDrawKey(shortKey) == GetStopDrawKey(shortKey))
             {
-                if (!TiUZE13ORbO0E4C0C8U(jhU370V8RP))
+                if (!IsJumpTimerEnabled(jumpPanel))
                 {
-                    scsDUkwrWv();
+                    DrawStart();
                 }
                 else
                 {
-                    w6PDdm5Mds();
+                    DrawStop();
                 }
                 return;
             }
 
             if (key == shortKey.StartDrawKey)
             {
-                scsDUkwrWv();
+                DrawStart();
             }
-            else if (key == S9i65r3745jfXOR7lCo(shortKey))
+            else if (key == GetStopDrawKey(shortKey))
             {
-                w6PDdm5Mds();
+                DrawStop();
             }
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public bool LoadPrizeAndPersons()
         {
-            // The licence warning is skipped when Qfj4Or3gcUflEkGl6MJ returns true or the state is
+            // The licence warning is skipped when CheckRegisterLabel returns true or the state is
             // 0; states 1 and 2 each have their own message, and any other value shows none.
-            if (!Qfj4Or3gcUflEkGl6MJ() && LuckyDraw.Bll.Crypto.IsRegistSuccessedType != 0)
+            if (!CheckRegisterLabel() && LuckyDraw.Bll.Crypto.IsRegistSuccessedType != 0)
             {
                 string message = null;
                 if (LuckyDraw.Bll.Crypto.IsRegistSuccessedType == 1)
@@ -192,25 +192,25 @@ namespace LuckyDraw
                 }
             }
 
-            LlNHMU3qfh889Ps16We();
-            KLiTEE3CdZVbDQmy6UA();
+            GetKeyLightStatus();
+            IsExistFixWinner();
             LuckyDraw.Bll.Blackers.ExistBlack();
             LuckyDraw.Bll.Prize.IsExistGroupName();
             // Each step may stop the load, and the caller then gets false.
-            if (!KmtD6wfQyh())
+            if (!LoadCurrentPrize())
             {
                 return false;
             }
-            if (!LoadNoWinnerList((string)aDUxAA3EtJcCiMUoPQ3(ybx3DTBEEN)))
+            if (!LoadNoWinnerList((string)GetPrizeGroupName(currentPrize)))
             {
                 return false;
             }
             // When the batch asks for more people than are still eligible, it is cut down to the
             // eligible count, e.g. a batch of 10 with 7 people left becomes 7, so one draw never
             // needs more names than the list holds.
-            if (ybx3DTBEEN.BatchItems[tcschO30upYkYlYwUEn(ybx3DTBEEN)] > jIR34hYB6y.Count)
+            if (currentPrize.BatchItems[GetPrizeBatchIndex(currentPrize)] > LuckyPeoples.Count)
             {
-                ybx3DTBEEN.BatchItems[tcschO30upYkYlYwUEn(ybx3DTBEEN)] = jIR34hYB6y.Count;
+                currentPrize.BatchItems[GetPrizeBatchIndex(currentPrize)] = LuckyPeoples.Count;
             }
             return true;
         }
@@ -220,26 +220,26 @@ namespace LuckyDraw
         {
             // The eligible list is fetched again when a flag asks for it, when fixed winners,
             // blacklisted people or a group name are in play, when the list is empty, or when the
-            // value read from OSN3vafORg is over 6000 while fewer than 3000 people are held;
+            // value read from persons is over 6000 while fewer than 3000 people are held;
             // otherwise the cached list is reused.
             bool reload = LuckyDraw.Bll.Persons.ReloadNoWinnerList
                 || LuckyDraw.Bll.FixWinners.HaveFixWinner
                 || LuckyDraw.Bll.Blackers.HaveBlacker
                 || LuckyDraw.Bll.Prize.HaveGroupName
-                || jIR34hYB6y.Count == 0
-                || (X6g9fZ3NLr54rrxNhxh(OSN3vafORg) > 6000 && jIR34hYB6y.Count < 3000);
+                || LuckyPeoples.Count == 0
+                || (GetPersonTotal(persons) > 6000 && LuckyPeoples.Count < 3000);
 
             if (reload)
             {
-                jIR34hYB6y = OSN3vafORg.GetTopNoWinnerList(LuckyDraw.Bll.MainConfigs.Config.PrivacySet, groupName);
-                jhU370V8RP.Title = string.Empty;
+                LuckyPeoples = persons.GetTopNoWinnerList(LuckyDraw.Bll.MainConfigs.Config.PrivacySet, groupName);
+                jumpPanel.LongestBeat = string.Empty;
                 if (LuckyDraw.Bll.Prize.HaveGroupName)
                 {
                     LuckyDraw.Bll.Persons.ReCalcJumpFontSize = true;
                 }
-                if (OSN3vafORg.errorInfo != string.Empty)
+                if (persons.errorInfo != string.Empty)
                 {
-                    kfo5BY32Xu60iqPWfV2(string.Concat(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7044), OSN3vafORg.errorInfo));
+                    ShowMessage(string.Concat(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7044), persons.errorInfo));
                     return false;
                 }
                 // The reload flag is cleared only after a load without error, so a failed load is
@@ -249,42 +249,42 @@ namespace LuckyDraw
 
             // From here on nobody can be drawn, and the checks below pick the message that
             // explains why.
-            if (jIR34hYB6y.Count != 0)
+            if (LuckyPeoples.Count != 0)
             {
                 return true;
             }
 
-            bool flag = zAowcH35wxd5GZWCVTs();
+            bool flag = CheckZhuCe();
             LuckyDraw.Bll.ShortKey shortKey = LuckyDraw.Bll.MainConfigs.Config.ShortKey;
 
-            if (!OSN3vafORg.IsExists())
+            if (!persons.IsExists())
             {
-                kfo5BY32Xu60iqPWfV2(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7078));
-                hBED0F1HbB(LQ23qkaUA4, null);
+                ShowMessage(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7078));
+                mnuItem_Click(menuPersonList, null);
                 return false;
             }
             // With 30 or more winners and zflag false, the draw stops here and shows a message
-            // naming the key from ygNLHqoVuC5rUNecAmu.
-            if (!flag && OSN3vafORg.GetWinnerTotal() >= 30)
+            // naming the key from GetWinnerListKey.
+            if (!flag && persons.GetWinnerTotal() >= 30)
             {
-                kfo5BY32Xu60iqPWfV2(string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7114), (object)ygNLHqoVuC5rUNecAmu(shortKey)));
+                ShowMessage(string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7114), (object)GetWinnerListKey(shortKey)));
                 return false;
             }
-            if (OSN3vafORg.GetNoWinnerTotal() <= 0)
+            if (persons.GetNoWinnerTotal() <= 0)
             {
-                kfo5BY32Xu60iqPWfV2(string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7494), (object)ygNLHqoVuC5rUNecAmu(shortKey)));
+                ShowMessage(string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7494), (object)GetWinnerListKey(shortKey)));
                 return false;
             }
 
-            if (IcfMMl3Xf6Zq8d2D5Dr(xm93lXDYAE, ybx3DTBEEN.ID, groupName))
+            if (ValidPrizeGroupPersonCount(prize, currentPrize.ID, groupName))
             {
-                kfo5BY32Xu60iqPWfV2(string.Concat(xm93lXDYAE.ErrorInfo, string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7352), gU1oi9osJwDRws1FN3T(shortKey.StartDrawKey))));
+                ShowMessage(string.Concat(prize.ErrorInfo, string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7352), GetKeyName(shortKey.StartDrawKey))));
             }
             else
             {
-                kfo5BY32Xu60iqPWfV2(string.Concat(xm93lXDYAE.ErrorInfo, string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7252), gU1oi9osJwDRws1FN3T(Gp01nC3IbLHQ0eKNfhX(shortKey)))));
+                ShowMessage(string.Concat(prize.ErrorInfo, string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7252), GetKeyName(GetStartDrawKey(shortKey)))));
             }
-            mOqHko3ZBQqCNXtb90I(xm93lXDYAE, nWwGAZ3MJtiOreyifRY(ybx3DTBEEN));
+            AddFilterPrizeID(prize, GetPrizeID(currentPrize));
             // The current prize is marked for reload so the next call picks up any change made
             // after this message.
             LuckyDraw.Bll.Prize.ReloadCurrentPrize = true;

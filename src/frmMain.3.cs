@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using LuckyDraw.Bll;
 
-using LuckyDraw.Common;
 using LuckyDraw.Bll.Player;
 using LuckyDraw.Model;
 
@@ -20,48 +19,48 @@ namespace LuckyDraw
         /// 加载抽奖信息
         /// </summary>
         /// <returns></returns>
-        private bool LoadPrizeAndPersons()
+        private bool LoadCurrentPrize()
         {
-            // Reset runs before every load, including the early return that reuses the current
-            // prize.
-            jhU370V8RP.Reset();
+            // The winners shown are cleared before every load, including the early return that
+            // reuses the current prize.
+            jumpPanel.ClearWinner();
             // Reuse the prize already loaded, skipping the reload, while the reload flag is clear
-            // and it still has batch items without a winner, e.g. WinCount 3 of 5 batch items.
-            if (!Prize.ReloadCurrentPrize && ybx3DTBEEN != null && ybx3DTBEEN.WinCount < ybx3DTBEEN.BatchItems.Count)
+            // and it still has batches left to draw, e.g. BatchIndex 3 of 5 batch items.
+            if (!Prize.ReloadCurrentPrize && currentPrize != null && currentPrize.BatchIndex < currentPrize.BatchItems.Count)
             {
-                this.ResumeFromErr();
+                this.ShowPrizeInfo();
                 return true;
             }
 
             // A null prize is told apart below: no prize data at all, a reported error text, or
             // neither.
-            ybx3DTBEEN = (PrizeInfo)xm93lXDYAE.GetCurrentPrize(vR333B31Ge);
-            if (ybx3DTBEEN == null)
+            currentPrize = (PrizeInfo)prize.GetTopNoDrawed(currentIndex);
+            if (currentPrize == null)
             {
-                if (!xm93lXDYAE.IsExists())
+                if (!prize.IsExists())
                 {
                     MessageBox.Show("奖品信息加载异常！");
-                    // With no prize data, open the menu item held in YIT3gZTNGb as if it had been
+                    // With no prize data, open the menu item held in menuBindPersonList as if it had been
                     // clicked.
-                    mnuItem_Click(YIT3gZTNGb, null);
+                    mnuItem_Click(menuBindPersonList, null);
                     return false;
                 }
-                if (!string.Empty.Equals(xm93lXDYAE.ErrorInfo))
+                if (!string.Empty.Equals(prize.ErrorInfo))
                 {
-                    MessageBox.Show(xm93lXDYAE.ErrorInfo);
+                    MessageBox.Show(prize.ErrorInfo);
                     return false;
                 }
                 this.ClearScreen(false, false);
-                MessageBox.Show(string.Format("奖品信息加载异常！{0} {1}", MainConfigs.Config.DataType.ToString(), MainConfigs.Config.ShortKey.ToString()));
+                MessageBox.Show("奖品信息加载异常！");
                 return false;
             }
-            // Every prize already drawn (PrizeCount equal to DrawnCount) stops the load.
-            if (ybx3DTBEEN.PrizeCount == ybx3DTBEEN.DrawnCount)
+            // Every prize already drawn (PrizeCount equal to DrawedCount) stops the load.
+            if (currentPrize.PrizeCount == currentPrize.DrawedCount)
             {
                 MessageBox.Show("你的数据文件没有权限访问，请找到以下文件属性设置正确（kernel32.dat或NpgsqlSql.dat或LuckDraw.mdb).has not read and write permissions！");
                 return false;
             }
-            if (ybx3DTBEEN.BatchItems.Count == 0)
+            if (currentPrize.BatchItems.Count == 0)
             {
                 MessageBox.Show("奖品批次信息为空！");
                 return false;
@@ -71,36 +70,36 @@ namespace LuckyDraw
             // again so the next draw reloads.
             Prize.ReloadCurrentPrize = false;
             //取固定中奖人
-            if (Persons.HasFixWinners())
+            if (FixWinners.HaveFixWinner)
             {
                 // Fixed winners are filled into the prize passed by ref; an empty list after that
                 // means nobody is left to win.
-                OSN3vafORg.GetFixWinners(ref this.ybx3DTBEEN, (PrivacyInfo)MainConfigs.Config.Privacy);
-                if (ybx3DTBEEN.FixWinnerItemList.Count == 0)
+                persons.GetFixWinners(ref this.currentPrize, (PrivacyInfo)MainConfigs.Config.PrivacySet);
+                if (currentPrize.FixWinnerItemList.Count == 0)
                 {
                     MessageBox.Show("没有剩余中奖人数！");
                     return false;
                 }
             }
-            // Per-group drawing needs participants loaded, so an empty person list stops here.
-            if (ybx3DTBEEN.PerGroupWinCount > 0)
+            // Per-group drawing needs persons in groups, so no group at all stops here.
+            if (currentPrize.PerGroupWinCount > 0)
             {
-                if (OSN3vafORg.PersonInfoItems.Count == 0)
+                if (persons.GetGroupNamesCount() == 0)
                 {
                     MessageBox.Show("参加抽奖的人员信息文件不存在！");
                     return false;
                 }
-                OSN3vafORg.GetWinnersFromPerGroup(ref this.ybx3DTBEEN, (PrivacyInfo)MainConfigs.Config.Privacy);
+                persons.GetWinnersFromPerGroup(ref this.currentPrize, (PrivacyInfo)MainConfigs.Config.PrivacySet);
                 Prize.ReloadCurrentPrize = true;
             }
             // Checked after fixed and per-group winners are added, since both can use up the
             // remaining batch slots.
-            if (ybx3DTBEEN.WinCount == ybx3DTBEEN.BatchItems.Count)
+            if (currentPrize.BatchIndex == currentPrize.BatchItems.Count)
             {
-                MessageBox.Show("没有剩余中奖人数！" + (xm93lXDYAE.CurrentMode == null ? "" : "请重新设置抽奖方式！"));
+                MessageBox.Show("没有剩余中奖人数！");
                 return false;
             }
-            this.ResumeFromErr();
+            this.ShowPrizeInfo();
             return true;
         }
 
@@ -108,32 +107,32 @@ namespace LuckyDraw
 
         private void CountDown_Tick(object sender, EventArgs e)
         {
-            // Ii83rhCY1Y counts the seconds left; at zero the timer stops and the button comes
+            // timerCount counts the seconds left; at zero the timer stops and the button comes
             // back as "开始".
-            if (Ii83rhCY1Y < 1)
+            if (timerCount < 1)
             {
-                Meu3cHsQbc.Enabled = false;
+                Timer.Enabled = false;
                 SetStartButton(true, true);
             }
             else if (MainConfigs.Config.CountDown)
             {
                 // Without the countdown option the button keeps its current text while the delay
                 // runs.
-                h5Y3NnwYr9.Text = Ii83rhCY1Y.ToString();
+                button1.Text = timerCount.ToString();
             }
             // Decremented after the check, so a delay of 3 shows 3 (set in DrawStop), then 2, 1,
             // and re-enables on the fourth tick.
-            Ii83rhCY1Y--;
+            timerCount--;
         }
 
         private void btnDraw_Click(object sender, EventArgs e)
         {
             // A disabled button also ignores clicks that arrive by other routes, such as a
             // shortcut, during the delay or while loading.
-            if (!h5Y3NnwYr9.Enabled)
+            if (!button1.Enabled)
                 return;
             // One button toggles between starting and stopping the draw.
-            if (jhU370V8RP.Running)
+            if (jumpPanel.Running)
             {
                 DrawStop();
                 return;
@@ -146,14 +145,14 @@ namespace LuckyDraw
 
         private void DrawStart()
         {
-            // The first-run flag is saved once so u61YUrCUd9 stays hidden on later runs.
+            // The first-run flag is saved once so lblFirstInfo stays hidden on later runs.
             if (MainConfigs.Config.IsFirstRunApp)
             {
                 MainConfigs.Config.IsFirstRunApp = false;
-                this.u61YUrCUd9.Visible = false;
+                this.lblFirstInfo.Visible = false;
                 MainConfigs.SaveBaseConfigInfo();
             }
-            if (jhU370V8RP.Running)
+            if (jumpPanel.Running)
                 return;
 
             // Shows "准备" and disables the button while loading, so a second click cannot start
@@ -163,39 +162,42 @@ namespace LuckyDraw
             {
                 // On a failed load, restore the button, the menu and the background music.
                 this.SetStartButton(true, true);
-                this.E133Buajlt.Enabled = true;
-                PlayHelper.PlayBackground(true);
+                this.menuStrip.Enabled = true;
+                PlayHelper.PlayBg();
                 return;
             }
 
             // The menu stays disabled and the background music paused while the draw is rolling.
-            this.E133Buajlt.Enabled = false;
-            PlayHelper.PlayBackground(false);
-            // The current prize and jIR34hYB6y are passed by ref to the rolling draw together with
+            this.menuStrip.Enabled = false;
+            PlayHelper.Stop();
+            // The current prize and LuckyPeoples are passed by ref to the rolling draw together with
             // the per-group count.
-            this.jhU370V8RP.Start(ref ybx3DTBEEN, ref jIR34hYB6y, ybx3DTBEEN.PerGroupWinCount);
+            this.jumpPanel.Start(ref currentPrize, ref LuckyPeoples, currentPrize.PerGroupWinCount);
+            // The same button stops the rolling draw.
+            this.button1.Text = "停止";
+            this.button1.Enabled = true;
         }
 
         private void DrawStop()
         {
-            if (!jhU370V8RP.Running) return;
+            if (!jumpPanel.Running) return;
             // Disabled before stopping so no click lands between the stop and the end of the
             // delay.
-            h5Y3NnwYr9.Enabled = false;
-            jhU370V8RP.Stop();
-            this.ResumeFromErr();
-            E133Buajlt.Enabled = true;
-            PlayHelper.PlayBackground(true);
+            button1.Enabled = false;
+            jumpPanel.Stop();
+            this.ShowPrizeInfo();
+            menuStrip.Enabled = true;
+            PlayHelper.PlayBg();
             // With a positive DrawDelay the button stays disabled and CountDown_Tick re-enables
             // it; otherwise it is re-enabled at once.
-            if (MainConfigs.Config.DrawDelay > 0 && Meu3cHsQbc != null)
+            if (MainConfigs.Config.DrawDelay > 0 && Timer != null)
             {
-                Ii83rhCY1Y = MainConfigs.Config.DrawDelay;
+                timerCount = MainConfigs.Config.DrawDelay;
                 if (MainConfigs.Config.CountDown)
-                    h5Y3NnwYr9.Text = Ii83rhCY1Y.ToString();
+                    button1.Text = timerCount.ToString();
                 // The first number is shown here, so it is decremented before the timer starts.
-                Ii83rhCY1Y--;
-                Meu3cHsQbc.Enabled = true;
+                timerCount--;
+                Timer.Enabled = true;
                 return;
             }
             SetStartButton(true, true);
@@ -208,7 +210,7 @@ namespace LuckyDraw
         /// <param name="enabled">启用状态</param>
         public void SetStartButtonAndMainMenu(bool enabled)
         {
-            this.E133Buajlt.Enabled = enabled;
+            this.menuStrip.Enabled = enabled;
             SetStartButton(enabled, true);
         }
         /// <summary>
@@ -219,10 +221,10 @@ namespace LuckyDraw
         public void SetStartButton(bool enabled, bool isStartText)
         {
             if (isStartText)
-                this.h5Y3NnwYr9.Text = "开始";
+                this.button1.Text = "开始";
             else
-                this.h5Y3NnwYr9.Text = "准备";
-            this.h5Y3NnwYr9.Enabled = enabled;
+                this.button1.Text = "准备";
+            this.button1.Enabled = enabled;
         }
         /// <summary>
         /// 点击菜单的动态处理函数
@@ -282,23 +284,23 @@ namespace LuckyDraw
         private void mnuAbout_Click(object sender, EventArgs e)
         {
             this.HideMainMenu();
-            this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+            new AboutBox().ShowDialog(this);
         }
         private void mnuFull_Click(object sender, EventArgs e)
         {
-            this.pe5YHfud6B.Checked = !this.pe5YHfud6B.Checked;
-            this.SetWindowState(this.pe5YHfud6B.Checked);
-            MainConfigs.Config.FullScreen = this.pe5YHfud6B.Checked;
+            this.menuItem14.Checked = !this.menuItem14.Checked;
+            this.SetWindowState(this.menuItem14.Checked);
+            MainConfigs.Config.FullScreen = this.menuItem14.Checked;
             // The tip is shown only when leaving full screen.
-            if (this.pe5YHfud6B.Checked)
+            if (this.menuItem14.Checked)
                 return;
 
             AppConfigPro config = new AppConfigPro("AppConfig");
             // The tip appears once; afterwards the stored flag suppresses it.
-            if (config.GetValue("FullScreenNotTip") != bool.TrueString)
+            if (config.AppConfigGet("FullScreenNotTip") != bool.TrueString)
             {
                 new frmHelpPicture(new Rectangle(this.Location, this.Size), "退出全屏", "再次点击菜单可恢复全屏显示。").ShowDialog(this);
-                config.SetValue("FullScreenNotTip", bool.TrueString);
+                config.AppConfigSet("FullScreenNotTip", bool.TrueString);
             }
         }
 
@@ -308,17 +310,17 @@ namespace LuckyDraw
         /// <param name="isFullScreen">是否全屏</param>
         public void SetWindowState(bool isFullScreen)
         {
-            this.pe5YHfud6B.Checked = isFullScreen;
+            this.menuItem14.Checked = isFullScreen;
             this.WindowState = isFullScreen ? FormWindowState.Maximized : FormWindowState.Normal;
         }
 
         private void mnuMusic_Click(object sender, EventArgs e)
         {
-            this.QsM3JS0PXS.Checked = !this.QsM3JS0PXS.Checked;
-            if (this.QsM3JS0PXS.Checked)
+            this.menuExportList.Checked = !this.menuExportList.Checked;
+            if (this.menuExportList.Checked)
                 PlayHelper.PlayCustom();
             else
-                PlayHelper.StopCustom();
+                PlayHelper.Stop();
         }
 
         private void mnuExit_Click(object sender, EventArgs e)

@@ -6,18 +6,18 @@ namespace LuckyDraw
 		private void AdvanceMenuItem_Click(object b, global::System.EventArgs e)
 		{
 			this.HideMainMenu();
-			if (GDpsGhWADOrwyN7j1xG(LoginWay.Advance))
+			if (ValidPurview(LoginWay.Advance))
 			{
-				object instance = s6aJs9Wn4bIgSRrMMAg();
-				oP6yUNWJ9HcJyfJd6X5(instance);
-				Xjmkl0W9buwXNl3tQDm(instance);
+				object instance = GetInstance();
+				Show((global::System.Windows.Forms.Control)instance);
+				Activate((global::System.Windows.Forms.Form)instance);
 			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ImportExportMenuItem_Click(object b, global::System.EventArgs e)
 		{
-			if (GDpsGhWADOrwyN7j1xG(LoginWay.Advance))
+			if (ValidPurview(LoginWay.Advance))
 			{
 				new frmSysImportExport().ShowDialog(this);
 			}
@@ -26,7 +26,7 @@ namespace LuckyDraw
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void MenuCommand_Click(object b, global::System.EventArgs e)
 		{
-			pn3xAO3nZZIPFp82y2A();
+			OpenAppPath();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -40,31 +40,31 @@ namespace LuckyDraw
 		{
 			// Showing the main menu turns off auto-hide and detaches the mouse handler so the menu
 			// is not hidden again on the next mouse move.
-			this.E133Buajlt.Visible = this.U1h31bxDdV.Checked;
-			if (this.U1h31bxDdV.Checked)
+			this.menuStrip.Visible = this.menuItem16.Checked;
+			if (this.menuItem16.Checked)
 			{
-				this.yyn3O8MfRS.Checked = false;
-				tvNcRIWyxEg6s528BLF(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
+				this.menuItem15.Checked = false;
+				remove_MouseMove(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
 			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void AutoHideMenuItem_CheckedChanged(object b, global::System.EventArgs e)
 		{
-			if (this.yyn3O8MfRS.Checked)
+			if (this.menuItem15.Checked)
 			{
-				this.E133Buajlt.Visible = false;
+				this.menuStrip.Visible = false;
 				// Auto-hide hides the menu immediately and attaches the mouse handler so it
 				// reappears when the pointer moves over its area. The setting is then written to
 				// the main config.
-				OA0WwvW6F8DTHRKVCuh(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
+				add_MouseMove(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
 			}
 			else
 			{
-				this.E133Buajlt.Visible = true;
-				tvNcRIWyxEg6s528BLF(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
+				this.menuStrip.Visible = true;
+				remove_MouseMove(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
 			}
-			n2Pim6WSpaQEgARUXjm(global::LuckyDraw.Bll.MainConfigs.Config, this.yyn3O8MfRS.Checked);
+			set_MainMenuAutoHide(global::LuckyDraw.Bll.MainConfigs.Config, this.menuItem15.Checked);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -72,13 +72,13 @@ namespace LuckyDraw
 		{
 			// The menu shows only while the pointer is inside the menu strip's width and height
 			// measured from the form's origin. Reaching either bound hides it.
-			if (DZxXBQWQ8YN5DWttwL3(e) >= wGD1wrWDUSLHHoIellg(this.E133Buajlt) || y4wcBiWiLQwNVoEY7TV(e) >= ubZIJ0WFJLivtMvtC1v(this.E133Buajlt))
+			if (get_X(e) >= get_Width(this.menuStrip) || get_Y(e) >= get_Height(this.menuStrip))
 			{
-				this.E133Buajlt.Visible = false;
+				this.menuStrip.Visible = false;
 			}
 			else
 			{
-				this.E133Buajlt.Visible = true;
+				this.menuStrip.Visible = true;
 			}
 		}
 
@@ -87,9 +87,9 @@ namespace LuckyDraw
 		{
 			// The menu is never hidden on the application's first run, even with auto-hide on, so
 			// it stays reachable on first launch.
-			if (this.yyn3O8MfRS.Checked && !global::LuckyDraw.Bll.MainConfigs.Config.IsFirstRunApp)
+			if (this.menuItem15.Checked && !global::LuckyDraw.Bll.MainConfigs.Config.IsFirstRunApp)
 			{
-				this.E133Buajlt.Visible = false;
+				this.menuStrip.Visible = false;
 			}
 		}
 
@@ -98,12 +98,12 @@ namespace LuckyDraw
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.vR333B31Ge;
+				return this.currentIndex;
 			}
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
-				this.vR333B31Ge = value;
+				this.currentIndex = value;
 			}
 		}
 
@@ -114,11 +114,11 @@ namespace LuckyDraw
 			{
 				// The single form is created lazily on first access. This is not thread-safe, so
 				// it should be reached from the UI thread only.
-				if (frmMain.a8e3pmwIFX == null)
+				if (frmMain.current == null)
 				{
-					frmMain.a8e3pmwIFX = new frmMain();
+					frmMain.current = new frmMain();
 				}
-				return frmMain.a8e3pmwIFX;
+				return frmMain.current;
 			}
 		}
 
@@ -138,7 +138,7 @@ namespace LuckyDraw
 		{
 			// Deleting history requires an Advance-level login; without it the handler returns
 			// before either confirmation is shown.
-			if (!GDpsGhWADOrwyN7j1xG(LoginWay.Advance))
+			if (!ValidPurview(LoginWay.Advance))
 			{
 				return;
 			}
@@ -150,14 +150,12 @@ namespace LuckyDraw
 				// The in-memory state is reset before the log is cleared: the person lists and
 				// current prize are flagged for reload, the labels are blanked, and any specified
 				// prize is dropped (0).
-				wuEFqOWgaxAk9g4ydkV(new global::LuckyDraw.Bll.Persons());
+				CancelWinners(new global::LuckyDraw.Bll.Persons());
 				this.ClearScreen(true, true);
 				this.SpecifyPrizeID = 0;
 				global::LuckyDraw.Bll.DoLog.DeleteHistory();
+				DeleteTop();
 			}
-			// Runs whether or not the deletion was confirmed, so it also runs when either prompt
-			// is answered No.
-			zXlNJuWqd82brC07aSR();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -198,20 +196,20 @@ namespace LuckyDraw
 			// items are re-enabled once the timer stops.
 			if (this.JumpTimerEnabled)
 			{
-				foreach (global::System.Windows.Forms.ToolStripItem item in this.hnb36uAqib.Items)
+				foreach (global::System.Windows.Forms.ToolStripItem item in this.contextMenu.Items)
 				{
-					if (((string)spF6X4WcqjPcNyK8kk2(item)).Equals(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(8342)))
+					if (((string)get_Name(item)).Equals(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(8342)))
 					{
 						continue;
 					}
-					A4eqm4WNYJnMDsRA1dN(item, false);
+					set_Enabled(item, false);
 				}
 			}
 			else
 			{
-				foreach (global::System.Windows.Forms.ToolStripItem item in this.hnb36uAqib.Items)
+				foreach (global::System.Windows.Forms.ToolStripItem item in this.contextMenu.Items)
 				{
-					A4eqm4WNYJnMDsRA1dN(item, true);
+					set_Enabled(item, true);
 				}
 			}
 		}
@@ -225,7 +223,7 @@ namespace LuckyDraw
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void ShowFormMenu(bool autoHideMainMenu, bool showRightMenu)
 		{
-			this.yyn3O8MfRS.Checked = autoHideMainMenu;
+			this.menuItem15.Checked = autoHideMainMenu;
 			// Called directly with null sender and args so the menu visibility, the mouse handler
 			// and the saved setting all follow the new checked state. The handler must not rely on
 			// its arguments.
@@ -233,7 +231,7 @@ namespace LuckyDraw
 			bool flag2 = showRightMenu;
 			if (flag2)
 			{
-				this.ContextMenuStrip = this.hnb36uAqib;
+				this.ContextMenuStrip = this.contextMenu;
 			}
 			else
 			{
@@ -246,20 +244,20 @@ namespace LuckyDraw
 		{
 			try
 			{
-				bool isHide = zAowcH35wxd5GZWCVTs();
-				NwZ1y9WGXqIplVE0XZI();
-				frmMain.sL4pHCgSJBbbm6iTaT handler = new frmMain.sL4pHCgSJBbbm6iTaT(this.HideRegisterLabel);
+				bool isHide = CheckZhuCe();
+				IsContinuCheckZhuCeForMain();
+				frmMain.BoolSetter handler = new frmMain.BoolSetter(this.HideRegisterLabel);
 				// The register check result is passed to HideRegisterLabel through the invoking
 				// delegate, so the label is changed on the control's own thread even when this
 				// runs elsewhere.
-				BQF2PyW2xxYddT4MxHW(this, handler, new object[]
+				BeginInvoke(this, handler, new object[]
 				{
 					isHide
 				});
 			}
 			catch (global::System.Exception ex)
 			{
-				pR89hfW5QgWetJs7JiU(ex.Message);
+				WriteLog(ex.Message);
 			}
 		}
 
@@ -270,7 +268,7 @@ namespace LuckyDraw
 			// already disposed.
 			try
 			{
-				this.Jd0Y6RTs05.Visible = !isHide;
+				this.label6.Visible = !isHide;
 			}
 			catch
 			{
@@ -282,7 +280,7 @@ namespace LuckyDraw
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return TiUZE13ORbO0E4C0C8U(this.jhU370V8RP);
+				return IsJumpTimerEnabled(this.jumpPanel);
 			}
 		}
 
@@ -305,13 +303,13 @@ namespace LuckyDraw
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void SetPrizeLableInfo(string prizeItem, string prizeName, string prizeCount, string drawedPrize, string residuePrize)
 		{
-			this.fok30oC1As.Text = prizeItem;
-			this.zwx3tbhAbm.Text = prizeName;
-			this.YCx3XZZXdT.Text = prizeCount;
-			this.RdA3aFEbKr.Text = drawedPrize;
-			this.gPn3HoA06g.Text = residuePrize;
-			this.rpG3Ph9igr.Image = null;
-			NSjij73dlJPKrNt6d3W(this.jhU370V8RP);
+			this.label1.Text = prizeItem;
+			this.label2.Text = prizeName;
+			this.label3.Text = prizeCount;
+			this.label4.Text = drawedPrize;
+			this.label5.Text = residuePrize;
+			this.picDraw.Image = null;
+			StopJumpPanel(this.jumpPanel);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -319,51 +317,51 @@ namespace LuckyDraw
 		{
 			// When there is no current prize the labels are cleared without setting the reload
 			// flags.
-			if (this.ybx3DTBEEN == null)
+			if (this.currentPrize == null)
 			{
 				this.ClearScreen(false, false);
 				return;
 			}
-			this.fok30oC1As.Text = sUpbtAWmT6XGNOjCawn(this.ybx3DTBEEN);
-			this.zwx3tbhAbm.Text = UQaC8wWXRMbCRnFqV5n(this.ybx3DTBEEN);
+			this.label1.Text = (string)get_PrizeItem(this.currentPrize);
+			this.label2.Text = (string)get_PrizeName(this.currentPrize);
 			// Each count label's existing value is used as the format pattern and filled with the
 			// number. Remaining equals the total minus those already drawn, for example 10 total
 			// and 3 drawn shows 7.
-			this.YCx3XZZXdT.Text = jAgkR53mt6bOBDnmiLg(YryWaPWM8HmCr41LCgs(this.YCx3XZZXdT).ToString(), (object)sf4jlM3LjL0iFJ8hRv9(this.ybx3DTBEEN));
-			int num = P1is0MWZM0cCgFDvX6H(this.ybx3DTBEEN);
-			this.RdA3aFEbKr.Text = jAgkR53mt6bOBDnmiLg(YryWaPWM8HmCr41LCgs(this.RdA3aFEbKr).ToString(), (object)num);
-			this.gPn3HoA06g.Text = jAgkR53mt6bOBDnmiLg(YryWaPWM8HmCr41LCgs(this.gPn3HoA06g).ToString(), (object)(sf4jlM3LjL0iFJ8hRv9(this.ybx3DTBEEN) - num));
-			this.rpG3Ph9igr.Image = asoZ63Wdt12pUA4ZLuy(this.ybx3DTBEEN);
+			this.label3.Text = (string)FormatString(get_Tag(this.label3).ToString(), (object)GetPrizeCount(this.currentPrize));
+			int num = GetDrawedPrizeCount(this.currentPrize);
+			this.label4.Text = (string)FormatString(get_Tag(this.label4).ToString(), (object)num);
+			this.label5.Text = (string)FormatString(get_Tag(this.label5).ToString(), (object)(GetPrizeCount(this.currentPrize) - num));
+			this.picDraw.Image = (global::System.Drawing.Image)GetPrizeImage(this.currentPrize);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void EnterDrawMode_Click(object b, global::System.EventArgs e)
 		{
 			// Draw mode can only be entered with an Advance-level login.
-			if (!GDpsGhWADOrwyN7j1xG(LoginWay.Advance))
+			if (!ValidPurview(LoginWay.Advance))
 			{
 				return;
 			}
 			// Entering draw mode takes away the context menu and main menu and shows the toolbar.
-			// It also swaps the event wiring: the click handlers on two controls are attached, and
-			// the form's KeyUp handler is detached. ExitDrawMode_Click reverses each of these
+			// It also swaps the event wiring: the click handlers on two controls are detached, and
+			// so is the form's KeyUp handler. ExitDrawMode_Click reverses each of these
 			// steps, so the two methods must be changed together.
 			this.ContextMenuStrip = null;
-			qecg0oWt8uAXDWg0w7Q(this.hnb36uAqib, false);
-			this.E133Buajlt.Visible = false;
-			this.cVg3kcVc1s.Show();
-			if (this.yyn3O8MfRS.Checked)
+			set_Visible(this.contextMenu, false);
+			this.menuStrip.Visible = false;
+			this.toolStrip.Show();
+			if (this.menuItem15.Checked)
 			{
-				tvNcRIWyxEg6s528BLF(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
+				remove_MouseMove(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
 			}
-			wsnrKFWhLR4qJNBJfrW(this.h5Y3NnwYr9, new global::System.EventHandler(this.PPrDaZGTZ4));
-			wsnrKFWhLR4qJNBJfrW(this.Jd0Y6RTs05, new global::System.EventHandler(this.cYZDHdR0N8));
-			this.KeyUp -= new global::System.Windows.Forms.KeyEventHandler(this.fyKDrMqa7s);
-			s3DNXoWrCkoUhANZRqD(this.au73y5kScO, this);
-			this.S8XDEg9ZDE();
+			remove_Click(this.button1, new global::System.EventHandler(this.btnDraw_Click));
+			remove_Click(this.label6, new global::System.EventHandler(this.mnuAbout_Click));
+			this.KeyUp -= new global::System.Windows.Forms.KeyEventHandler(this.frmMain_KeyDown);
+			ContrlBindEvent(this.ctrlsLayout, this);
+			this.InitSizeToolbar();
 			// The jump timer state is set on before the labels are filled with the draw-mode
 			// captions.
-			alVIZ1WvgkehgLfCVpF(this.jhU370V8RP, true);
+			set_ShowScrollText(this.jumpPanel, true);
 			this.SetPrizeLableInfo(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(8362), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(8372), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(8384), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(8398), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(8414));
 		}
 
@@ -372,17 +370,17 @@ namespace LuckyDraw
 		{
 			// Restores the admin mode state in reverse of EnterDrawMode_Click. The config is
 			// reloaded before the timer state is reset.
-			this.ContextMenuStrip = this.hnb36uAqib;
-			this.E133Buajlt.Visible = true;
-			this.cVg3kcVc1s.Hide();
-			uGL24OWLCbahWoKEWXs(this.h5Y3NnwYr9, new global::System.EventHandler(this.PPrDaZGTZ4));
-			uGL24OWLCbahWoKEWXs(this.Jd0Y6RTs05, new global::System.EventHandler(this.cYZDHdR0N8));
-			this.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.fyKDrMqa7s);
-			this.au73y5kScO.ContrlBindCancelEvent(this);
-			this.Kt1D86GjJo();
+			this.ContextMenuStrip = this.contextMenu;
+			this.menuStrip.Visible = true;
+			this.toolStrip.Hide();
+			add_Click(this.button1, new global::System.EventHandler(this.btnDraw_Click));
+			add_Click(this.label6, new global::System.EventHandler(this.mnuAbout_Click));
+			this.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.frmMain_KeyDown);
+			this.ctrlsLayout.ContrlBindCancelEvent(this);
+			this.ReleaseSizeToolbarEvents();
 			this.ReloadConifig();
-			sX4PY5WP4bJq517306l(this.jhU370V8RP);
-			alVIZ1WvgkehgLfCVpF(this.jhU370V8RP, false);
+			InitGraphics(this.jumpPanel);
+			set_ShowScrollText(this.jumpPanel, false);
 		}
 	}
 }

@@ -12,12 +12,12 @@ namespace LuckyDraw
         {
             // Stores the current bounds, size and location before maximizing, so the window
             // settings can be saved as they were.
-            this.au73y5kScO.SaveScreenResolution(Screen.FromControl(this).Bounds, this.Size, this.Location, this.WindowState == FormWindowState.Minimized, false);
-            this.au73y5kScO.MaxToFullScreen(this);
+            this.ctrlsLayout.SaveScreenResolution(Screen.FromControl(this).Bounds, this.Size, this.Location, this.WindowState == FormWindowState.Minimized, false);
+            this.ctrlsLayout.MaxToFullScreen(this);
             // Lets the pending resize and layout messages from the switch to full screen be
             // handled before the layout is rebuilt from the new size.
             Application.DoEvents();
-            this.HMkDsH8IrG(null, null);
+            this.OnConfigsChanged(null, null);
         }
 
         private void OnResetButtonsClick(object b, EventArgs e)
@@ -25,43 +25,43 @@ namespace LuckyDraw
             // "No" is the default button, so pressing Enter does not reset the button order.
             if (MessageBox.Show(this, "重置按钮状态可能会丢失您先前的设置（如按钮排序等）。\r\n继续重置按钮状态吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                this.abk3YsaDEd.Restore();
-                this.HMkDsH8IrG(null, null);
+                this.mainConfigs.Restore();
+                this.OnConfigsChanged(null, null);
             }
         }
 
         private void InitSizeToolbar()
         {
-            this.Snt3zja3Zd.Text = this.Width.ToString();
-            this.YjtY4ZvsZ2.Text = this.Height.ToString();
+            this.toolStripTextBox1.Text = this.Width.ToString();
+            this.toolStripTextBox2.Text = this.Height.ToString();
             // The size entry, drag and related items are only shown in windowed mode, and their
             // handlers are only attached then. Removing a handler that was never attached does
             // nothing, so ReleaseSizeToolbarEvents can be called in either mode.
             bool flag = !MainConfigs.Config.FullScreen;
-            this.Snt3zja3Zd.Visible = flag;
-            this.YjtY4ZvsZ2.Visible = flag;
-            this.fEy3xlYxhn.Visible = flag;
-            this.AOB3bGlxIM.Visible = flag;
-            this.YvTYmtdcbP.Visible = flag;
-            this.uId3QR8r88.Visible = flag;
-            this.AKMYpADI4b.Visible = flag;
+            this.toolStripTextBox1.Visible = flag;
+            this.toolStripTextBox2.Visible = flag;
+            this.toolStripButton4.Visible = flag;
+            this.toolStripLabel1.Visible = flag;
+            this.toolStripLabel2.Visible = flag;
+            this.separator8.Visible = flag;
+            this.separator9.Visible = flag;
             if (flag)
             {
-                this.fEy3xlYxhn.MouseDown += new MouseEventHandler(this.OnDragButtonMouseDown);
-                this.Snt3zja3Zd.KeyPress += new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
-                this.Snt3zja3Zd.Leave += new EventHandler(this.OnSizeTextBoxLeave);
-                this.YjtY4ZvsZ2.KeyPress += new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
-                this.YjtY4ZvsZ2.Leave += new EventHandler(this.OnSizeTextBoxLeave);
+                this.toolStripButton4.MouseDown += new MouseEventHandler(this.OnDragButtonMouseDown);
+                this.toolStripTextBox1.KeyPress += new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
+                this.toolStripTextBox1.Leave += new EventHandler(this.OnSizeTextBoxLeave);
+                this.toolStripTextBox2.KeyPress += new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
+                this.toolStripTextBox2.Leave += new EventHandler(this.OnSizeTextBoxLeave);
             }
         }
 
         private void ReleaseSizeToolbarEvents()
         {
-            this.fEy3xlYxhn.MouseDown -= new MouseEventHandler(this.OnDragButtonMouseDown);
-            this.Snt3zja3Zd.KeyPress -= new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
-            this.Snt3zja3Zd.Leave -= new EventHandler(this.OnSizeTextBoxLeave);
-            this.YjtY4ZvsZ2.KeyPress -= new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
-            this.YjtY4ZvsZ2.Leave -= new EventHandler(this.OnSizeTextBoxLeave);
+            this.toolStripButton4.MouseDown -= new MouseEventHandler(this.OnDragButtonMouseDown);
+            this.toolStripTextBox1.KeyPress -= new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
+            this.toolStripTextBox1.Leave -= new EventHandler(this.OnSizeTextBoxLeave);
+            this.toolStripTextBox2.KeyPress -= new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
+            this.toolStripTextBox2.Leave -= new EventHandler(this.OnSizeTextBoxLeave);
         }
 
         private void OnSizeTextBoxLeave(object b, EventArgs e)
@@ -70,7 +70,7 @@ namespace LuckyDraw
             string str = null;
             if (box.Text.Trim().Length > 0)
             {
-                if (box.Name.Equals(this.Snt3zja3Zd.Name))
+                if (box.Name.Equals(this.toolStripTextBox1.Name))
                 {
                     int width = int.Parse(box.Text.Trim());
                     // Accepts MinimumSize.Width to 9999. For example, with a minimum of 800,
@@ -151,14 +151,14 @@ namespace LuckyDraw
         public void ChangeDrawingBgImage(string virBgFileName)
         {
             this.BackgroundImage = Image.FromFile(virBgFileName);
-            this.jhU370V8RP.InitGraphics();
+            this.jumpPanel.InitGraphics();
         }
 
         public void ChangeDrawingBgImage()
         {
             Image image = MainConfigs.Config.GetDrawingBgImage();
             this.BackgroundImage = (Image) ImagePro.PicZoom(image, new Rectangle(0, 0, this.Width, this.Height), MainConfigs.Config.DrawingBgLayout);
-            this.jhU370V8RP.InitGraphics();
+            this.jumpPanel.InitGraphics();
         }
 
         private void OnFormPaint(object b, PaintEventArgs e)
@@ -170,8 +170,8 @@ namespace LuckyDraw
         private void OnFormClosing(object b, FormClosingEventArgs e)
         {
             // Runs before the settings are saved, while the form is still open.
-            this.jhU370V8RP.FillBgColorToDrawImg(false);
-            this.au73y5kScO.SaveScreenResolution(Screen.FromControl(this).Bounds, this.Size, this.Location, this.WindowState == FormWindowState.Minimized, true);
+            this.jumpPanel.FillBgColorToDrawImg(false);
+            this.ctrlsLayout.SaveScreenResolution(Screen.FromControl(this).Bounds, this.Size, this.Location, this.WindowState == FormWindowState.Minimized, true);
         }
 
         private void OnInitDataClick(object b, EventArgs e)
@@ -190,14 +190,14 @@ namespace LuckyDraw
 
         private void OnDrawingAreaChanged(object b, EventArgs e)
         {
-            this.jhU370V8RP.InitGraphics();
+            this.jumpPanel.InitGraphics();
         }
 
         private void OnShowStartForm(object b, EventArgs e)
         {
             if (frmStart.InstanceIsNotNull)
             {
-                frmStart.Instance.ShowFormState(true);
+                frmStart.GetInstance().SetButtonActiveState(true);
             }
         }
 
@@ -205,15 +205,15 @@ namespace LuckyDraw
         {
             if (frmStart.InstanceIsNotNull)
             {
-                frmStart.Instance.SetButtonActiveState(false);
+                frmStart.GetInstance().SetButtonActiveState(false);
             }
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.h0C3uTGFeG != null))
+            if (disposing && (this.components != null))
             {
-                this.h0C3uTGFeG.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -408,7 +408,7 @@ namespace LuckyDraw
             return MessageBox.Show((string)text);
         }
 
-        internal static bool CheckRegister()
+        internal static bool CheckZhuCe()
         {
             return Bll.Crypto.CheckZhuCe();
         }

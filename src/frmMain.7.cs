@@ -394,12 +394,12 @@ namespace LuckyDraw
 		}
 
 		/// <summary>
-		/// Turns a metadata token into a type handle through TypeTokenResolver. The token must
+		/// Turns a metadata token into a type handle through MetadataTokenResolver. The token must
 		/// belong to this assembly.
 		/// </summary>
 		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
 		{
-			return TypeTokenResolver.ResolveTypeHandle(token);
+			return LuckyDraw.Metadata.MetadataTokenResolver.GetTypeHandle(token);
 		}
 
 		/// <summary>

@@ -7,7 +7,6 @@ using System.Timers;
 using System.Runtime.CompilerServices;
 using LuckyDraw.Properties;
 using org.in2bits.MyXls;
-using EPPlus = OfficeOpenXml;
 using System.Management;
 
 namespace LuckyDraw

@@ -111,6 +111,10 @@ namespace LuckyDraw
         private System.Windows.Forms.ToolStripSeparator separator13;
         private System.Windows.Forms.ToolStripMenuItem menuItem26;
         private System.Windows.Forms.ToolStripSeparator separator14;
+        /// <summary>
+        /// The guest the guest form registered last.
+        /// </summary>
+        public Model.GuestInfo crtGuestInfo;
 
         #region 单例实现
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -173,7 +177,7 @@ public void DownloadTimerRun()
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
 void DownloadTimerTick(object b, ElapsedEventArgs e)
         {
-            ReloadPersonList();
+            Bll.DownloadPhotoFromTxt.DownloadTxt();
         }
 
         /// <summary>
@@ -194,29 +198,28 @@ public void DownloadTimerStop()
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
 public void ReloadConifig()
         {
-            this.mainConfigs.Reload();
-            this.Text = Bll.MainConfigs.Config.Title;
+            this.mainConfigs.LoadConfigInfo();
+            this.BackColor = Bll.MainConfigs.Config.BackColor;
             this.UpdateShortKeyTexts();
-            // Lets the form process pending messages so the new title and menu texts are painted
+            // Lets the form process pending messages so the new colour and menu texts are painted
             // before the slower layout work below.
             Application.DoEvents();
 
-            // The one-second countdown timer is created only once and only when a countdown is
-            // configured. It is not started here, and it is not removed if the countdown is later
-            // set to zero.
-            if (Bll.MainConfigs.Config.CountDown > 0 && this.Timer == null)
+            // The one-second countdown timer is created only once and only when a draw delay is
+            // configured. It is not started here, and it is not removed if the delay is later set
+            // to zero.
+            if (Bll.MainConfigs.Config.DrawDelay > 0 && this.Timer == null)
             {
                 this.Timer = new System.Windows.Forms.Timer();
-                this.Timer.Tick += new EventHandler(Timer_Tick);
+                this.Timer.Tick += new EventHandler(CountDown_Tick);
                 this.Timer.Interval = 1000;
             }
 
             this.lblFirstInfo.Visible = Bll.MainConfigs.Config.IsFirstRunApp;
             this.RefreshLayout();
 
-            // When the program runs in the background, reloading settings must not pull this
-            // window to the front.
-            if (!Bll.MainConfigs.Config.RunInBackground)
+            // In full screen, reloading settings must not pull this window to the front.
+            if (!Bll.MainConfigs.Config.FullScreen)
             {
                 this.Activate();
             }
@@ -245,28 +248,28 @@ void UpdateShortKeyTexts()
             // Pads each caption to 7 characters before the tab so that the key names line up, for
             // example "Draw" becomes "Draw   " followed by a tab and the key name.
             int width = 7;
-            if (this.menuRestorePic.Text.IndexOf(space) == -1) this.menuRestorePic.Text = this.menuRestorePic.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.RestorePic);
-            if (this.menuPositiveRunApp.Text.IndexOf(space) == -1) this.menuPositiveRunApp.Text = string.Concat(this.menuPositiveRunApp.Text.PadRight(width, space), "\t", Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PositiveRunApp));
-            if (this.menuLottery.Text.IndexOf(space) == -1) this.menuLottery.Text = this.menuLottery.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.Lottery);
+            if (this.menuRestorePic.Text.IndexOf(space) == -1) this.menuRestorePic.Text = this.menuRestorePic.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.ConfigSet);
+            if (this.menuPositiveRunApp.Text.IndexOf(space) == -1) this.menuPositiveRunApp.Text = string.Concat(this.menuPositiveRunApp.Text.PadRight(width, space), "\t", Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.WinnerList));
+            if (this.menuLottery.Text.IndexOf(space) == -1) this.menuLottery.Text = this.menuLottery.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PlayWinner);
             if (this.menuPersonList.Text.IndexOf(space) == -1) this.menuPersonList.Text = this.menuPersonList.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PersonList);
-            if (this.menuBindPersonList.Text.IndexOf(space) == -1) this.menuBindPersonList.Text = this.menuBindPersonList.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.BindPersonList);
-            if (this.menuExportList.Text.IndexOf(space) == -1) this.menuExportList.Text = this.menuExportList.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.ExportList);
+            if (this.menuBindPersonList.Text.IndexOf(space) == -1) this.menuBindPersonList.Text = this.menuBindPersonList.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PrizeList);
+            if (this.menuExportList.Text.IndexOf(space) == -1) this.menuExportList.Text = this.menuExportList.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.CeremonyMusic);
             if (this.menuPreviewPrize.Text.IndexOf(space) == -1) this.menuPreviewPrize.Text = this.menuPreviewPrize.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PreviewPrize);
-            if (this.menuResetLucky.Text.IndexOf(space) == -1) this.menuResetLucky.Text = this.menuResetLucky.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.ResetLucky);
+            if (this.menuResetLucky.Text.IndexOf(space) == -1) this.menuResetLucky.Text = this.menuResetLucky.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.AbstainPrize);
             // Help keeps the fixed F1 key rather than a configured one, and it is added without a
-            // space. Its check only works while the base caption itself contains a space, so
-            // otherwise "(F1)" is added again on every reload.
-            if (this.menuHelp.Text.IndexOf(space) == -1) this.menuHelp.Text = this.menuHelp.Text + "(F1)";//帮助
+            // space, so its own text is what marks it as added.
+            if (this.menuHelp.Text.IndexOf("(F1)") == -1) this.menuHelp.Text = this.menuHelp.Text + "(F1)";//帮助
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
 void OnConfigsChanged(object b, EventArgs e)
         {
-            // BackgroundWork runs on its own thread, at the same time as the reload below, and the
+            // CheckRegister runs on its own thread, at the same time as the reload below, and the
             // code here does not wait for it to finish.
-            new System.Threading.Thread(new ThreadStart(BackgroundWork)).Start();
+            new System.Threading.Thread(new ThreadStart(CheckRegister)).Start();
             this.ReloadConifig();
-            this.ctrlsLayout.BindMenu(this.menuLayout);
+            this.menuLayout.DropDownItems.Clear();
+            this.ctrlsLayout.BindBackBgChildMenu(this.menuLayout);
             this.Invalidate();
             // Update forces the area invalidated above to repaint right away, instead of waiting
             // for the message loop.
@@ -285,7 +288,7 @@ void RefreshLayout()
             // hold it, so the unlock at the end must always be reached; an exception in between
             // leaves painting locked.
             LockWindowUpdate(this.Handle);
-            this.ctrlsLayout.LoadLayout(this);
+            this.ctrlsLayout.ReadContrlConfig(this);
             // Window state is set before the layout is scaled to the screen, because
             // SetScreenResolution reads the bounds of the screen this form is on.
             this.SetWindowState(Bll.MainConfigs.Config.FullScreen);
@@ -298,6 +301,45 @@ void RefreshLayout()
             // Passing IntPtr.Zero releases the lock taken at the start of this method and lets the
             // window repaint once with the final layout.
             LockWindowUpdate(IntPtr.Zero);
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            this.OnConfigsChanged(sender, e);
+            // The prize that the next draw takes is shown from the start.
+            this.currentPrize = this.prize.GetTopNoDrawed(this.SpecifyPrizeID);
+            this.ShowPrizeInfo();
+            Bll.MainValid.ShowWelocome(this);
+            Bll.MainValid.ShowHelpDialog(this);
+        }
+
+        /// <summary>
+        /// 保存界面布局并退出界面设计
+        /// </summary>
+        private void OnSaveLayoutClick(object b, EventArgs e)
+        {
+            this.ctrlsLayout.SaveContrlConfig(this);
+            this.ExitDrawMode_Click(b, e);
+        }
+
+        /// <summary>
+        /// 是否还没有人员、奖项和中奖记录
+        /// </summary>
+        private bool IsDataEmpty()
+        {
+            return this.persons.GetPersonTotal() == 0 && !this.prize.IsExists() && this.persons.GetWinnerTotal() == 0;
+        }
+
+        /// <summary>
+        /// 初始化数据：删除全部中奖记录、人员与奖项
+        /// </summary>
+        private void InitializeData()
+        {
+            this.persons.CancelWinners();
+            new WinLog().DeleteAll();
+            this.persons.Delete();
+            this.prize.Delete();
+            this.ClearScreen(true, true);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace LuckyDraw
         /// </summary>
         public String ToolStatusText
         {
-            set { guev00N2I5.Text = value; }
+            set { lblStatus.Text = value; }
         }
 
         private void Close_Click(object sender, EventArgs e)
@@ -26,11 +26,11 @@ namespace LuckyDraw
 
         private void PersonListKey_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == ((ShortKey)MainConfigs.Config).PersonList)
+            if (e.KeyCode == MainConfigs.Config.ShortKey.PersonList)
             {
                 // The list shortcut closes the window only when the query box lacks focus, so the
                 // same key can still be typed as part of a search.
-                if (!daBvjFV8Hc.Focused)
+                if (!txtSearch.Focused)
                 {
                     Close();
                 }
@@ -39,14 +39,14 @@ namespace LuckyDraw
 
         private void RefreshList_Click(object sender, EventArgs e)
         {
-            gAJYif5Sug();
+            LoadPersons();
         }
 
         private void EditSelectedPersons()
         {
             DialogResult dr;
 
-            int selectedRowsCount = FJavKUOOwh.SelectedRows.Count;
+            int selectedRowsCount = dataGridView1.SelectedRows.Count;
             if (selectedRowsCount.Equals(0))
             {
                 MessageBox.Show("请选择要修改的员工!");
@@ -54,7 +54,7 @@ namespace LuckyDraw
             }
 
             List<int> pList = new List<int>();
-            foreach (DataGridViewRow row in FJavKUOOwh.SelectedRows)
+            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
             {
                 DataRowView drv = row.DataBoundItem as DataRowView;
                 pList.Add(int.Parse(drv["ID"].ToString()));
@@ -72,12 +72,12 @@ namespace LuckyDraw
             }
 
             if (dr == DialogResult.OK)
-                gAJYif5Sug();
+                LoadPersons();
         }
 
         private void PersonGrid_KeyDown(object sender, KeyEventArgs e)
         {
-            if (FJavKUOOwh.Focused && e.KeyCode == Keys.Delete)
+            if (dataGridView1.Focused && e.KeyCode == Keys.Delete)
             {
                 DeleteSelected_Click(null, null);
             }
@@ -85,7 +85,7 @@ namespace LuckyDraw
 
         private void DeleteSelected_Click(object sender, EventArgs e)
         {
-            int selectedRowsCount = FJavKUOOwh.SelectedRows.Count;
+            int selectedRowsCount = dataGridView1.SelectedRows.Count;
             if (selectedRowsCount.Equals(0))
             {
                 MessageBox.Show("请选择要删除的员工!");
@@ -97,7 +97,7 @@ namespace LuckyDraw
                 if (MessageBox.Show("真的要删除当前选择的员工吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Persons ps = new Persons();
-                    List<int> list = DataGridViewHandler.GetSelectedRowID(FJavKUOOwh);
+                    List<int> list = DataGridViewHandler.GetSelectedRowID(dataGridView1);
                     if (ps.IsExistWinner(list))
                     {
                         if (System.Windows.Forms.MessageBox.Show("有被设置为中奖名单的\n员工将会被删除\n真的要删除吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -109,9 +109,9 @@ namespace LuckyDraw
                     // When every row in the table is selected, one bulk delete replaces the per-ID
                     // delete; the count compares only grid selection to table size, so it assumes
                     // the grid shows all rows.
-                    if (FJavKUOOwh.SelectedRows.Count == ps.Count())
+                    if (dataGridView1.SelectedRows.Count == ps.GetPersonTotal())
                     {
-                        ps.DeleteAll();
+                        ps.Delete();
                     }
                     else
                     {
@@ -121,9 +121,9 @@ namespace LuckyDraw
                     // Photos are removed after the database rows and before the refresh, because
                     // the refresh rebinds the grid and the selected rows would no longer point to
                     // the deleted people.
-                    DeletePhotos(FJavKUOOwh.SelectedRows);
+                    DeletePhotos(dataGridView1.SelectedRows);
 
-                    gAJYif5Sug();
+                    LoadPersons();
                 }
             }
             catch (Exception exc)
@@ -142,12 +142,12 @@ namespace LuckyDraw
                     // An empty query text means the grid shows the whole list, so everything is
                     // deleted at once; otherwise only the rows currently shown by the filter are
                     // deleted.
-                    if (daBvjFV8Hc.Text == "")
-                        ps.DeleteAll();
+                    if (txtSearch.Text == "")
+                        ps.Delete();
                     else
                     {
                         List<int> ids = new List<int>();
-                        foreach (DataGridViewRow row in FJavKUOOwh.Rows)
+                        foreach (DataGridViewRow row in dataGridView1.Rows)
                         {
                             DataRowView drv = row.DataBoundItem as DataRowView;
                             ids.Add(int.Parse(drv["ID"].ToString()));
@@ -159,14 +159,15 @@ namespace LuckyDraw
                         }
 
                         ps.Delete(ids);
-                        // The query text is cleared so the following refresh shows the full
-                        // remaining list instead of an empty filtered result.
-                        daBvjFV8Hc.Text = string.Empty;
                     }
                     // This runs before the refresh for the same reason as in the selected-row
                     // delete: the photo file names come from the rows still bound to the grid.
-                    DeleteRowPhotos(FJavKUOOwh.Rows);
-                    gAJYif5Sug();
+                    DeleteRowPhotos(dataGridView1.Rows);
+                    // The query text is cleared so the following refresh shows the full
+                    // remaining list instead of an empty filtered result; clearing it refreshes
+                    // the grid, so it comes after the photos are removed.
+                    txtSearch.Text = string.Empty;
+                    LoadPersons();
                 }
             }
             catch (Exception exc)
@@ -179,33 +180,33 @@ namespace LuckyDraw
         {
             // When this box is checked, photo files are kept and only the database rows are
             // removed.
-            if (KvPvgeStOk.Checked)
+            if (chkKeepPhoto.Checked)
                 return;
 
             foreach (DataGridViewRow row in selectedRows)
             {
                 DataRowView drv = row.DataBoundItem as DataRowView;
-                // Column zero of the bound row is used as the photo file name, joined straight
-                // onto the photo path with no extension added.
-                RemovePhoto(drv[0].ToString());
+                // The Photo column of the bound row is the photo file name, joined straight
+                // onto the photo path.
+                RemovePhoto(drv["Photo"].ToString());
             }
         }
 
         private void DeleteRowPhotos(DataGridViewRowCollection rows)
         {
-            if (KvPvgeStOk.Checked)
+            if (chkKeepPhoto.Checked)
                 return;
 
             foreach (DataGridViewRow row in rows)
             {
                 DataRowView drv = row.DataBoundItem as DataRowView;
-                RemovePhoto(drv[0].ToString());
+                RemovePhoto(drv["Photo"].ToString());
             }
         }
 
         private void RemovePhoto(string id)
         {
-            // Rows with no value in the first column have no photo to remove, so they are skipped
+            // Rows with no value in the Photo column have no photo to remove, so they are skipped
             // rather than deleting a file named after the folder path itself.
             if (string.IsNullOrEmpty(id))
             {
@@ -226,7 +227,7 @@ namespace LuckyDraw
 
         private void QueryChanged(object sender, EventArgs e)
         {
-            gAJYif5Sug();
+            LoadPersons();
         }
 
         private void frmPerson_KeyDown(object sender, KeyEventArgs e)
@@ -252,19 +253,19 @@ namespace LuckyDraw
         {
             z5qD7N9YDxTYSX4rZKW();
             // The button stays disabled while compression runs, so it cannot be started twice.
-            utnv73Ggef.Enabled = false;
-            // A true result from the compression call is reported as a failure.
-            if (DB.Compression())
+            button9.Enabled = false;
+            // A false result from the compression call is reported as a failure.
+            if (!DB.Compression())
             {
                 MessageBox.Show("压缩失败!");
             }
-            utnv73Ggef.Enabled = true;
+            button9.Enabled = true;
         }
 
         private void PersonGrid_SelectionChanged(object sender, EventArgs e)
         {
-            feAv6rxpjP.Enabled = FJavKUOOwh.SelectedRows.Count > 0;
-            QkXvXA9Iit.Enabled = feAv6rxpjP.Enabled;
+            button4.Enabled = dataGridView1.SelectedRows.Count > 0;
+            button8.Enabled = button4.Enabled;
         }
 
         private void BtnSetWinnerMan(object sender, EventArgs e)
@@ -276,32 +277,32 @@ namespace LuckyDraw
         private void PrevPage_Click(object sender, EventArgs e)
         {
             // The page index never goes below zero; the next page has no upper check here.
-            if (VV2vlG0Bim <= 0)
+            if (pageNum <= 0)
                 return;
 
             // Both paging buttons are disabled before the page index changes, so repeated clicks
             // cannot move it more than one page per refresh.
-            nA6vHRDv5a.Enabled = false;
-            cEkvBGBnXO.Enabled = false;
-            VV2vlG0Bim--;
-            gAJYif5Sug();
+            btnPrevPage.Enabled = false;
+            btnNextPage.Enabled = false;
+            pageNum--;
+            LoadPersons();
         }
 
         private void NextPage_Click(object sender, EventArgs e)
         {
-            nA6vHRDv5a.Enabled = false;
-            cEkvBGBnXO.Enabled = false;
-            VV2vlG0Bim++;
-            gAJYif5Sug();
+            btnPrevPage.Enabled = false;
+            btnNextPage.Enabled = false;
+            pageNum++;
+            LoadPersons();
         }
 
         private void CopyPhotoPath_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string folderPath = string.Concat(VeQX1B9aDSScgt8yBhQ(), "c:\\LuckyDraw\\Photo");
+            string folderPath = string.Concat(VeQX1B9aDSScgt8yBhQ(), PathPro.PhotoPath);
             try
             {
                 Clipboard.SetData(DataFormats.Text, folderPath);
-                MessageBox.Show("提示", "通讯录照片文件夹路径已复制到剪贴板，\n您现在可以进入照片文件夹进行拷贝录入操作了。" + folderPath);
+                MessageBox.Show("通讯录照片文件夹路径已复制到剪贴板，\n您现在可以进入照片文件夹进行拷贝录入操作了。" + folderPath, "提示");
             }
             catch (Exception exc)
             {
@@ -319,7 +320,7 @@ namespace LuckyDraw
             frmPersonPhoto frm = new frmPersonPhoto();
             frm.ShowDialog();
             // The list is reloaded after the photo dialog closes, whatever result it returns.
-            gAJYif5Sug();
+            LoadPersons();
         }
 
     }

@@ -18,21 +18,21 @@ namespace LuckyDraw
         #region 新版api
 
         //链接网络显示数据信息
-        private void lqIvOjecdJ_Click(object sender, EventArgs e)
+        private void splitButtonDownload_Click(object sender, EventArgs e)
         {
             // With no download address configured, fall back to the text-file import form instead
             // of fetching.
             if (string.IsNullOrEmpty(MainConfigs.Config.DownloadPersonInfo.Url))
             {
-                tTNveapjeB_Click(null, null);
+                toolStripMenuItem2_Click(null, null);
                 return;
             }
             try
             {
                 // The button stays disabled until RunWorkerCompleted re-enables it, so only one
                 // download runs at a time.
-                this.guev00N2I5.Text = "";
-                this.lqIvOjecdJ.Enabled = false;
+                this.lblStatus.Text = "";
+                this.splitButtonDownload.Enabled = false;
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.WorkerReportsProgress = true;
                 worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackgroundWorkers_RunWorkerCompleted);
@@ -42,7 +42,7 @@ namespace LuckyDraw
             }
             catch (Exception exce)
             {
-                this.lqIvOjecdJ.Enabled = true;
+                this.splitButtonDownload.Enabled = true;
                 LogFile.WriteLog(exce.Message);
             }
         }
@@ -82,14 +82,14 @@ namespace LuckyDraw
                     {
                         LogFile.WriteLog(
                             "" + item.OpenId +
-                            "" + item.RealName +
+                            "" + item.NickName +
                             "");
                         continue;
                     }
 
                     // A repeated OpenId would map to the same file, so only its first occurrence
                     // is downloaded and added.
-                    if (ContainsKey(persons, filename))
+                    if (persons.IsExistByPhoto(filename))
                     {
                         continue;
                     }
@@ -98,11 +98,11 @@ namespace LuckyDraw
                     // incremented, so progress may finish below 100.
                     try
                     {
-                        new System.Net.WebClient().DownloadFile(item.SmallPhoto.PicUrl,
+                        new System.Net.WebClient().DownloadFile(item.Photo,
                             Gloable.DataImagePath() + filename);   //下载图片
 
                         //填充员工信息
-                        persons.Add(item.RealName, filename);
+                        persons.AddPhotoForDraraTix(item.NickName, filename);
 
                         //进度条
                         (sender as BackgroundWorker).ReportProgress(++n * 100 / users.Count);
@@ -113,7 +113,7 @@ namespace LuckyDraw
                             "" +
                             exce.Message +
                             "" + item.OpenId +
-                            "" + item.RealName +
+                            "" + item.NickName +
                             "");
                     }
                 }
@@ -130,50 +130,58 @@ namespace LuckyDraw
 
         private void BackgroundWorkers_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this.guev00N2I5.Text = "" + e.ProgressPercentage.ToString() + " %";
+            this.lblStatus.Text = "" + e.ProgressPercentage.ToString() + " %";
         }
 
         private void BackgroundWorkers_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.lqIvOjecdJ.Enabled = true;
-            LoadInfo();
+            this.splitButtonDownload.Enabled = true;
+            LoadPersons();
+        }
+
+        /// <summary>
+        /// Creates the folder that the downloaded photos are saved to, when it is absent.
+        /// </summary>
+        private void InitDataFile()
+        {
+            Directory.CreateDirectory(Gloable.DataImagePath());
         }
 
         #endregion
 
-        private void tTNveapjeB_Click(object sender, EventArgs e)
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             // The main form is hidden while the modal import dialog is open and shown again after
             // it closes.
-            Gloable.MainForm.Hide();
+            frmMain.Instance.Hide();
             new frmPersonDownPhotoFromTxt().ShowDialog(this);
-            Gloable.MainForm.Show();
+            frmMain.Instance.Show();
         }
 
-        private void zWevZktRHg_CheckedChanged(object sender, EventArgs e)
+        private void rbShowPhoto_CheckedChanged(object sender, EventArgs e)
         {
             // Caches are cleared before the key mode changes so the reload rebuilds participants
             // under the new mode.
             LuckyDraw.Bll.Gloable.ClearCache(true, true);
-            MainConfigs.Config.IsUniqueKey = zWevZktRHg.Checked;
-            MainConfigs.Save();
-            Gloable.MainForm.ReloadPersons(true, true);
-            this.uECvRTVvK9.Visible = zWevZktRHg.Checked;
-            this.xelvMRok2c.Visible = uECvRTVvK9.Visible;
-            this.tTNveapjeB.Enabled = this.zWevZktRHg.Checked;
-            this.lqIvOjecdJ.Enabled = this.tTNveapjeB.Visible;
-            if (this.zWevZktRHg.Checked)
+            MainConfigs.Config.IsPhotoDraw = rbShowPhoto.Checked;
+            MainConfigs.SavePhotoInfo();
+            frmMain.Instance.ClearScreen(true, true);
+            this.colPhoto.Visible = rbShowPhoto.Checked;
+            this.dataGridViewTextBoxColumn4.Visible = colPhoto.Visible;
+            this.toolStripMenuItem2.Enabled = this.rbShowPhoto.Checked;
+            this.splitButtonDownload.Enabled = this.toolStripMenuItem2.Enabled;
+            if (this.rbShowPhoto.Checked)
             {
-                FJavKUOOwh.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
-                FJavKUOOwh.RowTemplate.Height = 35;
+                dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+                dataGridView1.RowTemplate.Height = 35;
             }
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (KaovcHXZ8g != null))
+            if (disposing && (components != null))
             {
-                KaovcHXZ8g.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -306,7 +306,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeTypeHandle GetTypeHandle (int token)
 		{
-			return BVRNH8rsFjrYlvE2rO.udl7lJqhBbXi3btixA.VUihGRk5nQR0X(token);
+			return LuckyDraw.Metadata.MetadataTokenResolver.GetTypeHandle(token);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

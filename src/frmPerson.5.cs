@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using ConfigWebOrOffline;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net;
-using ExcelClass;
-using XuLiehao;
 using LuckyDraw.Bll;
 using LuckyDraw.Model;
 using System.Security.Cryptography;

@@ -19,7 +19,7 @@ namespace LuckyDraw
         LuckyDraw.Bll.Persons ps = new Persons();
 
         int pageNum = 0;
-        int pageSize = 0;
+        int pageSize = Persons.MaxShowPersonCount;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button button1;
@@ -61,13 +61,18 @@ namespace LuckyDraw
 
         #region 窗体
 
+        public frmPerson()
+        {
+            InitializeComponent();
+        }
+
         private void frmPerson_Load(object sender, EventArgs e)
         {
-            rbShowPhoto.Checked = LuckyDraw.Bll.MainConfigs.Config.ShowPhoto;
+            rbShowPhoto.Checked = LuckyDraw.Bll.MainConfigs.Config.IsPhotoDraw;
             dataGridViewTextBoxColumn4.Visible = Bll.MainConfigs.Config.IsPhotoDraw;
             colPhoto.Visible = Bll.MainConfigs.Config.IsPhotoDraw;
-            button12.Enabled = LuckyDraw.Bll.MainConfigs.Config.ShowPhoto;
-            splitButtonDownload.Visible = Convert.ToBoolean(Bll.MainConfigs.Config.DownloadPersonInfo);
+            button12.Enabled = LuckyDraw.Bll.MainConfigs.Config.IsPhotoDraw;
+            splitButtonDownload.Visible = Bll.MainConfigs.Config.DownloadPersonInfo.Enabled;
             colName.Width = (rbShowPhoto.Checked ? 190 : colName.Width);//加大姓名列的宽度
             dataGridView1.VirtualMode = true;
             dataGridView1.AutoGenerateColumns = false;
@@ -87,7 +92,7 @@ namespace LuckyDraw
             try
             {
                 string S = txtSearch.Text.Trim();
-                int totle_cout = new LuckyDraw.Bll.Persons().GetCount();//要返回的总行数
+                int totle_cout = new LuckyDraw.Bll.Persons().GetPersonTotal();//要返回的总行数
                 btnPrevPage.Visible = (totle_cout > pageSize);
                 btnNextPage.Visible = btnPrevPage.Visible;
                 string limit = string.Empty;
@@ -159,7 +164,7 @@ namespace LuckyDraw
             }
             catch (Exception ex1)
             {
-                MessageBoxHelper.ShowError(ex1.Message);
+                MessageBox.Show(ex1.Message);
             }
         }
 
@@ -177,7 +182,7 @@ namespace LuckyDraw
                 foreach (DataRow dr in dt.Rows)
                 {
                     if (dr[Strings.StringTable.nTyeneMQJd(12460)].ToString() == "") { continue; }
-                    dr[i] = (Image)LuckyDraw.Bll.ImagePro.FromImage(Config.PhotoPath + dr[Strings.StringTable.nTyeneMQJd(12460)].ToString()); //读照片
+                    dr[i] = (Image)LuckyDraw.Bll.ImagePro.FromImage(PathPro.PhotoPath + dr[Strings.StringTable.nTyeneMQJd(12460)].ToString()); //读照片
                 }
             }
             catch (Exception ex)
@@ -203,7 +208,7 @@ namespace LuckyDraw
         {
             #region 导入
             AppConfigPro conf = new AppConfigPro("Setting.config");
-            string fileName = conf.ReadConfigInfo("ImportPersonFileName", "");
+            string fileName = ImportPerson.OpenExcelOrTxt(conf.AppConfigGet("ImportPersonFileName") == "");
             if (string.IsNullOrEmpty(fileName)) { return; }
             lblStatus.Text = string.Format(Strings.StringTable.nTyeneMQJd(12502));
             if (fileName.EndsWith(Strings.StringTable.nTyeneMQJd(12520), StringComparison.OrdinalIgnoreCase))
@@ -216,7 +221,7 @@ namespace LuckyDraw
             }
             else
             { new frmPersonImport(fileName).ShowDialog(this); }
-            conf.WriteConfigInfo("ImportPersonFileName", Strings.StringTable.nTyeneMQJd(4428));
+            conf.AppConfigSet("ImportPersonFileName", Strings.StringTable.nTyeneMQJd(4428));
             LoadPersons();
             #endregion
         }
@@ -242,7 +247,7 @@ namespace LuckyDraw
             catch (Exception ex)
             {
                 lblStatus.Text = "";
-                MessageBoxHelper.ShowError(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -274,13 +279,13 @@ namespace LuckyDraw
             }
             catch (Exception ex)
             {
-                MessageBoxHelper.ShowError(Strings.StringTable.nTyeneMQJd(12560) + ex.Message);
+                MessageBox.Show(Strings.StringTable.nTyeneMQJd(12560) + ex.Message);
             }
         }
 
         private void simpleButton4_Click(object sender, EventArgs e)
         {
-            EditSelectedPerson();
+            EditSelectedPersons();
         }
         #endregion
 
@@ -289,7 +294,7 @@ namespace LuckyDraw
         {
             if (e.RowIndex >= 0)
             {
-                EditSelectedPerson();
+                EditSelectedPersons();
             }
         }
         #endregion

@@ -41,6 +41,14 @@ namespace LuckyDraw
         private Label lblInfo;
         private Label label5;
 
+        public frmPersonBuidNumber(frmPerson parent)
+        {
+            this.parent = parent;
+            this.InitializeComponent();
+            // Progress is reported for every hundredth number.
+            this.beiginNum = 100;
+        }
+
         public bool IsChanged
         {
             get

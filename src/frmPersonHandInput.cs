@@ -82,7 +82,7 @@ namespace LuckyDraw
 				}
 				else if (list.Length == 2)
 				{
-					personInfo.Add(new PersonInfo(list[0], list[1]));
+					personInfo.Add(new PersonInfo(0, list[0], list[1]));
 				}
 				else
 				{

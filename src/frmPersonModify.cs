@@ -1,5 +1,5 @@
 using LuckyDraw.Bll;
-using LuckyDraw.Bll.MainConfigs;
+using static LuckyDraw.Bll.MainConfigs;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -69,7 +69,7 @@ namespace LuckyDraw
                 this.txtRemark.Text = info.Remark;
                 this.txtPhoto.Text = info.Photo;
                 this.cboGroup.Text = info.GroupName;
-                if (Config.IsPhotoDraw)
+                if (MainConfigs.Config.IsPhotoDraw)
                 {
                     // Widening to 415 makes room for the 110-wide photo box at x=277; the
                     // designer's 322 client width leaves it outside the dialog.
@@ -96,11 +96,11 @@ namespace LuckyDraw
                     if (File.Exists(imageName))
                         this.picPhoto.Image = ImagePro.FromImage(imageName);
                     else
-                        this.picPhoto.Image = Properties.Resources.GetDefaultPhoto();
+                        this.picPhoto.Image = Properties.Resources.defaultPhoto;
                 }
                 else
                 {
-                    this.picPhoto.Image = Properties.Resources.GetDefaultPhoto();
+                    this.picPhoto.Image = Properties.Resources.defaultPhoto;
                 }
             }
             catch (Exception ex)

@@ -67,7 +67,7 @@ namespace LuckyDraw {
             this.lblGroup.Name = "lblGroup";
             this.lblGroup.Size = new System.Drawing.Size(65, 12);
             this.lblGroup.TabIndex = 4;
-            this.lblGroup.Text = "小组：";
+            this.lblGroup.Text = "抽奖分组：";
             // 
             // txtCount
             // 
@@ -85,7 +85,7 @@ namespace LuckyDraw {
             this.lblHelp1.Name = "lblHelp1";
             this.lblHelp1.Size = new System.Drawing.Size(65, 12);
             this.lblHelp1.TabIndex = 5;
-            this.lblHelp1.Text = "获奖人数：";
+            this.lblHelp1.Text = "奖品名称：";
             // 
             // lblAlertMsg
             // 
@@ -166,7 +166,7 @@ namespace LuckyDraw {
             this.lblOrganization.Name = "lblOrganization";
             this.lblOrganization.Size = new System.Drawing.Size(65, 12);
             this.lblOrganization.TabIndex = 6;
-            this.lblOrganization.Text = "所属部门：";
+            this.lblOrganization.Text = "奖项：";
             // 
             // frmPrizeBatchModify
             // 

@@ -107,37 +107,37 @@ namespace LuckyDraw
 
             foreach (DataRow dr in dt.Rows)
             {
-                cboGroup.Items.Add(dr["Person_GroupName"]);
+                cboGroup.Items.Add(dr["GroupName"]);
             }
 
             Prize modPrize = new Prize();
 
             // 加载并选中小组
-            dt = modPrize.GetGroupBy(m_lstIds, "Person_GroupName");
+            dt = modPrize.GetGroupBy(m_lstIds, "GroupName");
 
             // Exactly one row means every selected prize shares this value, so it is filled in.
             // With mixed values the field stays blank.
             if (dt.Rows.Count == 1)
             {
-                cboGroup.Text = dt.Rows[0]["Person_GroupName"].ToString();
+                cboGroup.Text = dt.Rows[0]["GroupName"].ToString();
             }
 
 
-            // 加载并选中所属部门名称
-            dt = modPrize.GetGroupBy(m_lstIds, "Person_Organization");
+            // 加载并选中奖项
+            dt = modPrize.GetGroupBy(m_lstIds, "PrizeItem");
 
             if (dt.Rows.Count == 1)
             {
-                cboOrganization.Text = dt.Rows[0]["Person_Organization"].ToString();
+                cboOrganization.Text = dt.Rows[0]["PrizeItem"].ToString();
             }
 
 
-            // 加载奖品数
-            dt = modPrize.GetGroupBy(m_lstIds, "Prize_Count");
+            // 加载奖品名称
+            dt = modPrize.GetGroupBy(m_lstIds, "PrizeName");
 
             if (dt.Rows.Count == 1)
             {
-                txtCount.Text = dt.Rows[0]["Prize_Count"].ToString();
+                txtCount.Text = dt.Rows[0]["PrizeName"].ToString();
             }
         }
         #endregion

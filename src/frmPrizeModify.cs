@@ -117,7 +117,7 @@ namespace LuckyDraw
                 return;
             }
 
-            lblMessage.Text = String.Format(MaxWinnerError,
+            lblMessage.Text = String.Format("共分{0}轮抽取",
                 Math.Ceiling(numPrizeCount.Value / numPerWinnerCount.Value));
 
             // The remainder message is added only when the total is not a whole multiple of the

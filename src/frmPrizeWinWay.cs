@@ -47,12 +47,12 @@ namespace LuckyDraw
 
             //给中奖方式列绑定选项列表
             BindingSource source = new BindingSource();
-            // Options use "Text" for display and "Value" for the stored WinWay number. Save treats
-            // value 0 as "no win way".
+            // The options are the source's key/value pairs: "Value" is the text shown and "Key"
+            // the stored WinWay number. Save treats key 0 as "no win way".
             source.DataSource = LuckyDraw.Bll.Component.WinPrizeWayPro.GetWinPrizeWaySource();
             colWinWay.DataSource = source;
-            colWinWay.DisplayMember = "Text";
-            colWinWay.ValueMember = "Value";
+            colWinWay.DisplayMember = "Value";
+            colWinWay.ValueMember = "Key";
             colWinWay.DataPropertyName = "WinWay";
             // With DisplayStyle Nothing, the cell shows as plain text and only looks like a combo
             // box while it is being edited.
@@ -395,7 +395,7 @@ namespace LuckyDraw
             rowStyle.NullValue = null;
             this.dgvPrize.RowsDefaultCellStyle = rowStyle;
             this.dgvPrize.RowTemplate.Height = 23;
-            this.dgvPrize.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            this.dgvPrize.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvPrize.Size = new Size(560, 344);
             this.dgvPrize.TabIndex = 1;
             this.dgvPrize.CellClick += new DataGridViewCellEventHandler(this.dgvPrize_CellClick);

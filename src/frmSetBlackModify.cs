@@ -106,18 +106,18 @@ namespace LuckyDraw
                 }
                 else
                 {
-                    strKeyword = "_" + strKeyword + "_";
+                    strKeyword = "%" + strKeyword + "%";
                 }
-                return "( Persons.WorkNo like '" + strKeyword + "')";
+                return " and ( Persons.PersonNo like '" + strKeyword + "')";
             }
             else
             {
                 sbNames = new StringBuilder();
                 foreach (string keyword in lstKeywords)
                 {
-                    sbNames.Append(string.Format(" or Persons.WorkNo='{0}'", keyword));
+                    sbNames.Append(string.Format(" or Persons.PersonNo='{0}'", keyword));
                 }
-                return "( " + sbNames.ToString().Substring(4) + ")";
+                return " and ( " + sbNames.ToString().Substring(4) + ")";
             }
         }
 

@@ -263,9 +263,10 @@ namespace LuckyDraw
                             {
                                 continue;
                             }
-                            // The value in the ID column must parse as an int; any other value
-                            // throws, and the catch below reports it.
-                            dels.Add(int.Parse(drv["ID"].ToString()));
+                            // A blacklist row's ID is its negated person ID, so the sign is turned
+                            // back. The value must parse as an int; any other value throws, and the
+                            // catch below reports it.
+                            dels.Add(-int.Parse(drv["ID"].ToString()));
                         }
                     }
                     if (dels.Count > 0)

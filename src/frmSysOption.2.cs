@@ -20,7 +20,7 @@ namespace LuckyDraw
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string ReadNodeValue(XmlNode node, string name)
         {
-            return (string)xVcePQLAI3slTbGu5TS(node, name);
+            return XmlHelper.GetAttribute(node, name);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -28,7 +28,7 @@ namespace LuckyDraw
         {
             // Runs on every tick change, updating the related option from the checkbox's current
             // state.
-            WLtyQQL8QJ2F0rf6PQ9(jmUIsIjeDV, f6KKIHv4i1XtO2FrjrY(LbPIYG4Brn));
+            jmUIsIjeDV.Enabled = LbPIYG4Brn.Checked;
         }
     }
 }

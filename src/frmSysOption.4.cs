@@ -51,62 +51,62 @@ namespace LuckyDraw
             XmlNode node = null;
             try
             {
-                if (this.HLa0gslgZh == null)
+                if (this.configDocument == null)
                 {
                     return;
                 }
-                if (this.HLa0gslgZh.DocumentElement == null)
+                if (this.configDocument.DocumentElement == null)
                 {
                     return;
                 }
-                node = this.HLa0gslgZh.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1568));
+                node = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1568));
                 if (node == null)
                 {
                     return;
                 }
 
-                string value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168));
+                string value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168));
                 // A missing attribute leaves the control's current text, so designer defaults
                 // survive an incomplete file.
                 this.cKXIqtltjP.Text = value ?? this.cKXIqtltjP.Text;
-                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1612));
+                value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1612));
                 // Parsed as double and truncated, so a stored value such as "12.7" shows as 12; a
                 // non-numeric value throws and lands in the catch below.
                 this.jd7IHO9E4j.Text = value != null ? ((int) double.Parse(value)).ToString() : this.jd7IHO9E4j.Text;
-                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1638));
+                value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1638));
                 this.J6XILp4GD0.Text = value != null ? ((int) double.Parse(value)).ToString() : this.J6XILp4GD0.Text;
-                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29186));
+                value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29186));
                 this.EqbIyrIlZf.Text = value ?? this.EqbIyrIlZf.Text;
-                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29206));
+                value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29206));
                 this.ExXIrciqZJ.Text = value ?? this.ExXIrciqZJ.Text;
-                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458));
+                value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458));
                 this.tCLINPRoaT.Text = value ?? this.tCLINPRoaT.Text;
-                value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226));
+                value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226));
                 // bool.Parse accepts only true or false, ignoring case; anything else throws and
                 // stops the remaining loading.
                 this.VOtI6J3o6m.Checked = value == null ? this.VOtI6J3o6m.Checked : bool.Parse(value);
 
-                node = this.HLa0gslgZh.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29242));
+                node = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29242));
                 if (node != null)
                 {
-                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262));
-                    this.L3Pjc7SXXO.Checked = value == null ? this.L3Pjc7SXXO.Checked : bool.Parse(value);
-                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168));
-                    this.z8aj3U1YbT.Text = value ?? this.z8aj3U1YbT.Text;
-                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130));
+                    value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262));
+                    this.autoUpdateCheckBox.Checked = value == null ? this.autoUpdateCheckBox.Checked : bool.Parse(value);
+                    value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168));
+                    this.folderPathBox.Text = value ?? this.folderPathBox.Text;
+                    value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130));
                     // Two attributes are joined into one text box with a separator, each falling
                     // back to its own default when absent.
                     this.JhQjy0CuRi.Text = value ?? jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(2616);
-                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150));
+                    value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150));
                     this.JhQjy0CuRi.Text = this.JhQjy0CuRi.Text + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218) + (value ?? jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29280));
                 }
 
-                node = this.HLa0gslgZh.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29288));
+                node = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29288));
                 if (node != null)
                 {
-                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262));
+                    value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262));
                     this.JWCjZpa3Yq.Checked = value == null ? this.JWCjZpa3Yq.Checked : bool.Parse(value);
-                    value = this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310));
+                    value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310));
                     // Unlike the other fields, a missing attribute clears this box instead of
                     // keeping its text.
                     this.xCijhQZynK.Text = value ?? string.Empty;
@@ -114,12 +114,12 @@ namespace LuckyDraw
 
                 // Privacy fields are filled only when the mode is enabled; otherwise the controls
                 // keep whatever they held.
-                if (MainConfigs.Config.PrivacyMode.Enable)
+                if (MainConfigs.Config.PrivacySet.Enabled)
                 {
-                    this.hdOj68dbvI.Checked = MainConfigs.Config.PrivacyMode.Enable;
-                    this.UgYjdO2BAp.Text = MainConfigs.Config.PrivacyMode.Start.ToString();
-                    this.GqWjasWtTb.Text = MainConfigs.Config.PrivacyMode.Counts.ToString();
-                    this.MwLjPOoX0V.Text = MainConfigs.Config.PrivacyMode.Replacement.ToString();
+                    this.hdOj68dbvI.Checked = MainConfigs.Config.PrivacySet.Enabled;
+                    this.UgYjdO2BAp.Text = MainConfigs.Config.PrivacySet.StartPosition.ToString();
+                    this.GqWjasWtTb.Text = MainConfigs.Config.PrivacySet.Counts.ToString();
+                    this.MwLjPOoX0V.Text = MainConfigs.Config.PrivacySet.PrivacyChar.ToString();
                 }
 
                 // Assigning a Value outside the control's Minimum or Maximum throws
@@ -132,8 +132,8 @@ namespace LuckyDraw
                 // fallback key.
                 ComboBoxPro.SetSelected(this.lJJjG64gKN, ((int) MainConfigs.Config.PhotoInfo.SizeMode).ToString(), 4.ToString());
                 this.TXFjxZmaTE.Checked = MainConfigs.Config.IsPhotoDraw;
-                this.hEPjsVuEHL.Enabled = MainConfigs.Config.IsPrivacy;
-                this.Lb7jQ4HOHl.Checked = MainConfigs.Config.PhotoInfo.Stretch;
+                this.hEPjsVuEHL.Enabled = MainConfigs.Config.IsPhotoDraw;
+                this.Lb7jQ4HOHl.Checked = MainConfigs.Config.PhotoInfo.MinWidthEnable;
                 this.amAjbCZZE4.Value = MainConfigs.Config.PhotoInfo.MinWidth;
                 this.amAjbCZZE4.Enabled = MainConfigs.Config.PhotoInfo.MinWidthEnable;
             }

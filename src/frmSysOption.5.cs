@@ -26,11 +26,6 @@ namespace LuckyDraw
 			// back above.
 			this.JhQjy0CuRi.Text = fontDialog.Font.FontFamily.Name + "," + (int)fontDialog.Font.Size;
 		}
-		private void chkPath_CheckedChanged(object b, EventArgs e)
-		{
-			this.z8aj3U1YbT.Enabled = this.L3Pjc7SXXO.Checked;
-			this.a2Gjl40V14.Enabled = this.L3Pjc7SXXO.Checked;
-		}
 		private void chkExtraFields_CheckedChanged(object b, EventArgs e)
 		{
 			this.UgYjdO2BAp.Enabled = this.hdOj68dbvI.Checked;

@@ -1,6 +1,5 @@
 namespace LuckyDraw
 {
-    using IciK5LND94BQXGSV14;
     using LuckyDraw.Bll;
     using System;
     using System.Collections.Generic;
@@ -82,6 +81,13 @@ namespace LuckyDraw
             this.eDsjrcouYx.Items.Add(new ListItem(Keys.X.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1088)));
             this.eDsjrcouYx.Items.Add(new ListItem(Keys.Y.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1094)));
             this.eDsjrcouYx.Items.Add(new ListItem(Keys.P.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30490)));
+
+            // The other boxes start on their blank entry, so the save finds a selection in every
+            // box even when the settings hold no keys yet.
+            foreach (ComboBox box in new ComboBox[] { this.HbkInQaxdH, this.klfIJ5uPDa, this.AjYITUqUWY, this.OtSIffaECt, this.xkujeJsOWH, this.VNJIbDuVky, this.YntjpDiOG4, this.fixjSVuq1P, this.z5YjzUynlV, this.eDsjrcouYx })
+            {
+                box.SelectedIndex = 0;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -93,33 +99,33 @@ namespace LuckyDraw
             {
                 // If there is no document, no root or no settings node, the method returns without
                 // changing the current selections.
-                if (this.HLa0gslgZh == null)
+                if (this.configDocument == null)
                 {
                     return;
                 }
-                if (this.HLa0gslgZh.DocumentElement == null)
+                if (this.configDocument.DocumentElement == null)
                 {
                     return;
                 }
-                XmlNode node = this.HLa0gslgZh.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30496));
+                XmlNode node = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30496));
                 if (node == null)
                 {
                     return;
                 }
                 // Each box reads the value stored under its own name. These names must match the
                 // ones used when saving.
-                ComboBoxPro.SetSelected(this.ND8IWmySFr, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30518)), "");
-                ComboBoxPro.SetSelected(this.efKIwlT1Qu, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30546)), "");
-                ComboBoxPro.SetSelected(this.VNJIbDuVky, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572)), "");
-                ComboBoxPro.SetSelected(this.HbkInQaxdH, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592)), "");
-                ComboBoxPro.SetSelected(this.klfIJ5uPDa, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608)), "");
-                ComboBoxPro.SetSelected(this.AjYITUqUWY, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624)), "");
-                ComboBoxPro.SetSelected(this.OtSIffaECt, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638)), "");
-                ComboBoxPro.SetSelected(this.xkujeJsOWH, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654)), "");
-                ComboBoxPro.SetSelected(this.YntjpDiOG4, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678)), "");
-                ComboBoxPro.SetSelected(this.eDsjrcouYx, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696)), "");
-                ComboBoxPro.SetSelected(this.fixjSVuq1P, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714)), "");
-                ComboBoxPro.SetSelected(this.z5YjzUynlV, this.lXqaE73tEg(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742)), "");
+                ComboBoxPro.SetSelected(this.ND8IWmySFr, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30518)), "");
+                ComboBoxPro.SetSelected(this.efKIwlT1Qu, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30546)), "");
+                ComboBoxPro.SetSelected(this.VNJIbDuVky, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572)), "");
+                ComboBoxPro.SetSelected(this.HbkInQaxdH, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592)), "");
+                ComboBoxPro.SetSelected(this.klfIJ5uPDa, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608)), "");
+                ComboBoxPro.SetSelected(this.AjYITUqUWY, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624)), "");
+                ComboBoxPro.SetSelected(this.OtSIffaECt, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638)), "");
+                ComboBoxPro.SetSelected(this.xkujeJsOWH, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654)), "");
+                ComboBoxPro.SetSelected(this.YntjpDiOG4, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678)), "");
+                ComboBoxPro.SetSelected(this.eDsjrcouYx, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696)), "");
+                ComboBoxPro.SetSelected(this.fixjSVuq1P, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714)), "");
+                ComboBoxPro.SetSelected(this.z5YjzUynlV, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742)), "");
             }
             catch (Exception exception)
             {
@@ -146,10 +152,10 @@ namespace LuckyDraw
             source.Add(((ListItem)this.z5YjzUynlV.SelectedItem).Value);
 
             // Only the values that pass this filter are checked for clashes.
-            source = source.FindAll(i.ba ?? (i.ba = new Predicate<string>(i.az.bb)));
+            source = source.FindAll(s => s != "");
             foreach (string text in source)
             {
-                if (!this.Xel0upNInC(source))
+                if (!this.ValidateUniqueKeys(source))
                 {
                     return false;
                 }
@@ -161,7 +167,7 @@ namespace LuckyDraw
             if (this.ND8IWmySFr.SelectedItem != this.efKIwlT1Qu.SelectedItem)
             {
                 source[0] = ((ListItem)this.efKIwlT1Qu.SelectedItem).Value;
-                if (!this.Xel0upNInC(source))
+                if (!this.ValidateUniqueKeys(source))
                 {
                     return false;
                 }
@@ -172,24 +178,24 @@ namespace LuckyDraw
             {
                 // If the node is not found, one is created below so the values always have a place
                 // to be written.
-                XmlNode node = this.HLa0gslgZh.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30788));
+                XmlNode node = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30788));
                 if (node == null)
                 {
-                    node = (XmlNode)this.hOBn7KLTI8bxA7nSHeE(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30496));
+                    node = XmlHelper.AddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30496));
                 }
                 // Each value is written under the same name that the loader reads for that box.
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30518), ((ListItem)this.ND8IWmySFr.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30546), ((ListItem)this.efKIwlT1Qu.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572), ((ListItem)this.VNJIbDuVky.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592), ((ListItem)this.HbkInQaxdH.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608), ((ListItem)this.klfIJ5uPDa.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624), ((ListItem)this.AjYITUqUWY.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638), ((ListItem)this.OtSIffaECt.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654), ((ListItem)this.xkujeJsOWH.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678), ((ListItem)this.YntjpDiOG4.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696), ((ListItem)this.eDsjrcouYx.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714), ((ListItem)this.fixjSVuq1P.SelectedItem).Value);
-                EiTsurJTiTdLk1X4Ww.JtMiKBn1HX(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742), ((ListItem)this.z5YjzUynlV.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30518), ((ListItem)this.ND8IWmySFr.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30546), ((ListItem)this.efKIwlT1Qu.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572), ((ListItem)this.VNJIbDuVky.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592), ((ListItem)this.HbkInQaxdH.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608), ((ListItem)this.klfIJ5uPDa.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624), ((ListItem)this.AjYITUqUWY.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638), ((ListItem)this.OtSIffaECt.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654), ((ListItem)this.xkujeJsOWH.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678), ((ListItem)this.YntjpDiOG4.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696), ((ListItem)this.eDsjrcouYx.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714), ((ListItem)this.fixjSVuq1P.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742), ((ListItem)this.z5YjzUynlV.SelectedItem).Value);
                 // Returns true only when every value was written. Any exception shows a message
                 // and returns false.
                 flag = true;

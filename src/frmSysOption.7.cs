@@ -28,9 +28,9 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadUserInfo()
 		{
-			copyrightTextBox.Text = LuckyDraw.Bll.Users.UserInfo.UserName;
+			copyrightTextBox.Text = LuckyDraw.Bll.Users.UserInfo.AdminPwd;
 			aboutTextBox.Text = LuckyDraw.Bll.Users.UserInfo.UserPwd;
-			aboutCheckBox.Checked = LuckyDraw.Bll.Users.UserInfo.RememberPwd;
+			aboutCheckBox.Checked = LuckyDraw.Bll.Users.UserInfo.UserPwdEnabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -38,7 +38,7 @@ namespace LuckyDraw
 		{
 			try
 			{
-				return new Users().SaveUserInfo(copyrightTextBox.Text, aboutCheckBox.Checked, aboutTextBox.Text);
+				return new Users().SaveLoginPassword(copyrightTextBox.Text, aboutCheckBox.Checked, aboutTextBox.Text);
 			}
 			catch (Exception exception)
 			{
@@ -187,7 +187,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnFormClosing(object sender, FormClosingEventArgs e)
 		{
-			OnCloseButtonClick(null, null);
+			StopButton_Click(null, null);
 			RestoreMainFormState();
 		}
 
@@ -204,7 +204,7 @@ namespace LuckyDraw
 			applyButton.Enabled = false;
 			// The sections save in this order and stop at the first failure. Buttons are disabled
 			// during the save so it cannot run twice.
-			if (SaveBasicOptions() && SaveDrawOptions() && SaveShortKeys() && SaveOtherOptions())
+			if (SaveBasicOptions() && SaveDrawOptions() && ghS0KGjL35() && SaveOtherOptions())
 			{
 				SaveUser();
 				ReloadConfig(true, true);
@@ -214,7 +214,7 @@ namespace LuckyDraw
 					ApplyToMainForm(GetMainForm());
 					// sender must be a Button. The button captioned with string 30870 keeps the
 					// form open. Any other button sets DialogResult, which closes a modal form.
-					if (((Button)sender).Text.Equals(Strings.StringTable.Get(30870)))
+					if (((Button)sender).Text.Equals(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30870)))
 					{
 						configDocument = MainConfigs.XmlDoc;
 					}
@@ -239,14 +239,14 @@ namespace LuckyDraw
 			{
 				if (shortKey.StartDrawKey != shortKey.StopDrawKey)
 				{
-					text = string.Format(Strings.StringTable.Get(30920), KeyPro.GetKeyName(shortKey.StartDrawKey), KeyPro.GetKeyName(shortKey.StopDrawKey));
+					text = string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30920), KeyPro.GetKeyName(shortKey.StartDrawKey), KeyPro.GetKeyName(shortKey.StopDrawKey));
 				}
 				else
 				{
-					text = string.Format(Strings.StringTable.Get(30890), KeyPro.GetKeyName(shortKey.StartDrawKey));
+					text = string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30890), KeyPro.GetKeyName(shortKey.StartDrawKey));
 				}
 			}
-			string format = Strings.StringTable.Get(30964);
+			string format = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30964);
 			// The five values fill {0} to {4} of the format, in this order.
 			object[] args = new string[]
 			{
@@ -262,7 +262,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetHintText()
 		{
-			return string.Format(Strings.StringTable.Get(31068), new object[0]);
+			return string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(31068), new object[0]);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -182,24 +182,24 @@ namespace LuckyDraw
             this.InitializeComponent();
         }
 
-        private void OnFormLoad2(object sender, EventArgs e)
+        private void InitOptions()
         {
             // Takes the document held by MainConfigs. A null here is tolerated, because
             // LoadControlValues checks for it before any XML lookup.
             this.configDocument = LuckyDraw.Bll.MainConfigs.XmlDoc;
-            this.LoadThemeList();
-            this.LoadLanguageList();
-            this.LoadFontList();
+            this.LoadFileLists();
+            this.kAf0pspEh2();
+            this.aqK0c0P2qS();
             this.LoadUserInfo();
             this.LoadControlValues();
-            this.LoadExportOptions();
-            this.LoadReportOptions();
+            this.oWj04eWWG5();
+            this.ObS0rfkQoo();
             this.UpdateControlStates();
             // isReady starts true and stays true through every loading step. It is cleared only
-            // after all of them run. OnModeChanged is then called directly with null sender and
+            // after all of them run. SQ70m2X04u is then called directly with null sender and
             // event args, after the flag is cleared.
             this.isReady = false;
-            this.OnModeChanged(null, null);
+            this.SQ70m2X04u(null, null);
         }
 
         /// <summary>
@@ -225,108 +225,108 @@ namespace LuckyDraw
                 }
                 // This attribute name is shared by every option node below. Each node's checked
                 // state is read under the same key.
-                string checkedKey = Strings.StringTable.GetString(1274);
+                string checkedKey = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1274);
                 // SelectSingleNode evaluates its path relative to the root element and returns the
                 // first match, or null when none exists.
-                XmlNode optionNode = this.configDocument.DocumentElement.SelectSingleNode(Strings.StringTable.GetString(1690));
-                string value = GetAttributeValue(optionNode, Strings.StringTable.GetString(28246));
+                XmlNode optionNode = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1690));
+                string value = ReadNodeValue(optionNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28246));
                 // A null value falls back to the stored Config setting rather than to unchecked.
                 // The next line follows the same rule. Both read attributes of the same node.
                 this.showCursorCheckBox.Checked = (value == null) ? LuckyDraw.Bll.MainConfigs.Config.ShowCursor : bool.Parse(value);
-                value = GetAttributeValue(optionNode, Strings.StringTable.GetString(28262));
+                value = ReadNodeValue(optionNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28262));
                 this.rightMenuCheckBox.Checked = (value == null) ? LuckyDraw.Bll.MainConfigs.Config.RightMenu : bool.Parse(value);
-                optionNode = this.configDocument.DocumentElement.SelectSingleNode(Strings.StringTable.GetString(28284));
+                optionNode = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28284));
                 if (optionNode != null)
                 {
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     // This differs from the cursor and menu boxes. A node without the attribute
                     // means unchecked, while a missing node leaves the box as it was.
                     this.showLogoCheckBox.Checked = value != null && bool.Parse(value);
                 }
                 // Nodes inside this group are looked up relative to the group node, not the root.
                 // A missing group skips both check boxes it holds.
-                XmlNode groupNode = this.configDocument.DocumentElement.SelectSingleNode(Strings.StringTable.GetString(1522));
+                XmlNode groupNode = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1522));
                 if (groupNode != null)
                 {
-                    optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(11722));
+                    optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11722));
                     if (optionNode != null)
                     {
-                        value = GetAttributeValue(optionNode, checkedKey);
+                        value = ReadNodeValue(optionNode, checkedKey);
                         this.showTimerCheckBox.Checked = value != null && bool.Parse(value);
                     }
-                    optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(11742));
+                    optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11742));
                     if (optionNode != null)
                     {
-                        value = GetAttributeValue(optionNode, checkedKey);
+                        value = ReadNodeValue(optionNode, checkedKey);
                         this.showTipCheckBox.Checked = value != null && bool.Parse(value);
                     }
                 }
                 // Without this group the path, name and title boxes below are never filled.
                 // Everything above has already been applied at this point.
-                groupNode = this.configDocument.DocumentElement.SelectSingleNode(Strings.StringTable.GetString(1072));
+                groupNode = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1072));
                 if (groupNode == null)
                 {
                     return;
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(9040));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(9040));
                 if (optionNode != null)
                 {
                     // The element text fills the path box, and the same element's checked
                     // attribute drives a separate check box. The three nodes that follow pair a
                     // text box with a check box in the same way.
                     this.mainPathTextBox.Text = optionNode.InnerText;
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.showHeaderCheckBox.Checked = value != null && bool.Parse(value);
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(9102));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(9102));
                 if (optionNode != null)
                 {
                     this.extraPathTextBox.Text = optionNode.InnerText;
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.showFooterCheckBox.Checked = value != null && bool.Parse(value);
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(11016));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11016));
                 if (optionNode != null)
                 {
                     this.nameTextBox.Text = optionNode.InnerText;
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.showGridCheckBox.Checked = value != null && bool.Parse(value);
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(11050));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11050));
                 if (optionNode != null)
                 {
                     this.titleTextBox.Text = optionNode.InnerText;
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.showBorderCheckBox.Checked = value != null && bool.Parse(value);
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(9156));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(9156));
                 if (optionNode != null)
                 {
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.showNamesCheckBox.Checked = value != null && bool.Parse(value);
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(9012));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(9012));
                 if (optionNode != null)
                 {
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.autoSaveCheckBox.Checked = value != null && bool.Parse(value);
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(906));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(906));
                 if (optionNode != null)
                 {
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.autoStartCheckBox.Checked = value != null && bool.Parse(value);
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(936));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(936));
                 if (optionNode != null)
                 {
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.autoPlayCheckBox.Checked = value != null && bool.Parse(value);
                 }
-                optionNode = groupNode.SelectSingleNode(Strings.StringTable.GetString(968));
+                optionNode = groupNode.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(968));
                 if (optionNode != null)
                 {
-                    value = GetAttributeValue(optionNode, checkedKey);
+                    value = ReadNodeValue(optionNode, checkedKey);
                     this.muteCheckBox.Checked = value != null && bool.Parse(value);
                 }
             }
@@ -337,8 +337,212 @@ namespace LuckyDraw
                 // FormatException for text other than "True" or "False", ignoring case and
                 // surrounding white space, so one malformed attribute leaves the remaining boxes
                 // unfilled.
-                MessageBox.Show(Strings.StringTable.GetString(28308) + exception.Message);
+                MessageBox.Show(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28308) + exception.Message);
             }
+        }
+
+        /// <summary>
+        /// Keeps the controls that hang on a check box in step with it after loading.
+        /// </summary>
+        private void UpdateControlStates()
+        {
+            this.OptionCheckBox_CheckedChanged(null, null);
+            this.chkExtraFields_CheckedChanged(null, null);
+            this.chkGroup_CheckedChanged(null, null);
+            this.chkNumber_CheckedChanged(null, null);
+            this.OnRememberPwdChanged(null, null);
+            this.OnBrowseCheckChanged(null, null);
+        }
+
+        /// <summary>
+        /// Writes back what LoadControlValues shows: the Config values into MainConfigs.Config (and,
+        /// where MainConfigs reads them from the file, into its config node), the others under the
+        /// same nodes and names that LoadControlValues reads.
+        /// </summary>
+        private bool SaveBasicOptions()
+        {
+            try
+            {
+                LuckyDraw.Bll.MainConfigs.Config.Stretch = this.stretchCheckBox.Checked;
+                LuckyDraw.Bll.MainConfigs.Config.ShowHint = this.showHintCheckBox.Checked;
+                LuckyDraw.Bll.MainConfigs.Config.FullScreen = this.fullScreenCheckBox.Checked;
+                LuckyDraw.Bll.MainConfigs.Config.Counter = int.Parse(this.counterTextBox.Text);
+                LuckyDraw.Bll.MainConfigs.Config.ShowCursor = this.showCursorCheckBox.Checked;
+                LuckyDraw.Bll.MainConfigs.Config.RightMenu = this.rightMenuCheckBox.Checked;
+                XmlNode node = XmlHelper.GetOrAddNode(MainConfigs.rootName);
+                XmlHelper.SetAttribute(node, "FullScreen", MainConfigs.Config.FullScreen);
+                XmlHelper.SetAttribute(node, "ShowCursor", MainConfigs.Config.ShowCursor);
+                XmlHelper.SetAttribute(node, "RightMenu", MainConfigs.Config.RightMenu);
+
+                string checkedKey = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1274);
+                node = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28284));
+                XmlHelper.SetAttribute(node, checkedKey, this.showLogoCheckBox.Checked);
+                XmlNode groupNode = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1522));
+                XmlHelper.SetAttribute(XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11722)), checkedKey, this.showTimerCheckBox.Checked);
+                XmlHelper.SetAttribute(XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11742)), checkedKey, this.showTipCheckBox.Checked);
+
+                groupNode = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1072));
+                node = XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(9040));
+                XmlHelper.SetAttribute(node, string.Empty, this.mainPathTextBox.Text);
+                XmlHelper.SetAttribute(node, checkedKey, this.showHeaderCheckBox.Checked);
+                node = XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(9102));
+                XmlHelper.SetAttribute(node, string.Empty, this.extraPathTextBox.Text);
+                XmlHelper.SetAttribute(node, checkedKey, this.showFooterCheckBox.Checked);
+                node = XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11016));
+                XmlHelper.SetAttribute(node, string.Empty, this.nameTextBox.Text);
+                XmlHelper.SetAttribute(node, checkedKey, this.showGridCheckBox.Checked);
+                node = XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11050));
+                XmlHelper.SetAttribute(node, string.Empty, this.titleTextBox.Text);
+                XmlHelper.SetAttribute(node, checkedKey, this.showBorderCheckBox.Checked);
+                XmlHelper.SetAttribute(XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(9156)), checkedKey, this.showNamesCheckBox.Checked);
+                XmlHelper.SetAttribute(XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(9012)), checkedKey, this.autoSaveCheckBox.Checked);
+                XmlHelper.SetAttribute(XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(906)), checkedKey, this.autoStartCheckBox.Checked);
+                XmlHelper.SetAttribute(XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(936)), checkedKey, this.autoPlayCheckBox.Checked);
+                XmlHelper.SetAttribute(XmlHelper.GetOrAddNode(groupNode, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(968)), checkedKey, this.muteCheckBox.Checked);
+                return true;
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("保存基本设置时出错：" + exception.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Writes back what oWj04eWWG5 shows: its node's values under the names it reads, the
+        /// privacy and photo settings into MainConfigs.Config and the PrivacySet and Photo nodes
+        /// that MainConfigs reads.
+        /// </summary>
+        private bool SaveDrawOptions()
+        {
+            try
+            {
+                XmlNode node = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1568));
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168), this.cKXIqtltjP.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1612), this.jd7IHO9E4j.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1638), this.J6XILp4GD0.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29186), this.EqbIyrIlZf.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29206), this.ExXIrciqZJ.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458), this.tCLINPRoaT.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226), this.VOtI6J3o6m.Checked);
+
+                MainConfigs.Config.PrivacySet.Enabled = this.hdOj68dbvI.Checked;
+                MainConfigs.Config.PrivacySet.StartPosition = int.Parse(this.UgYjdO2BAp.Text);
+                MainConfigs.Config.PrivacySet.Counts = int.Parse(this.GqWjasWtTb.Text);
+                MainConfigs.Config.PrivacySet.PrivacyChar = this.MwLjPOoX0V.Text.Length > 0 ? this.MwLjPOoX0V.Text[0] : '*';
+                node = XmlHelper.GetOrAddNode("PrivacySet");
+                XmlHelper.SetAttribute(node, "Enbaled", MainConfigs.Config.PrivacySet.Enabled);
+                XmlHelper.SetAttribute(node, "Position", MainConfigs.Config.PrivacySet.StartPosition);
+                XmlHelper.SetAttribute(node, "Counts", MainConfigs.Config.PrivacySet.Counts);
+                XmlHelper.SetAttribute(node, "Char", MainConfigs.Config.PrivacySet.PrivacyChar);
+
+                MainConfigs.Config.IsPhotoDraw = this.TXFjxZmaTE.Checked;
+                MainConfigs.Config.PhotoInfo.Width = (int)this.kAEjE08ZLc.Value;
+                MainConfigs.Config.PhotoInfo.Height = (int)this.caRjkhtUTQ.Value;
+                MainConfigs.Config.PhotoInfo.PhotoDrawToolTime = (double)this.Mc6jofdWn0.Value;
+                MainConfigs.Config.PhotoInfo.Enable = this.QMLjnYypZd.Checked;
+                // The list has no selection when oWj04eWWG5 found no node to load from.
+                if (this.lJJjG64gKN.SelectedItem != null)
+                {
+                    MainConfigs.Config.PhotoInfo.SizeMode = (ImageSizeMode)int.Parse(((ListItem)this.lJJjG64gKN.SelectedItem).Value);
+                }
+                MainConfigs.Config.PhotoInfo.MinWidthEnable = this.Lb7jQ4HOHl.Checked;
+                MainConfigs.Config.PhotoInfo.MinWidth = (int)this.amAjbCZZE4.Value;
+                XmlHelper.SetAttribute(XmlHelper.GetOrAddNode("Photo"), "SizeMode", (int)MainConfigs.Config.PhotoInfo.SizeMode);
+                MainConfigs.SavePhotoInfo();
+                return true;
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("保存抽奖设置时出错：" + exception.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Writes back the two nodes that oWj04eWWG5 reads after its first one, under the same
+        /// names. The font box shows the two values joined by the same separator.
+        /// </summary>
+        private bool SaveOtherOptions()
+        {
+            try
+            {
+                XmlNode node = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29242));
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.autoUpdateCheckBox.Checked);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168), this.folderPathBox.Text);
+                string separator = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218);
+                string font = this.JhQjy0CuRi.Text;
+                int index = font.IndexOf(separator);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130), index < 0 ? font : font.Substring(0, index));
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150), index < 0 ? string.Empty : font.Substring(index + separator.Length));
+
+                node = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29288));
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.JWCjZpa3Yq.Checked);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310), this.xCijhQZynK.Text);
+                return true;
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("保存其他设置时出错：" + exception.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Writes the settings document to its file, then has MainConfigs read it again, which
+        /// also replaces MainConfigs.XmlDoc.
+        /// </summary>
+        private void ReloadConfig(bool saveFile, bool reloadConfig)
+        {
+            if (saveFile)
+            {
+                XmlHelper.Save();
+            }
+            if (reloadConfig)
+            {
+                new MainConfigs().LoadConfigInfo();
+            }
+        }
+
+        private Form GetMainForm()
+        {
+            return frmMain.Instance;
+        }
+
+        /// <summary>
+        /// Clears the main screen, marking the person and prize lists for reload as asked.
+        /// </summary>
+        private void RefreshMainForm(Form form, bool reloadPerson, bool reloadPrize)
+        {
+            ((frmMain)form).ClearScreen(reloadPerson, reloadPrize);
+        }
+
+        private bool ShouldApplyToMainForm()
+        {
+            return !this.GetMainForm().IsDisposed;
+        }
+
+        /// <summary>
+        /// Puts the window settings of the options into effect on the main form.
+        /// </summary>
+        private void ApplyToMainForm(Form form)
+        {
+            frmMain main = (frmMain)form;
+            main.SetWindowState(MainConfigs.Config.FullScreen);
+            main.ShowFormMenu(MainConfigs.Config.MainMenuAutoHide, MainConfigs.Config.RightMenu);
+        }
+
+        /// <summary>
+        /// Saves as the apply button does: the options stay open.
+        /// </summary>
+        private void ApplyOptions()
+        {
+            this.OnSaveButtonClick(this.applyButton, EventArgs.Empty);
+        }
+
+        private void RestoreMainFormState()
+        {
+            this.GetMainForm().Activate();
         }
     }
 }

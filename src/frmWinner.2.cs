@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LuckyDraw.Bll;
-using LuckyDraw.Common;
-using LuckyDraw.Dal.Entity;
 
 namespace LuckyDraw
 {
@@ -12,7 +10,7 @@ namespace LuckyDraw
         //更改奖项类别时重新绑定
         private void cmbPrize_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.BindWinnerList();
+            this.GetWinner();
         }
 
         #region 过滤显示已领取或未领取奖品的名单
@@ -20,21 +18,21 @@ namespace LuckyDraw
         private void cboxReceive_CheckedChanged(object sender, EventArgs e)
         {
             //绑定期间禁止切换过滤条件
-            EtTXrMbFco.Enabled = false;
-            kGWXmIxvkr.Enabled = false;
+            chkNoWinner.Enabled = false;
+            chkPermitTwice.Enabled = false;
 
-            this.BindWinnerList();
+            this.GetWinner();
 
-            kGWXmIxvkr.Enabled = true;
+            chkPermitTwice.Enabled = true;
             // The received-only checkbox is re-enabled unconditionally. The other filter stays
             // disabled while received-only is checked, because the two filters exclude each other.
-            EtTXrMbFco.Enabled = !kGWXmIxvkr.Checked;
+            chkNoWinner.Enabled = !chkPermitTwice.Checked;
         }
 
         //是否只查看未领取奖品的人员
         private void cboxReceivePN_CheckedChanged(object sender, EventArgs e)
         {
-            this.BindWinnerList();
+            this.GetWinner();
         }
         #endregion
 
@@ -43,7 +41,7 @@ namespace LuckyDraw
         //发奖品 
         private void toolBtnPay_Click(object sender, EventArgs e)
         {
-            if (i9EV2NjVYT.SelectedRows.Count == 0)
+            if (dgvWinner.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请先勾选需要发奖的获奖人员！");
                 return;
@@ -51,12 +49,12 @@ namespace LuckyDraw
 
             try
             {
-                foreach (DataGridViewRow row in i9EV2NjVYT.SelectedRows)
+                foreach (DataGridViewRow row in dgvWinner.SelectedRows)
                 {
                     // EditedFormattedValue also catches a forfeit tick that has not been committed
                     // yet. Any forfeited row in the selection cancels the whole batch, before
                     // anything is saved.
-                    if ((bool)row.Cells["Column_Giveup"].EditedFormattedValue)
+                    if ((bool)row.Cells[dataGridViewCheckBoxColumn2.Name].EditedFormattedValue)
                     {
                         MessageBox.Show(this, "请先从选择中排除弃权的中奖人！", "提示");
                         return;
@@ -65,14 +63,14 @@ namespace LuckyDraw
 
                 // The IDs are sent in one call, and the rows are coloured only after it returns.
                 // If the call throws, no row is shown as received.
-                List<int> idList = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(this.i9EV2NjVYT);
+                List<int> idList = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(this.dgvWinner);
                 Persons bllPersons = new Persons();
                 bllPersons.ReceivePrize(idList, true);
 
                 //设置领取着颜色显示绿色，表示已领取
-                foreach (DataGridViewRow row in this.i9EV2NjVYT.SelectedRows)
+                foreach (DataGridViewRow row in this.dgvWinner.SelectedRows)
                 {
-                    row.Cells["Column_Receive"].Value = true;
+                    row.Cells[dataGridViewCheckBoxColumn1.Name].Value = true;
                     row.DefaultCellStyle.ForeColor = System.Drawing.Color.Green;
                 }
             }
@@ -86,7 +84,7 @@ namespace LuckyDraw
         private void dgvWinnerList_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             //只查看已领取名单时不允许修改
-            if (kGWXmIxvkr.Checked)
+            if (chkPermitTwice.Checked)
             {
                 // The received-only view is read-only, so ticks there are ignored and nothing is
                 // saved.
@@ -98,25 +96,25 @@ namespace LuckyDraw
             {
                 return;
             }
-            if (i9EV2NjVYT.Columns[e.ColumnIndex].Name != "Column_Receive")
+            if (dgvWinner.Columns[e.ColumnIndex].Name != dataGridViewCheckBoxColumn1.Name)
             {
                 return;
             }
 
-            DataGridViewCheckBoxCell cell = i9EV2NjVYT.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
-            int winnerID = LuckyDraw.Bll.DataGridViewHandler.GetRowID(i9EV2NjVYT, e.RowIndex);
+            DataGridViewCheckBoxCell cell = dgvWinner.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
+            int winnerID = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(dgvWinner, e.RowIndex);
 
             // EditedFormattedValue gives the state the checkbox shows after this click, before the
             // edit is committed to Value, so true means the user is ticking it.
             if ((bool)cell.EditedFormattedValue)
             {
                 //弃权人员不能领奖
-                if ((bool)i9EV2NjVYT.Rows[e.RowIndex].Cells["Column_Giveup"].EditedFormattedValue)
+                if ((bool)dgvWinner.Rows[e.RowIndex].Cells[dataGridViewCheckBoxColumn2.Name].EditedFormattedValue)
                 {
                     // Ending the edit first makes the reset to false stick; while the cell is
                     // still being edited, writing Value would be replaced by the pending edit.
-                    i9EV2NjVYT.EndEdit();
-                    i9EV2NjVYT.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = false;
+                    dgvWinner.EndEdit();
+                    dgvWinner.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = false;
                     MessageBox.Show(this, "弃权的中奖人不能领取奖品！", "提示");
                     return;
                 }
@@ -125,8 +123,8 @@ namespace LuckyDraw
             {
                 // Same reason as above: end the edit before restoring the ticked state, or the
                 // unticked edit would win.
-                i9EV2NjVYT.EndEdit();
-                i9EV2NjVYT.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = true;
+                dgvWinner.EndEdit();
+                dgvWinner.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = true;
                 return;
             }
 
@@ -136,7 +134,7 @@ namespace LuckyDraw
             Persons bllPersons = new Persons();
             bllPersons.ReceivePrize(new List<int>() { winnerID }, received);
 
-            i9EV2NjVYT.Rows[e.RowIndex].DefaultCellStyle.ForeColor = received ? System.Drawing.Color.Green : System.Drawing.Color.Black;
+            dgvWinner.Rows[e.RowIndex].DefaultCellStyle.ForeColor = received ? System.Drawing.Color.Green : System.Drawing.Color.Black;
         }
         #endregion
 
@@ -144,7 +142,7 @@ namespace LuckyDraw
         //将选中的获奖人员设为弃权
         private void toolBtnAbstain_Click(object sender, EventArgs e)
         {
-            if (i9EV2NjVYT.SelectedRows.Count == 0)
+            if (dgvWinner.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请先勾选需要删除的记录.");
                 return;
@@ -156,14 +154,14 @@ namespace LuckyDraw
                     // Sets IsAbstainChange before the save call, so the flag stays set even when
                     // the save then throws.
                     IsAbstainChange = true;
-                    List<int> winnerIDList = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(this.i9EV2NjVYT);
+                    List<int> winnerIDList = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(this.dgvWinner);
                     new LuckyDraw.Bll.Persons().AbstainPrize(winnerIDList, true);
 
-                    foreach (DataGridViewRow row in this.i9EV2NjVYT.SelectedRows)
+                    foreach (DataGridViewRow row in this.dgvWinner.SelectedRows)
                     {
                         // Rows are updated in place rather than rebound, so the current filter and
                         // selection stay as they are.
-                        row.Cells["Column_Abstain"].Value = "是";
+                        row.Cells[dataGridViewTextBoxColumn8.Name].Value = "是";
                         row.DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
                     }
                 }
@@ -178,7 +176,7 @@ namespace LuckyDraw
         #region 删除中奖记录
         private void toolBtnCancelPrize_Click(object sender, EventArgs e)
         {
-            if (i9EV2NjVYT.SelectedRows.Count == 0)
+            if (dgvWinner.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请先勾选需要删除的记录.");
                 return;
@@ -188,14 +186,14 @@ namespace LuckyDraw
                 if (MessageBox.Show("确定删除选中的名额？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     IsAbstainChange = true;
-                    List<int> winnerIDList = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(this.i9EV2NjVYT);
+                    List<int> winnerIDList = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(this.dgvWinner);
                     LuckyDraw.Bll.Persons bllPersons = new LuckyDraw.Bll.Persons();
                     // Passing false to AbstainPrize is the only difference from the forfeit
                     // button. Here the list is rebound afterwards instead of the rows being
                     // edited.
                     bllPersons.AbstainPrize(winnerIDList, false);
 
-                    BindWinnerList();
+                    GetWinner();
                 }
             }
             catch (Exception ex)
@@ -208,7 +206,7 @@ namespace LuckyDraw
         //获奖名单表单内按删除键删除选中的获奖人员
         private void dgvWinnerList_KeyDown(object sender, KeyEventArgs e)
         {
-            if (i9EV2NjVYT.Focused && e.KeyCode == System.Windows.Forms.Keys.Delete)
+            if (dgvWinner.Focused && e.KeyCode == System.Windows.Forms.Keys.Delete)
             {
                 // Calls the delete button handler directly, so the Delete key goes through the
                 // same checks and confirmation. Its sender and args are not used.
@@ -219,7 +217,7 @@ namespace LuckyDraw
         #region 删除获奖人员
         private void toolBtnDeleteWinner_Click(object sender, EventArgs e)
         {
-            if (i9EV2NjVYT.SelectedRows.Count == 0)
+            if (dgvWinner.SelectedRows.Count == 0)
             {
                 MessageBox.Show("请先勾选需要删除的获奖人员！");
                 return;
@@ -229,20 +227,20 @@ namespace LuckyDraw
                 if (MessageBox.Show("确定删除选中的获奖人员？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Persons bllPerson = new Persons();
-                    int winnerCount = bllPerson.GetWinnerCount();
+                    int winnerCount = bllPerson.GetWinnerTotal();
                     //全部获奖人员被选中时清空所有获奖记录
-                    if (i9EV2NjVYT.SelectedRows.Count == winnerCount)
+                    if (dgvWinner.SelectedRows.Count == winnerCount)
                     {
-                        bllPerson.ClearWinners();
+                        bllPerson.CancelWinners();
                     }
                     else
                     {
-                        List<int> winnerIDList = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(this.i9EV2NjVYT);
+                        List<int> winnerIDList = LuckyDraw.Bll.DataGridViewHandler.GetSelectedRowID(this.dgvWinner);
                         bllPerson.CancelWinners(winnerIDList);
                     }
 
                     //重新绑定数据源
-                    BindWinnerList();
+                    GetWinner();
                 }
             }
             catch (Exception ex)
@@ -261,23 +259,23 @@ namespace LuckyDraw
                 {
                     //获奖人员数据来源
                     Persons bllPerson = new Persons();
-                    int winnerCount = bllPerson.GetWinnerCount();
+                    int winnerCount = bllPerson.GetWinnerTotal();
                     // Unlike the delete button, this clears everything only when every winner is
                     // selected. Otherwise it cancels every row in the grid, including unselected
                     // ones, so with a filter on only the visible winners are removed.
-                    if (i9EV2NjVYT.SelectedRows.Count == winnerCount)
+                    if (dgvWinner.SelectedRows.Count == winnerCount)
                     {
-                        bllPerson.ClearWinners();
+                        bllPerson.CancelWinners();
                     }
                     else
                     {
                         //汇总所有行索引 
-                        List<int> winnerIDList = LuckyDraw.Bll.DataGridViewHandler.GetAllRowID(this.i9EV2NjVYT);
+                        List<int> winnerIDList = LuckyDraw.Bll.DataGridViewHandler.GetAllRowID(this.dgvWinner);
                         bllPerson.CancelWinners(winnerIDList);
                     }
 
                     //重新绑定数据源
-                    BindWinnerList();
+                    GetWinner();
                 }
             }
             catch (Exception ex)
@@ -309,19 +307,19 @@ namespace LuckyDraw
             //清空获奖履历
             if (e.Control && e.Shift && e.KeyCode == System.Windows.Forms.Keys.Delete)
             {
-                new LuckyDraw.Bll.WinLog().Clear();
+                new LuckyDraw.Bll.WinLog().DeleteAll();
                 return;
             }
 
             //按设置的快捷键关闭窗体
-            if (fdQVJui6Mi)
+            if (isRend)
             {
-                if (e.KeyCode == MainConfigs.Config.HotKeys.CloseWinnerListAlt)
+                if (e.KeyCode == MainConfigs.Config.ShortKey.AbstainPrize)
                 {
                     this.Close();
                 }
             }
-            else if (e.KeyCode == MainConfigs.Config.HotKeys.CloseWinnerList)
+            else if (e.KeyCode == MainConfigs.Config.ShortKey.WinnerList)
             {
                 this.Close();
             }
@@ -331,7 +329,7 @@ namespace LuckyDraw
         //全选
         private void toolBtnSelectAll_Click(object sender, EventArgs e)
         {
-            i9EV2NjVYT.SelectAll();
+            dgvWinner.SelectAll();
         }
 
         private void dgvWinnerList_RowsRefreshed(object sender, EventArgs e)

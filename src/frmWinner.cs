@@ -72,6 +72,15 @@ namespace LuckyDraw
             InitializeComponent();
         }
 
+        /// <summary>
+        /// isRend opens the form as the results view (the abstain dialog of the main window).
+        /// </summary>
+        public frmWinner(bool isRend)
+            : this()
+        {
+            this.isRend = isRend;
+        }
+
         void frmWinner_Load(object sender, EventArgs e)
         {
             dgvWinner.ReadOnly = true;
@@ -107,7 +116,7 @@ namespace LuckyDraw
         private void LoadCurrentPrize()
         {
             LuckyDraw.Bll.Prize prize = new LuckyDraw.Bll.Prize();
-            _currentPrize = prize.GetCurrentPrize();
+            _currentPrize = prize.GetLastWinPrize();
         }
 
         /// <summary>
@@ -158,7 +167,7 @@ namespace LuckyDraw
                     toolStripMenuItem9.Enabled = false;
                     groupBox2.Enabled = false;
                     groupBox1.Enabled = false;
-                    dgvWinner.Columns["AbstainPrize"].ReadOnly = true;
+                    dataGridViewCheckBoxColumn2.ReadOnly = true;
                 }
                 else if (dt.Rows.Count > 0)
                 {
@@ -170,7 +179,7 @@ namespace LuckyDraw
                     groupBox2.Enabled = true;
                     groupBox1.Enabled = true;
                     MarkWinnerRows();
-                    dgvWinner.Columns["AbstainPrize"].ReadOnly = false;
+                    dataGridViewCheckBoxColumn2.ReadOnly = false;
                 }
             }
             catch (Exception ex)
@@ -184,8 +193,8 @@ namespace LuckyDraw
         /// </summary>
         private void MarkWinnerRows()
         {
-            int receivedIndex = this.dgvWinner.Columns["ReceivePrize"].Index;
-            int index = this.dgvWinner.Columns["AbstainPrize"].Index;
+            int receivedIndex = this.dataGridViewCheckBoxColumn1.Index;
+            int index = this.dataGridViewCheckBoxColumn2.Index;
 
             foreach (DataGridViewRow m in dgvWinner.Rows)
             {
@@ -210,21 +219,21 @@ namespace LuckyDraw
         {
             try
             {
-                DataTable dt = new LuckyDraw.Bll.Prize().GetPrizeNames();
-                // "ALL" is always the first prize entry, so with no current prize index 0 selects
+                DataTable dt = new LuckyDraw.Bll.Prize().GetPrizeItems();
+                // "全部" is always the first prize entry, so with no current prize index 0 selects
                 // all prizes.
-                this.cboCurrentPrize.Items.Add("ALL");
+                this.cboCurrentPrize.Items.Add("全部");
 
                 foreach (DataRow dr in dt.Rows)
                 {
-                    this.cboCurrentPrize.Items.Add(dr["PrizeName"]);
+                    this.cboCurrentPrize.Items.Add(dr["PrizeItem"]);
                 }
 
                 if (_currentPrize != null)
                 {
                     // Setting Text selects the matching item and raises the selection event, which
                     // chains into batch, round and then the winner query.
-                    cboCurrentPrize.Text = _currentPrize.PrizeName;
+                    cboCurrentPrize.Text = _currentPrize.PrizeItem;
                 }
                 else if (this.cboCurrentPrize.Items.Count > 0)
                 {
@@ -242,23 +251,23 @@ namespace LuckyDraw
         /// </summary>
         private void BindBatch()
         {
-            DataTable dt = new LuckyDraw.Bll.Prize().GetBatchs(this.cboCurrentPrize.Text);
+            DataTable dt = new LuckyDraw.Bll.Prize().GetPrizeNames(this.cboCurrentPrize.Text);
             this.cboCurrentBatch.Items.Clear();
             foreach (DataRow dr in dt.Rows)
             {
-                this.cboCurrentBatch.Items.Add(dr["PrizeBatch"]);
+                this.cboCurrentBatch.Items.Add(dr["PrizeName"]);
             }
-            // "ALL" is offered only when there are two or more batches; with a single batch the
-            // list holds just that batch.
+            // "全部" is offered only when there are two or more prize names; with a single name the
+            // list holds just that name.
             if (dt.Rows.Count > 1)
             {
-                this.cboCurrentBatch.Items.Insert(0, "ALL");
+                this.cboCurrentBatch.Items.Insert(0, "全部");
             }
 
             if (_currentPrize != null)
             {
-                // When a current prize is loaded, its prize name, not a batch value, is written
-                // into the batch box and the default-to-first-item step is skipped.
+                // When a current prize is loaded, its prize name is written into the name box and
+                // the default-to-first-item step is skipped.
                 this.cboCurrentBatch.Text = _currentPrize.PrizeName;
                 return;
             }
@@ -279,17 +288,17 @@ namespace LuckyDraw
             {
                 this.cboCurrentRound.Items.Add(dr[0]);
             }
-            // Same rule as batches: "ALL" appears only when more than one round exists.
+            // Same rule as names: "全部" appears only when more than one round exists.
             if (dt.Rows.Count > 1)
             {
-                this.cboCurrentRound.Items.Insert(0, "ALL");
+                this.cboCurrentRound.Items.Insert(0, "全部");
             }
 
             if (_currentPrize != null)
             {
-                // The round box is matched against the current prize's PrizeBatch, so a round
+                // The round box is matched against the current prize's BatchIndex, so a round
                 // value only selects if it appears in the list as text.
-                this.cboCurrentRound.Text = _currentPrize.PrizeBatch.ToString();
+                this.cboCurrentRound.Text = _currentPrize.BatchIndex.ToString();
             }
             else if (this.cboCurrentRound.Items.Count > 0)
             {
@@ -339,7 +348,7 @@ namespace LuckyDraw
         {
             try
             {
-                new Export().ExportExcel(dgvWinner);
+                new Export().ToXlsOrCsv(dgvWinner);
             }
             catch (Exception ex)
             {
@@ -352,6 +361,62 @@ namespace LuckyDraw
         private void btnQuery_Click(object sender, EventArgs e)
         {
             GetWinner();
+        }
+
+        private void txtCurrentBatch_TextChanged(object sender, EventArgs e)
+        {
+            GetWinner();
+        }
+
+        /// <summary>
+        /// The second export action: the win log (the same as Ctrl+H).
+        /// </summary>
+        private void button6_Click(object sender, EventArgs e)
+        {
+            new WinLog().Export();
+        }
+
+        /// <summary>
+        /// A right click selects the row under the mouse (keeping a multi-row selection that
+        /// includes it) and opens the action menu there.
+        /// </summary>
+        private void dgvWinner_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || e.RowIndex < 0 || dgvWinner.Rows.Count == 0)
+            {
+                return;
+            }
+            if (!dgvWinner.Rows[e.RowIndex].Selected)
+            {
+                dgvWinner.ClearSelection();
+                dgvWinner.Rows[e.RowIndex].Selected = true;
+            }
+            contextMenuStrip3.Show(MousePosition.X, MousePosition.Y);
+        }
+
+        private static Color GetCellBackColor()
+        {
+            return SystemColors.Window;
+        }
+
+        private static Color GetSelectionBackColor()
+        {
+            return SystemColors.Highlight;
+        }
+
+        private static Color GetGridLineColor()
+        {
+            return SystemColors.ControlDark;
+        }
+
+        private static Color GetHeaderSelectionForeColor()
+        {
+            return SystemColors.HighlightText;
+        }
+
+        private static Icon GetFormIcon()
+        {
+            return Properties.Resources.gbWNXiJUtO();
         }
     }
 }

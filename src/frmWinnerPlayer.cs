@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using LuckyDraw.Bll;
 using LuckyDraw.Model;
-using LuckyDraw.Bll.MainConfigs;
+using static LuckyDraw.Bll.MainConfigs;
 
 namespace LuckyDraw
 {
@@ -27,6 +27,16 @@ namespace LuckyDraw
         public frmWinnerPlayer()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// parentRect is the main window's bounds; the board's size and position are taken
+        /// relative to it.
+        /// </summary>
+        public frmWinnerPlayer(Rectangle parentRect)
+            : this()
+        {
+            this.parentRect = parentRect;
         }
 
         public class MoveWindow
@@ -450,7 +460,7 @@ namespace LuckyDraw
                 return;
             }
 
-            if (e.KeyCode == Config.ShortKey.PlayWinner)
+            if (e.KeyCode == MainConfigs.Config.ShortKey.PlayWinner)
             {
                 timer1.Stop();
                 Close();

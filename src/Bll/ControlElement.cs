@@ -370,13 +370,13 @@ namespace LuckyDraw.Bll
 
         protected string GetAttr(XmlNode node, string key)
         {
-            return IciK5LND94BQXGSV14.EiTsurJTiTdLk1X4Ww.wCsiPSYD1M(node, key);
+            return XmlHelper.GetAttribute(node, key);
         }
 
 
         protected XmlAttribute AppAttr(XmlDocument doc, string name, object val)
         {
-            return IciK5LND94BQXGSV14.EiTsurJTiTdLk1X4Ww.afgirdNLHf(doc, name, val);
+            return XmlHelper.CreateAttribute(doc, name, val);
         }
 
 
@@ -388,19 +388,19 @@ namespace LuckyDraw.Bll
         public static Font GetFont(XmlNode node, Font defaultFont)
         {
             string value = default(string);
-            float size = (value = IciK5LND94BQXGSV14.EiTsurJTiTdLk1X4Ww.wCsiPSYD1M(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150)))
+            float size = (value = XmlHelper.GetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150)))
                          != null ? float.Parse(value) : defaultFont.Size;
 
-            string fontName = (value = IciK5LND94BQXGSV14.EiTsurJTiTdLk1X4Ww.wCsiPSYD1M(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130)))
+            string fontName = (value = XmlHelper.GetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130)))
                               != null ? value : defaultFont.Name;
 
-            bool bFontBold = (value = IciK5LND94BQXGSV14.EiTsurJTiTdLk1X4Ww.wCsiPSYD1M(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1192)))
+            bool bFontBold = (value = XmlHelper.GetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1192)))
                              != null ? bool.Parse(value) : defaultFont.Bold;
 
-            bool bFontItalic = (value = IciK5LND94BQXGSV14.EiTsurJTiTdLk1X4Ww.wCsiPSYD1M(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1198)))
+            bool bFontItalic = (value = XmlHelper.GetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1198)))
                                != null ? bool.Parse(value) : defaultFont.Italic;
 
-            bool bFontUnderline = (value = IciK5LND94BQXGSV14.EiTsurJTiTdLk1X4Ww.wCsiPSYD1M(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1204)))
+            bool bFontUnderline = (value = XmlHelper.GetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1204)))
                                   != null ? bool.Parse(value) : defaultFont.Underline;
 
             FontStyle newFontStyle = System.Drawing.FontStyle.Regular;

@@ -87,7 +87,7 @@ namespace LuckyDraw.Bll
                 foreach (DataRow row in dataTable.Rows)
                 {
                     //去掉首位的空格
-                    lsData.Add(new PersonInfo(row[0].ToString().Trim(),row[1].ToString().Trim(),row[2].ToString().Trim())) ;
+                    lsData.Add(new PersonInfo(0, row[0].ToString().Trim(),row[1].ToString().Trim(),row[2].ToString().Trim())) ;
                 }
                 //去掉空记录,在大数据的时候可能生成空行
                 lsData.RemoveAll(delegate(PersonInfo info)
@@ -97,7 +97,11 @@ namespace LuckyDraw.Bll
                     return info.PersonNo.Equals(string.Empty);
                 });
 
-                new Persons().AddNew(lsData);
+                string result = new Persons().AddNew(lsData);
+                if (result != string.Empty)
+                {
+                    MessageBox.Show(result);
+                }
             }
             catch (Exception ex)
             {
@@ -137,13 +141,13 @@ namespace LuckyDraw.Bll
                     }
                     else if (row.Length == 2)
                     {
-                        lsPerson.Add(new PersonInfo(row[0].Trim(),row[1].Trim())) ;
+                        lsPerson.Add(new PersonInfo(0, row[0].Trim(),row[1].Trim())) ;
                     }
                     else
                     {
                         // Three or more fields give number and two details; any fields after the
                         // third are ignored.
-                        lsPerson.Add(new PersonInfo(row[0].Trim(), row[1].Trim(),row[2].Trim()));
+                        lsPerson.Add(new PersonInfo(0, row[0].Trim(), row[1].Trim(),row[2].Trim()));
                     }
                 }
             }

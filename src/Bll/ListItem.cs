@@ -22,6 +22,11 @@ namespace LuckyDraw.Bll
             this._Text = text;
         }
 
+        public ListItem(object value, object text)
+            : this(System.Convert.ToString(value), System.Convert.ToString(text))
+        {
+        }
+
         /// <summary>
         /// List controls display an item through ToString, so this shows Text rather than Value.
         /// </summary>

@@ -42,14 +42,12 @@ namespace LuckyDraw.Bll
             {
                 lock (objLock)
                 {
-                    string path = @"/data/{0}.txt";
-                    // Append mode; one file per day, named like 20240131.txt. The leading slash
-                    // makes the path rooted at the current drive, not the app folder.
+                    string path = AppDomain.CurrentDomain.BaseDirectory + @"data\{0}.txt";
+                    // Append mode; one file per day, named like 20240131.txt, in the program's data
+                    // folder.
                     using (StreamWriter s = new StreamWriter(string.Format(path, DateTime.Now.ToString("yyyyMMdd")), true))
                     {
-                        // hh is the 12-hour clock without AM/PM, so 02:00 and 14:00 stamp the
-                        // same.
-                        s.WriteLine(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "  --------------------------");
+                        s.WriteLine(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  --------------------------");
                         s.WriteLine(str);
                         s.WriteLine("-------end ------");
                         s.WriteLine();

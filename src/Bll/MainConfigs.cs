@@ -35,9 +35,14 @@ namespace LuckyDraw.Bll
         {
             // If the file cannot be loaded, the message is shown and the method returns. Config
             // keeps its defaults or earlier values, and XmlDoc is not replaced.
-            if (XmlHelper.LoadXml(PageConstants.CONFIG_PATH))
+            XmlHelper.FileName = PageConstants.CONFIG_PATH;
+            if (!File.Exists(XmlHelper.GetFilePath()))
             {
-                XmlDoc = XmlHelper.GetXmlDoc();
+                Restore();
+            }
+            if (XmlHelper.Load(PageConstants.CONFIG_PATH))
+            {
+                XmlDoc = XmlHelper.Document;
             }
             else
             {
@@ -48,7 +53,7 @@ namespace LuckyDraw.Bll
 
             // This is the document that XmlHelper now holds, which is the same one just stored in
             // XmlDoc.
-            XmlElement rootNode = XmlHelper.GetXmlDoc().DocumentElement;
+            XmlElement rootNode = XmlHelper.Document.DocumentElement;
             XmlNode node;
             string tempString;
 
@@ -78,7 +83,7 @@ namespace LuckyDraw.Bll
                     // The layout is an attribute on the DrawingBgFile element, not an element of
                     // its own. The current layout, written as an integer string, is the fallback.
                     // A non-numeric value throws and ends the UI section.
-                    Config.DrawingBgLayout = (ImageSizeMode)int.Parse(XmlHelper.GetAttribute(node, "DrawingBg", ((int)Config.DrawingBgLayout).ToString()));
+                    Config.DrawingBgLayout = (ImageSizeMode)int.Parse(XmlHelper.GetString(node, "DrawingBg", ((int)Config.DrawingBgLayout).ToString()));
 
                     node = UI_Node.SelectSingleNode("BackMusic");
                     tempString = XmlHelper.GetAttribute(node, string.Empty);
@@ -415,19 +420,19 @@ namespace LuckyDraw.Bll
                     node = XmlHelper.AddNode("UI");
                 }
 
-                XmlHelper.SetChildAttribute(node, "BeforeBgFile", string.Empty, Config.BeforeBgFile);
+                XmlHelper.SetNodeAttribute(node, "BeforeBgFile", string.Empty, Config.BeforeBgFile);
 
-                XmlHelper.SetChildAttribute(node, "DrawingBgFile", string.Empty, Config.DrawingBgFile);
+                XmlHelper.SetNodeAttribute(node, "DrawingBgFile", string.Empty, Config.DrawingBgFile);
 
                 // Writes the layout attribute onto the DrawingBgFile element, matching where the
                 // load step reads it.
-                XmlHelper.SetChildAttribute(node, "DrawingBgFile", "DrawingBg", (int)Config.DrawingBgLayout);
+                XmlHelper.SetNodeAttribute(node, "DrawingBgFile", "DrawingBg", (int)Config.DrawingBgLayout);
 
-                XmlHelper.SetChildAttribute(node, "BackMusic", string.Empty, Config.BackMusic);
+                XmlHelper.SetNodeAttribute(node, "BackMusic", string.Empty, Config.BackMusic);
 
-                XmlHelper.SetChildAttribute(node, "WinMusic", string.Empty, Config.WinMusic);
+                XmlHelper.SetNodeAttribute(node, "WinMusic", string.Empty, Config.WinMusic);
 
-                XmlHelper.SetChildAttribute(node, "CustomMusic", string.Empty, Config.CustomMusic);
+                XmlHelper.SetNodeAttribute(node, "CustomMusic", string.Empty, Config.CustomMusic);
 
                 XmlNode node5 = xmlDoc.DocumentElement.SelectSingleNode(rootName);
 
@@ -578,11 +583,11 @@ namespace LuckyDraw.Bll
             {
                 System.IO.TextReader txtReader = new StringReader(strXml);
 
-                XmlHelper.SetXmlDoc(new XmlDocument());
+                XmlHelper.Document = new XmlDocument();
 
                 // Config and XmlDoc are not refreshed here. A later LoadConfigInfo is needed for
                 // the restored values to take effect.
-                XmlHelper.GetXmlDoc().Load(txtReader);
+                XmlHelper.Document.Load(txtReader);
 
                 XmlHelper.Save();
             }

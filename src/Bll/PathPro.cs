@@ -23,10 +23,10 @@ namespace LuckyDraw.Bll
 
             // The "lucker.." segment stays in the string as written; Windows path handling decides
             // what it resolves to.
-            prizeImagePath = appStartupPath + @"..\lucker..\prize";
-            bgImagePath = appStartupPath + @"..\lucker..\images";
-            photoPath = appStartupPath + @"..\lucker..\photos";
-            dataPath = appStartupPath +  @"..\lucker..\资料文件";
+            prizeImagePath = appStartupPath + @"..\lucker..\prize\";
+            bgImagePath = appStartupPath + @"..\lucker..\images\";
+            photoPath = appStartupPath + @"..\lucker..\photos\";
+            dataPath = appStartupPath +  @"..\lucker..\资料文件\";
         }
 
        

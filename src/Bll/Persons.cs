@@ -4,9 +4,7 @@ using System.Text;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
-using Mivoria.GeneralLibrary;
 using System.Windows.Forms;
-using VHS;
 using LuckyDraw.Model;
 
 namespace LuckyDraw.Bll

@@ -531,6 +531,56 @@ namespace LuckyDraw.Bll
                             ,PictureFile,FontName,FontSize,FontStyle,JumpColumns,PerGroupWinCount,PerGroupWinCountWay FROM [Prize] Order By DrawOrder ASC");
         }
 
+        /// <summary>
+        /// 获取奖项的中奖方式列表（ID,SortNo,PrizeName 奖项,PrizeContent 奖品,WinWay,Name 按键）。
+        /// </summary>
+        public DataTable GetItems()
+        {
+            return DB.GetTable(@"SELECT ID,DrawOrder AS SortNo,PrizeItem AS PrizeName,PrizeName AS PrizeContent,WinWay,WinWayValue AS Name
+                            FROM [Prize] Order By DrawOrder ASC");
+        }
+
+        /// <summary>
+        /// 保存奖项的中奖方式及按键
+        /// </summary>
+        public void ModifyFixKeys(List<PrizeInfo> prizeList)
+        {
+            using (SQLiteConnection connection = new SQLiteConnection(DB.ConnectionString))
+            {
+                SQLiteCommand command = new SQLiteCommand("UPDATE [Prize] SET WinWay=@WinWay,WinWayValue=@WinWayValue WHERE ID=@ID", connection);
+                SQLiteParameter paraWinWay = command.Parameters.Add("@WinWay", DbType.Int32);
+                SQLiteParameter paraWinWayValue = command.Parameters.Add("@WinWayValue", DbType.String);
+                SQLiteParameter paraID = command.Parameters.Add("@ID", DbType.Int32);
+
+                connection.Open();
+                using (SQLiteTransaction transaction = connection.BeginTransaction())
+                {
+                    command.Transaction = transaction;
+                    foreach (PrizeInfo prize in prizeList)
+                    {
+                        paraWinWay.Value = (int)prize.WinWay;
+                        paraWinWayValue.Value = prize.WinWayValue ?? string.Empty;
+                        paraID.Value = prize.ID;
+                        command.ExecuteNonQuery();
+                    }
+                    transaction.Commit();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 取消指定奖项的中奖人员
+        /// </summary>
+        /// <param name="idList">奖项ID列表</param>
+        public void CancelWinners(List<int> idList)
+        {
+            Persons persons = new Persons();
+            foreach (int id in idList)
+            {
+                persons.CancelWinners(id);
+            }
+        }
+
         public string GroupName(int id)
         {
             string groupName = (string)DB.ExecuteScalar("SELECT [GroupName] FROM [Prize] WHERE ID=" + id);
@@ -566,8 +616,8 @@ namespace LuckyDraw.Bll
                 {
                     string filter = string.IsNullOrEmpty(prizeIDFilter) ? "" : string.Format("AND ID NOT IN({0})", prizeIDFilter);
                     string cmdText = @"SELECT ID,PrizeItem,PrizeName,PrizeCount,PerCount,Batches,GroupName,DrawOrder,BatchIndex,PictureFile,FontName,FontSize,FontStyle,JumpColumns,PerGroupWinCount,PerGroupWinCountWay
-                            ,(SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=p.ID AND PrizeBatch=p.BatchIndex) AS DrawedCount
-                            FROM [Prize] p WHERE ID=" + id;
+                            ,(SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=p.ID) AS DrawedCount
+                            FROM [Prize] p WHERE ID=" + id + " AND (SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=p.ID)<PrizeCount";
 
                     table = DB.GetTable(string.Format(cmdText, filter));
                     if (table.Rows.Count == 0)
@@ -581,8 +631,8 @@ namespace LuckyDraw.Bll
                     string filter = string.IsNullOrEmpty(prizeIDFilter) ? "" : string.Format("AND ID NOT IN({0})", prizeIDFilter);
 
                     string cmdText = @"SELECT ID,PrizeItem,PrizeName,PrizeCount,PerCount,Batches,GroupName,DrawOrder,BatchIndex,PictureFile,FontName,FontSize,FontStyle,JumpColumns,PerGroupWinCount,PerGroupWinCountWay
-                            ,(SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=p.ID AND PrizeBatch=p.BatchIndex) AS DrawedCount
-                            FROM [Prize] p WHERE ID IN(SELECT ID FROM [Prize] WHERE BatchIndex<Batches {0} ORDER BY DrawOrder LIMIT 1)";
+                            ,(SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=p.ID) AS DrawedCount
+                            FROM [Prize] p WHERE ID IN(SELECT ID FROM [Prize] WHERE (SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=[Prize].ID)<PrizeCount {0} ORDER BY DrawOrder LIMIT 1)";
 
                     cmdText = string.Format(cmdText, filter);
 
@@ -621,8 +671,8 @@ namespace LuckyDraw.Bll
             try
             {
                 string sqlCmd = @"SELECT ID,PrizeItem,PrizeName,PrizeCount,PerCount,Batches,GroupName,DrawOrder,BatchIndex,PictureFile,FontName,FontSize,FontStyle,JumpColumns,PerGroupWinCount,PerGroupWinCountWay
-                            ,(SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=p.ID AND PrizeBatch=p.BatchIndex) AS DrawedCount
-                            FROM [Prize] p WHERE BatchIndex<Batches {0}";
+                            ,(SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=p.ID) AS DrawedCount
+                            FROM [Prize] p WHERE (SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=p.ID)<PrizeCount {0}";
                 string filter = string.IsNullOrEmpty(prizeIDFilter) ? "" : string.Format("AND ID NOT IN({0})", prizeIDFilter);
 
                 DataTable table = DB.GetTable(string.Format(sqlCmd, filter));
@@ -865,7 +915,7 @@ namespace LuckyDraw.Bll
             if (prizeShowWay != PlayerShowWay.All && this.ReduecePrizeCount() > 0
                 && (prizeShowWay == PlayerShowWay.LastBatch || prizeShowWay == PlayerShowWay.LastPrizeItem))
             {
-                sql = "SELECT ID, PrizeItem, PrizeName FROM [Prize] WHERE ID IN(SELECT ID FROM [Prize] WHERE BatchIndex=Batches AND Batches NOT NULL ORDER BY DrawOrder LIMIT 1)";
+                sql = "SELECT ID, PrizeItem, PrizeName FROM [Prize] WHERE ID IN(SELECT ID FROM [Prize] WHERE (SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=[Prize].ID)>=PrizeCount AND Batches NOT NULL ORDER BY DrawOrder LIMIT 1)";
             }
             else
             {
@@ -951,7 +1001,7 @@ namespace LuckyDraw.Bll
         {
             // Counts the prizes that still have batches to draw. Prizes with a null Batches are
             // excluded.
-            return DB.ExecuteScalarInt(@"SELECT COUNT(ID) FROM [Prize] WHERE BatchIndex<Batches AND Batches NOT NULL");
+            return DB.ExecuteScalarInt(@"SELECT COUNT(ID) FROM [Prize] WHERE (SELECT Count(ID) FROM [Winner] WHERE [Drawed]=1 AND PrizeID=[Prize].ID)<PrizeCount AND Batches NOT NULL");
         }
 
         /// <summary>

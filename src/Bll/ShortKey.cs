@@ -33,6 +33,14 @@ namespace LuckyDraw.Bll
         public Keys ExtScreen { get; set; }
         /// <summary>重新开始(默认键 R)</summary>
         public Keys ReStart { get; set; }
+        /// <summary>关闭系统设置窗口(未设置)</summary>
+        public Keys ExitKey { get; set; }
+        /// <summary>导入文件(未设置; 只在系统设置的快捷键说明中出现)</summary>
+        public Keys LoadFileKey { get; set; }
+        /// <summary>另一版本的抽奖键(未设置; 只在系统设置的快捷键说明中出现)</summary>
+        public Keys Att_DrawLotteryKey { get; set; }
+        /// <summary>另一版本的抽奖重置键(未设置; 只在系统设置的快捷键说明中出现)</summary>
+        public Keys Att_DrawLotteryResetKey { get; set; }
 
         /// <summary>
         /// Every property is a Keys value, so the shallow copy fully detaches the clone; editing it

@@ -41,6 +41,10 @@ namespace LuckyDraw.Bll
                     cmd.Parameters.AddWithValue("@PrizeName", prizeInfo.PrizeName);
                     cmd.Parameters.AddWithValue("@GroupName", prizeInfo.GroupName);
                     cmd.Parameters.AddWithValue("@PersonNo", string.Join(",", personNo.ToArray()));
+                    cmd.Parameters.AddWithValue("@PrizeFullName", prizeInfo.GetPrizeFullName());
+                    cmd.Parameters.AddWithValue("@PersonName", DBNull.Value);
+                    cmd.Parameters.AddWithValue("@PersonDepart", DBNull.Value);
+                    cmd.Parameters.AddWithValue("@IsMakeUp", 0);
 
                     cn.Open();
                     cmd.ExecuteNonQuery();

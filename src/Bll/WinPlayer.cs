@@ -423,7 +423,8 @@ namespace LuckyDraw.Bll {
                 if (node == null) {
                     node = xml.AddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(87158));
                 }
-                xml.ModifyAttr(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458), info.Interval);
+                // Stored without IntervalBase, which LoadConfig adds back.
+                xml.ModifyAttr(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458), info.Interval - info.IntervalBase);
                 xml.ModifyAttr(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(87170), info.IntervalPix);
                 xml.ModifyAttr(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(87196), info.AutoPlay);
                 xml.ModifyAttr(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(87216), info.PrizeOrderAsc);

@@ -2,17 +2,16 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using LuckyDraw.Bll;
 
-namespace LuckyDraw.Common
+namespace LuckyDraw.Bll
 {
-    internal class XmlSettingFile
+    internal class XmlHelper
     {
         private static string fileName;
         private static string rootName;
         private static XmlDocument document;
 
-        static XmlSettingFile()
+        static XmlHelper()
         {
             fileName = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(86966);
             rootName = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(86986);
@@ -167,6 +166,12 @@ namespace LuckyDraw.Common
             {
                 value = string.Empty;
             }
+            // An empty name stands for the element's text.
+            if (name.Length == 0)
+            {
+                node.InnerText = value.ToString();
+                return;
+            }
             // An existing attribute is overwritten in place, so the same name never appears twice
             // on a node.
             XmlAttribute attribute = node.Attributes[name];
@@ -191,8 +196,8 @@ namespace LuckyDraw.Common
                 return;
             }
             XmlElement element = document.CreateElement(name);
-            element.SetAttribute(attributeName, value == null ? "" : value.ToString());
             parent.AppendChild(element);
+            SetAttribute(element, attributeName, value);
         }
 
         public static void SetNodeText(XmlNode parent, string name, string text)
@@ -239,6 +244,10 @@ namespace LuckyDraw.Common
             if (node == null)
             {
                 return null;
+            }
+            if (name.Length == 0)
+            {
+                return node.InnerText;
             }
             XmlAttribute attribute = node.Attributes[name];
             if (attribute != null)

@@ -165,7 +165,7 @@ namespace LuckyDraw.CustomCtrl {
             // 
             this.lblCheckAll = new Label();
             this.lblCheckAll.BackColor = Color.Transparent;
-            this.lblCheckAll.Text = "隐藏";
+            this.lblCheckAll.Text = "全选";
             this.lblCheckAll.Size = new Size(40, 20);
             this.lblCheckAll.ForeColor = Color.Blue;
             this.lblCheckAll.Cursor = Cursors.Hand;
@@ -177,7 +177,7 @@ namespace LuckyDraw.CustomCtrl {
             // 
             this.lblClear = new Label();
             this.lblClear.BackColor = Color.Transparent;
-            this.lblClear.Text = "编辑";
+            this.lblClear.Text = "取消";
             this.lblClear.Size = new Size(40, 20);
             this.lblClear.ForeColor = Color.Blue;
             this.lblClear.Cursor = Cursors.Hand;

@@ -15,5 +15,10 @@ namespace LuckyDraw.Model
         public CellInfo()
         {
         }
+
+        public CellInfo(string text)
+        {
+            Text = text;
+        }
     }
 }

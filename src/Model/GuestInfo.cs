@@ -91,7 +91,7 @@ namespace LuckyDraw.Model
             this.PrizeItem = prizeInfo.PrizeItem;
             this.PrizeName = prizeInfo.PrizeName;
             // Copies only the prize fields, leaving WinTime as set at construction.
-            this.WinOrder = prizeInfo.WinOrder;
+            this.WinOrder = prizeInfo.DrawOrder;
         }
 
         public GuestWinnerInfo()

@@ -408,6 +408,39 @@ namespace LuckyDraw.Model
             set { _maxLengthCellText = value; }
         }
 
+        public WinPlayerInfo()
+        {
+            this._formRect = new Rectangle(0, 0, 800, 600);
+            this._widthPercent = 80;
+            this._heightPercent = 70;
+            this._locationOffset = new Point(0, 50);
+            this._interval = 50;
+            this._intervalPix = 2;
+            this._autoPlay = true;
+            this._titleType = 1;
+            // The working font and the original start as separate Font objects, so replacing
+            // TextFont or TitleFont leaves the originals as they were.
+            this._titleFont = new Font("宋体", 36f);
+            this._titleFontOriginal = new Font("宋体", 36f);
+            this._titleColor = Color.Yellow;
+            this._titleBackColor = ColorTranslator.FromHtml("#FFFFFF");
+            this._textFont = new Font("宋体", 32f);
+            this._textFontOriginal = new Font("宋体", 32f);
+            this._textColor = Color.WhiteSmoke;
+            this._cellBackOpacity = 255;
+            this._cellBackColor = ColorTranslator.FromHtml("#FFFFFF");
+            this._rowPadding = 10;
+            this._borderWidth = 1;
+            this._borderColor = Color.White;
+            this.IntervalBase = 20;
+            // The brushes are built from the default colours. Setting a colour property later does
+            // not rebuild its brush, so assign the brush as well.
+            this._titleBrush = new SolidBrush(this._titleColor);
+            this._titleBackBrush = new SolidBrush(this._titleBackColor);
+            this._textBrush = new SolidBrush(this._textColor);
+            this._cellBackBrush = new SolidBrush(this._cellBackColor);
+        }
+
         /// <summary>
         /// 根据父窗体尺寸和比例重新计算窗体尺寸
         /// </summary>

@@ -15,7 +15,8 @@ namespace LuckyDraw.Bll.Xml
             // directory.
             _xmlFilePath = Application.StartupPath + "\\" + xmlFileName;
             
-            _xmlPro = new XmlPro(_xmlFilePath);
+            // XmlPro puts the bare name under StartupPath\Config\ itself.
+            _xmlPro = new XmlPro(xmlFileName);
         }
 
         /// <summary>

@@ -1,0 +1,1548 @@
+namespace LuckyDraw
+{
+    partial class frmSysOption
+    {
+        private System.Windows.Forms.TabPage photoTab;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox cKXIqtltjP;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox jd7IHO9E4j;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox J6XILp4GD0;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox EqbIyrIlZf;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox ExXIrciqZJ;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TextBox tCLINPRoaT;
+        private System.Windows.Forms.CheckBox VOtI6J3o6m;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.ComboBox iOyV4PYvAH;
+        private System.Windows.Forms.CheckBox apOjiSXljn;
+        private System.Windows.Forms.TextBox SUXIkhcbva;
+        private System.Windows.Forms.CheckBox LbPIYG4Brn;
+        private System.Windows.Forms.TextBox jmUIsIjeDV;
+        private System.Windows.Forms.CheckBox hdOj68dbvI;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox UgYjdO2BAp;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox GqWjasWtTb;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TextBox MwLjPOoX0V;
+        private System.Windows.Forms.CheckBox TXFjxZmaTE;
+        private System.Windows.Forms.GroupBox hEPjsVuEHL;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.NumericUpDown kAEjE08ZLc;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.NumericUpDown caRjkhtUTQ;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.ComboBox lJJjG64gKN;
+        private System.Windows.Forms.CheckBox QMLjnYypZd;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.NumericUpDown Mc6jofdWn0;
+        private System.Windows.Forms.CheckBox Lb7jQ4HOHl;
+        private System.Windows.Forms.NumericUpDown amAjbCZZE4;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.ComboBox ySc0ocj2iD;
+        private System.Windows.Forms.Button btnAddImage1;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.ComboBox KWs0EGvcff;
+        private System.Windows.Forms.Button btnAddImage2;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.ComboBox JCQIAXCxMb;
+        private System.Windows.Forms.Button btnAddMusic;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.ComboBox C120G4hhSf;
+        private System.Windows.Forms.Button btnAddSound1;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.ComboBox JIZIXAyoVE;
+        private System.Windows.Forms.Button btnAddSound2;
+        private System.Windows.Forms.Button CVR088WrUi;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label lxmI18TcPN;
+        private System.Windows.Forms.Button btnColor;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label JhQjy0CuRi;
+        private System.Windows.Forms.Button btnFont;
+        private System.Windows.Forms.CheckBox JWCjZpa3Yq;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.TextBox xCijhQZynK;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.ComboBox ND8IWmySFr;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.ComboBox efKIwlT1Qu;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.ComboBox VNJIbDuVky;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.ComboBox HbkInQaxdH;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.ComboBox klfIJ5uPDa;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.ComboBox AjYITUqUWY;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.ComboBox OtSIffaECt;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.ComboBox xkujeJsOWH;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.ComboBox YntjpDiOG4;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.ComboBox eDsjrcouYx;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.ComboBox fixjSVuq1P;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.ComboBox z5YjzUynlV;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label37;
+
+        private void InitializeComponent()
+        {
+            this.optionTabs = new System.Windows.Forms.TabControl();
+            this.generalTab = new System.Windows.Forms.TabPage();
+            this.displayTab = new System.Windows.Forms.TabPage();
+            this.photoTab = new System.Windows.Forms.TabPage();
+            this.audioTab = new System.Windows.Forms.TabPage();
+            this.advancedTab = new System.Windows.Forms.TabPage();
+            this.aboutTab = new System.Windows.Forms.TabPage();
+            this.fullScreenCheckBox = new System.Windows.Forms.CheckBox();
+            this.showCursorCheckBox = new System.Windows.Forms.CheckBox();
+            this.rightMenuCheckBox = new System.Windows.Forms.CheckBox();
+            this.stretchCheckBox = new System.Windows.Forms.CheckBox();
+            this.showHintCheckBox = new System.Windows.Forms.CheckBox();
+            this.showLogoCheckBox = new System.Windows.Forms.CheckBox();
+            this.showTimerCheckBox = new System.Windows.Forms.CheckBox();
+            this.showTipCheckBox = new System.Windows.Forms.CheckBox();
+            this.showNamesCheckBox = new System.Windows.Forms.CheckBox();
+            this.autoSaveCheckBox = new System.Windows.Forms.CheckBox();
+            this.autoStartCheckBox = new System.Windows.Forms.CheckBox();
+            this.autoPlayCheckBox = new System.Windows.Forms.CheckBox();
+            this.muteCheckBox = new System.Windows.Forms.CheckBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.counterTextBox = new System.Windows.Forms.TextBox();
+            this.showHeaderCheckBox = new System.Windows.Forms.CheckBox();
+            this.mainPathTextBox = new System.Windows.Forms.TextBox();
+            this.showFooterCheckBox = new System.Windows.Forms.CheckBox();
+            this.extraPathTextBox = new System.Windows.Forms.TextBox();
+            this.showGridCheckBox = new System.Windows.Forms.CheckBox();
+            this.nameTextBox = new System.Windows.Forms.TextBox();
+            this.showBorderCheckBox = new System.Windows.Forms.CheckBox();
+            this.titleTextBox = new System.Windows.Forms.TextBox();
+            this.infoLabel = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cKXIqtltjP = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.jd7IHO9E4j = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.J6XILp4GD0 = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.EqbIyrIlZf = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.ExXIrciqZJ = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.tCLINPRoaT = new System.Windows.Forms.TextBox();
+            this.VOtI6J3o6m = new System.Windows.Forms.CheckBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.iOyV4PYvAH = new System.Windows.Forms.ComboBox();
+            this.apOjiSXljn = new System.Windows.Forms.CheckBox();
+            this.SUXIkhcbva = new System.Windows.Forms.TextBox();
+            this.LbPIYG4Brn = new System.Windows.Forms.CheckBox();
+            this.jmUIsIjeDV = new System.Windows.Forms.TextBox();
+            this.hdOj68dbvI = new System.Windows.Forms.CheckBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.UgYjdO2BAp = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.GqWjasWtTb = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.MwLjPOoX0V = new System.Windows.Forms.TextBox();
+            this.TXFjxZmaTE = new System.Windows.Forms.CheckBox();
+            this.hEPjsVuEHL = new System.Windows.Forms.GroupBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.kAEjE08ZLc = new System.Windows.Forms.NumericUpDown();
+            this.label13 = new System.Windows.Forms.Label();
+            this.caRjkhtUTQ = new System.Windows.Forms.NumericUpDown();
+            this.label14 = new System.Windows.Forms.Label();
+            this.lJJjG64gKN = new System.Windows.Forms.ComboBox();
+            this.QMLjnYypZd = new System.Windows.Forms.CheckBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.Mc6jofdWn0 = new System.Windows.Forms.NumericUpDown();
+            this.Lb7jQ4HOHl = new System.Windows.Forms.CheckBox();
+            this.amAjbCZZE4 = new System.Windows.Forms.NumericUpDown();
+            this.label16 = new System.Windows.Forms.Label();
+            this.ySc0ocj2iD = new System.Windows.Forms.ComboBox();
+            this.btnAddImage1 = new System.Windows.Forms.Button();
+            this.label17 = new System.Windows.Forms.Label();
+            this.KWs0EGvcff = new System.Windows.Forms.ComboBox();
+            this.btnAddImage2 = new System.Windows.Forms.Button();
+            this.label18 = new System.Windows.Forms.Label();
+            this.JCQIAXCxMb = new System.Windows.Forms.ComboBox();
+            this.btnAddMusic = new System.Windows.Forms.Button();
+            this.label19 = new System.Windows.Forms.Label();
+            this.C120G4hhSf = new System.Windows.Forms.ComboBox();
+            this.btnAddSound1 = new System.Windows.Forms.Button();
+            this.label20 = new System.Windows.Forms.Label();
+            this.JIZIXAyoVE = new System.Windows.Forms.ComboBox();
+            this.btnAddSound2 = new System.Windows.Forms.Button();
+            this.CVR088WrUi = new System.Windows.Forms.Button();
+            this.label21 = new System.Windows.Forms.Label();
+            this.lxmI18TcPN = new System.Windows.Forms.Label();
+            this.btnColor = new System.Windows.Forms.Button();
+            this.label22 = new System.Windows.Forms.Label();
+            this.JhQjy0CuRi = new System.Windows.Forms.Label();
+            this.btnFont = new System.Windows.Forms.Button();
+            this.autoUpdateCheckBox = new System.Windows.Forms.CheckBox();
+            this.folderPathBox = new System.Windows.Forms.TextBox();
+            this.browseButton = new System.Windows.Forms.Button();
+            this.JWCjZpa3Yq = new System.Windows.Forms.CheckBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.xCijhQZynK = new System.Windows.Forms.TextBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.ND8IWmySFr = new System.Windows.Forms.ComboBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.efKIwlT1Qu = new System.Windows.Forms.ComboBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.VNJIbDuVky = new System.Windows.Forms.ComboBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.HbkInQaxdH = new System.Windows.Forms.ComboBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.klfIJ5uPDa = new System.Windows.Forms.ComboBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.AjYITUqUWY = new System.Windows.Forms.ComboBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.OtSIffaECt = new System.Windows.Forms.ComboBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.xkujeJsOWH = new System.Windows.Forms.ComboBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.YntjpDiOG4 = new System.Windows.Forms.ComboBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.eDsjrcouYx = new System.Windows.Forms.ComboBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.fixjSVuq1P = new System.Windows.Forms.ComboBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.z5YjzUynlV = new System.Windows.Forms.ComboBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.copyrightTextBox = new System.Windows.Forms.TextBox();
+            this.aboutCheckBox = new System.Windows.Forms.CheckBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.aboutTextBox = new System.Windows.Forms.TextBox();
+            this.resetButton = new System.Windows.Forms.Button();
+            this.applyButton = new System.Windows.Forms.Button();
+            this.cancelButton = new System.Windows.Forms.Button();
+            this.optionTabs.SuspendLayout();
+            this.generalTab.SuspendLayout();
+            this.displayTab.SuspendLayout();
+            this.photoTab.SuspendLayout();
+            this.audioTab.SuspendLayout();
+            this.advancedTab.SuspendLayout();
+            this.aboutTab.SuspendLayout();
+            this.hEPjsVuEHL.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.kAEjE08ZLc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.caRjkhtUTQ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Mc6jofdWn0)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.amAjbCZZE4)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // optionTabs
+            // 
+            this.optionTabs.Controls.Add(this.generalTab);
+            this.optionTabs.Controls.Add(this.displayTab);
+            this.optionTabs.Controls.Add(this.photoTab);
+            this.optionTabs.Controls.Add(this.audioTab);
+            this.optionTabs.Controls.Add(this.advancedTab);
+            this.optionTabs.Controls.Add(this.aboutTab);
+            this.optionTabs.SelectedIndex = 0;
+            this.optionTabs.Location = new System.Drawing.Point(8, 8);
+            this.optionTabs.Size = new System.Drawing.Size(604, 400);
+            this.optionTabs.Name = "optionTabs";
+            this.optionTabs.TabIndex = 0;
+            // 
+            // generalTab
+            // 
+            this.generalTab.Controls.Add(this.fullScreenCheckBox);
+            this.generalTab.Controls.Add(this.showCursorCheckBox);
+            this.generalTab.Controls.Add(this.rightMenuCheckBox);
+            this.generalTab.Controls.Add(this.stretchCheckBox);
+            this.generalTab.Controls.Add(this.showHintCheckBox);
+            this.generalTab.Controls.Add(this.showLogoCheckBox);
+            this.generalTab.Controls.Add(this.showTimerCheckBox);
+            this.generalTab.Controls.Add(this.showTipCheckBox);
+            this.generalTab.Controls.Add(this.showNamesCheckBox);
+            this.generalTab.Controls.Add(this.autoSaveCheckBox);
+            this.generalTab.Controls.Add(this.autoStartCheckBox);
+            this.generalTab.Controls.Add(this.autoPlayCheckBox);
+            this.generalTab.Controls.Add(this.muteCheckBox);
+            this.generalTab.Controls.Add(this.label1);
+            this.generalTab.Controls.Add(this.counterTextBox);
+            this.generalTab.Controls.Add(this.showHeaderCheckBox);
+            this.generalTab.Controls.Add(this.mainPathTextBox);
+            this.generalTab.Controls.Add(this.showFooterCheckBox);
+            this.generalTab.Controls.Add(this.extraPathTextBox);
+            this.generalTab.Controls.Add(this.showGridCheckBox);
+            this.generalTab.Controls.Add(this.nameTextBox);
+            this.generalTab.Controls.Add(this.showBorderCheckBox);
+            this.generalTab.Controls.Add(this.titleTextBox);
+            this.generalTab.Controls.Add(this.infoLabel);
+            this.generalTab.Location = new System.Drawing.Point(4, 22);
+            this.generalTab.Padding = new System.Windows.Forms.Padding(3);
+            this.generalTab.Size = new System.Drawing.Size(596, 374);
+            this.generalTab.Text = "基本设置";
+            this.generalTab.UseVisualStyleBackColor = true;
+            this.generalTab.Name = "generalTab";
+            this.generalTab.TabIndex = 0;
+            // 
+            // displayTab
+            // 
+            this.displayTab.Controls.Add(this.label2);
+            this.displayTab.Controls.Add(this.cKXIqtltjP);
+            this.displayTab.Controls.Add(this.label3);
+            this.displayTab.Controls.Add(this.jd7IHO9E4j);
+            this.displayTab.Controls.Add(this.label4);
+            this.displayTab.Controls.Add(this.J6XILp4GD0);
+            this.displayTab.Controls.Add(this.label5);
+            this.displayTab.Controls.Add(this.EqbIyrIlZf);
+            this.displayTab.Controls.Add(this.label6);
+            this.displayTab.Controls.Add(this.ExXIrciqZJ);
+            this.displayTab.Controls.Add(this.label7);
+            this.displayTab.Controls.Add(this.tCLINPRoaT);
+            this.displayTab.Controls.Add(this.VOtI6J3o6m);
+            this.displayTab.Controls.Add(this.label8);
+            this.displayTab.Controls.Add(this.iOyV4PYvAH);
+            this.displayTab.Controls.Add(this.apOjiSXljn);
+            this.displayTab.Controls.Add(this.SUXIkhcbva);
+            this.displayTab.Controls.Add(this.LbPIYG4Brn);
+            this.displayTab.Controls.Add(this.jmUIsIjeDV);
+            this.displayTab.Location = new System.Drawing.Point(4, 22);
+            this.displayTab.Padding = new System.Windows.Forms.Padding(3);
+            this.displayTab.Size = new System.Drawing.Size(596, 374);
+            this.displayTab.Text = "显示设置";
+            this.displayTab.UseVisualStyleBackColor = true;
+            this.displayTab.Name = "displayTab";
+            this.displayTab.TabIndex = 1;
+            // 
+            // photoTab
+            // 
+            this.photoTab.Controls.Add(this.hdOj68dbvI);
+            this.photoTab.Controls.Add(this.label9);
+            this.photoTab.Controls.Add(this.UgYjdO2BAp);
+            this.photoTab.Controls.Add(this.label10);
+            this.photoTab.Controls.Add(this.GqWjasWtTb);
+            this.photoTab.Controls.Add(this.label11);
+            this.photoTab.Controls.Add(this.MwLjPOoX0V);
+            this.photoTab.Controls.Add(this.TXFjxZmaTE);
+            this.photoTab.Controls.Add(this.hEPjsVuEHL);
+            this.photoTab.Location = new System.Drawing.Point(4, 22);
+            this.photoTab.Padding = new System.Windows.Forms.Padding(3);
+            this.photoTab.Size = new System.Drawing.Size(596, 374);
+            this.photoTab.Text = "照片与隐私";
+            this.photoTab.UseVisualStyleBackColor = true;
+            this.photoTab.Name = "photoTab";
+            this.photoTab.TabIndex = 2;
+            // 
+            // audioTab
+            // 
+            this.audioTab.Controls.Add(this.label16);
+            this.audioTab.Controls.Add(this.ySc0ocj2iD);
+            this.audioTab.Controls.Add(this.btnAddImage1);
+            this.audioTab.Controls.Add(this.label17);
+            this.audioTab.Controls.Add(this.KWs0EGvcff);
+            this.audioTab.Controls.Add(this.btnAddImage2);
+            this.audioTab.Controls.Add(this.label18);
+            this.audioTab.Controls.Add(this.JCQIAXCxMb);
+            this.audioTab.Controls.Add(this.btnAddMusic);
+            this.audioTab.Controls.Add(this.label19);
+            this.audioTab.Controls.Add(this.C120G4hhSf);
+            this.audioTab.Controls.Add(this.btnAddSound1);
+            this.audioTab.Controls.Add(this.label20);
+            this.audioTab.Controls.Add(this.JIZIXAyoVE);
+            this.audioTab.Controls.Add(this.btnAddSound2);
+            this.audioTab.Controls.Add(this.CVR088WrUi);
+            this.audioTab.Controls.Add(this.label21);
+            this.audioTab.Controls.Add(this.lxmI18TcPN);
+            this.audioTab.Controls.Add(this.btnColor);
+            this.audioTab.Controls.Add(this.label22);
+            this.audioTab.Controls.Add(this.JhQjy0CuRi);
+            this.audioTab.Controls.Add(this.btnFont);
+            this.audioTab.Controls.Add(this.autoUpdateCheckBox);
+            this.audioTab.Controls.Add(this.folderPathBox);
+            this.audioTab.Controls.Add(this.browseButton);
+            this.audioTab.Controls.Add(this.JWCjZpa3Yq);
+            this.audioTab.Controls.Add(this.label23);
+            this.audioTab.Controls.Add(this.xCijhQZynK);
+            this.audioTab.Location = new System.Drawing.Point(4, 22);
+            this.audioTab.Padding = new System.Windows.Forms.Padding(3);
+            this.audioTab.Size = new System.Drawing.Size(596, 374);
+            this.audioTab.Text = "图片与声音";
+            this.audioTab.UseVisualStyleBackColor = true;
+            this.audioTab.Name = "audioTab";
+            this.audioTab.TabIndex = 3;
+            // 
+            // advancedTab
+            // 
+            this.advancedTab.Controls.Add(this.label24);
+            this.advancedTab.Controls.Add(this.ND8IWmySFr);
+            this.advancedTab.Controls.Add(this.label25);
+            this.advancedTab.Controls.Add(this.efKIwlT1Qu);
+            this.advancedTab.Controls.Add(this.label26);
+            this.advancedTab.Controls.Add(this.VNJIbDuVky);
+            this.advancedTab.Controls.Add(this.label27);
+            this.advancedTab.Controls.Add(this.HbkInQaxdH);
+            this.advancedTab.Controls.Add(this.label28);
+            this.advancedTab.Controls.Add(this.klfIJ5uPDa);
+            this.advancedTab.Controls.Add(this.label29);
+            this.advancedTab.Controls.Add(this.AjYITUqUWY);
+            this.advancedTab.Controls.Add(this.label30);
+            this.advancedTab.Controls.Add(this.OtSIffaECt);
+            this.advancedTab.Controls.Add(this.label31);
+            this.advancedTab.Controls.Add(this.xkujeJsOWH);
+            this.advancedTab.Controls.Add(this.label32);
+            this.advancedTab.Controls.Add(this.YntjpDiOG4);
+            this.advancedTab.Controls.Add(this.label33);
+            this.advancedTab.Controls.Add(this.eDsjrcouYx);
+            this.advancedTab.Controls.Add(this.label34);
+            this.advancedTab.Controls.Add(this.fixjSVuq1P);
+            this.advancedTab.Controls.Add(this.label35);
+            this.advancedTab.Controls.Add(this.z5YjzUynlV);
+            this.advancedTab.Location = new System.Drawing.Point(4, 22);
+            this.advancedTab.Padding = new System.Windows.Forms.Padding(3);
+            this.advancedTab.Size = new System.Drawing.Size(596, 374);
+            this.advancedTab.Text = "快捷键";
+            this.advancedTab.UseVisualStyleBackColor = true;
+            this.advancedTab.Name = "advancedTab";
+            this.advancedTab.TabIndex = 4;
+            // 
+            // aboutTab
+            // 
+            this.aboutTab.Controls.Add(this.label36);
+            this.aboutTab.Controls.Add(this.copyrightTextBox);
+            this.aboutTab.Controls.Add(this.aboutCheckBox);
+            this.aboutTab.Controls.Add(this.label37);
+            this.aboutTab.Controls.Add(this.aboutTextBox);
+            this.aboutTab.Location = new System.Drawing.Point(4, 22);
+            this.aboutTab.Padding = new System.Windows.Forms.Padding(3);
+            this.aboutTab.Size = new System.Drawing.Size(596, 374);
+            this.aboutTab.Text = "密码";
+            this.aboutTab.UseVisualStyleBackColor = true;
+            this.aboutTab.Name = "aboutTab";
+            this.aboutTab.TabIndex = 5;
+            // 
+            // fullScreenCheckBox
+            // 
+            this.fullScreenCheckBox.AutoSize = true;
+            this.fullScreenCheckBox.Location = new System.Drawing.Point(15, 15);
+            this.fullScreenCheckBox.Text = "全屏显示";
+            this.fullScreenCheckBox.UseVisualStyleBackColor = true;
+            this.fullScreenCheckBox.Name = "fullScreenCheckBox";
+            this.fullScreenCheckBox.TabIndex = 0;
+            // 
+            // showCursorCheckBox
+            // 
+            this.showCursorCheckBox.AutoSize = true;
+            this.showCursorCheckBox.Location = new System.Drawing.Point(15, 41);
+            this.showCursorCheckBox.Text = "显示鼠标";
+            this.showCursorCheckBox.UseVisualStyleBackColor = true;
+            this.showCursorCheckBox.Name = "showCursorCheckBox";
+            this.showCursorCheckBox.TabIndex = 1;
+            // 
+            // rightMenuCheckBox
+            // 
+            this.rightMenuCheckBox.AutoSize = true;
+            this.rightMenuCheckBox.Location = new System.Drawing.Point(15, 67);
+            this.rightMenuCheckBox.Text = "启用右键菜单";
+            this.rightMenuCheckBox.UseVisualStyleBackColor = true;
+            this.rightMenuCheckBox.Name = "rightMenuCheckBox";
+            this.rightMenuCheckBox.TabIndex = 2;
+            // 
+            // stretchCheckBox
+            // 
+            this.stretchCheckBox.AutoSize = true;
+            this.stretchCheckBox.Location = new System.Drawing.Point(15, 93);
+            this.stretchCheckBox.Text = "拉伸显示";
+            this.stretchCheckBox.UseVisualStyleBackColor = true;
+            this.stretchCheckBox.Name = "stretchCheckBox";
+            this.stretchCheckBox.TabIndex = 3;
+            // 
+            // showHintCheckBox
+            // 
+            this.showHintCheckBox.AutoSize = true;
+            this.showHintCheckBox.Location = new System.Drawing.Point(15, 119);
+            this.showHintCheckBox.Text = "显示提示";
+            this.showHintCheckBox.UseVisualStyleBackColor = true;
+            this.showHintCheckBox.Name = "showHintCheckBox";
+            this.showHintCheckBox.TabIndex = 4;
+            // 
+            // showLogoCheckBox
+            // 
+            this.showLogoCheckBox.AutoSize = true;
+            this.showLogoCheckBox.Location = new System.Drawing.Point(200, 15);
+            this.showLogoCheckBox.Text = "显示标志";
+            this.showLogoCheckBox.UseVisualStyleBackColor = true;
+            this.showLogoCheckBox.Name = "showLogoCheckBox";
+            this.showLogoCheckBox.TabIndex = 5;
+            // 
+            // showTimerCheckBox
+            // 
+            this.showTimerCheckBox.AutoSize = true;
+            this.showTimerCheckBox.Location = new System.Drawing.Point(200, 41);
+            this.showTimerCheckBox.Text = "显示计时";
+            this.showTimerCheckBox.UseVisualStyleBackColor = true;
+            this.showTimerCheckBox.Name = "showTimerCheckBox";
+            this.showTimerCheckBox.TabIndex = 6;
+            // 
+            // showTipCheckBox
+            // 
+            this.showTipCheckBox.AutoSize = true;
+            this.showTipCheckBox.Location = new System.Drawing.Point(200, 67);
+            this.showTipCheckBox.Text = "显示提示信息";
+            this.showTipCheckBox.UseVisualStyleBackColor = true;
+            this.showTipCheckBox.Name = "showTipCheckBox";
+            this.showTipCheckBox.TabIndex = 7;
+            // 
+            // showNamesCheckBox
+            // 
+            this.showNamesCheckBox.AutoSize = true;
+            this.showNamesCheckBox.Location = new System.Drawing.Point(200, 93);
+            this.showNamesCheckBox.Text = "显示姓名";
+            this.showNamesCheckBox.UseVisualStyleBackColor = true;
+            this.showNamesCheckBox.Name = "showNamesCheckBox";
+            this.showNamesCheckBox.TabIndex = 8;
+            // 
+            // autoSaveCheckBox
+            // 
+            this.autoSaveCheckBox.AutoSize = true;
+            this.autoSaveCheckBox.Location = new System.Drawing.Point(200, 119);
+            this.autoSaveCheckBox.Text = "自动保存";
+            this.autoSaveCheckBox.UseVisualStyleBackColor = true;
+            this.autoSaveCheckBox.Name = "autoSaveCheckBox";
+            this.autoSaveCheckBox.TabIndex = 9;
+            // 
+            // autoStartCheckBox
+            // 
+            this.autoStartCheckBox.AutoSize = true;
+            this.autoStartCheckBox.Location = new System.Drawing.Point(385, 15);
+            this.autoStartCheckBox.Text = "自动开始";
+            this.autoStartCheckBox.UseVisualStyleBackColor = true;
+            this.autoStartCheckBox.Name = "autoStartCheckBox";
+            this.autoStartCheckBox.TabIndex = 10;
+            // 
+            // autoPlayCheckBox
+            // 
+            this.autoPlayCheckBox.AutoSize = true;
+            this.autoPlayCheckBox.Location = new System.Drawing.Point(385, 41);
+            this.autoPlayCheckBox.Text = "自动播放";
+            this.autoPlayCheckBox.UseVisualStyleBackColor = true;
+            this.autoPlayCheckBox.Name = "autoPlayCheckBox";
+            this.autoPlayCheckBox.TabIndex = 11;
+            // 
+            // muteCheckBox
+            // 
+            this.muteCheckBox.AutoSize = true;
+            this.muteCheckBox.Location = new System.Drawing.Point(385, 67);
+            this.muteCheckBox.Text = "静音";
+            this.muteCheckBox.UseVisualStyleBackColor = true;
+            this.muteCheckBox.Name = "muteCheckBox";
+            this.muteCheckBox.TabIndex = 12;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(385, 97);
+            this.label1.Text = "计数";
+            this.label1.Name = "label1";
+            this.label1.TabIndex = 13;
+            // 
+            // counterTextBox
+            // 
+            this.counterTextBox.Location = new System.Drawing.Point(440, 93);
+            this.counterTextBox.Size = new System.Drawing.Size(80, 21);
+            this.counterTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
+            this.counterTextBox.Name = "counterTextBox";
+            this.counterTextBox.TabIndex = 14;
+            // 
+            // showHeaderCheckBox
+            // 
+            this.showHeaderCheckBox.AutoSize = true;
+            this.showHeaderCheckBox.Location = new System.Drawing.Point(15, 160);
+            this.showHeaderCheckBox.Text = "显示表头";
+            this.showHeaderCheckBox.UseVisualStyleBackColor = true;
+            this.showHeaderCheckBox.Name = "showHeaderCheckBox";
+            this.showHeaderCheckBox.TabIndex = 15;
+            // 
+            // mainPathTextBox
+            // 
+            this.mainPathTextBox.Location = new System.Drawing.Point(130, 158);
+            this.mainPathTextBox.Size = new System.Drawing.Size(440, 21);
+            this.mainPathTextBox.Name = "mainPathTextBox";
+            this.mainPathTextBox.TabIndex = 16;
+            // 
+            // showFooterCheckBox
+            // 
+            this.showFooterCheckBox.AutoSize = true;
+            this.showFooterCheckBox.Location = new System.Drawing.Point(15, 188);
+            this.showFooterCheckBox.Text = "显示表尾";
+            this.showFooterCheckBox.UseVisualStyleBackColor = true;
+            this.showFooterCheckBox.Name = "showFooterCheckBox";
+            this.showFooterCheckBox.TabIndex = 17;
+            // 
+            // extraPathTextBox
+            // 
+            this.extraPathTextBox.Location = new System.Drawing.Point(130, 186);
+            this.extraPathTextBox.Size = new System.Drawing.Size(440, 21);
+            this.extraPathTextBox.Name = "extraPathTextBox";
+            this.extraPathTextBox.TabIndex = 18;
+            // 
+            // showGridCheckBox
+            // 
+            this.showGridCheckBox.AutoSize = true;
+            this.showGridCheckBox.Location = new System.Drawing.Point(15, 216);
+            this.showGridCheckBox.Text = "显示网格";
+            this.showGridCheckBox.UseVisualStyleBackColor = true;
+            this.showGridCheckBox.Name = "showGridCheckBox";
+            this.showGridCheckBox.TabIndex = 19;
+            // 
+            // nameTextBox
+            // 
+            this.nameTextBox.Location = new System.Drawing.Point(130, 214);
+            this.nameTextBox.Size = new System.Drawing.Size(440, 21);
+            this.nameTextBox.Name = "nameTextBox";
+            this.nameTextBox.TabIndex = 20;
+            // 
+            // showBorderCheckBox
+            // 
+            this.showBorderCheckBox.AutoSize = true;
+            this.showBorderCheckBox.Location = new System.Drawing.Point(15, 244);
+            this.showBorderCheckBox.Text = "显示边框";
+            this.showBorderCheckBox.UseVisualStyleBackColor = true;
+            this.showBorderCheckBox.Name = "showBorderCheckBox";
+            this.showBorderCheckBox.TabIndex = 21;
+            // 
+            // titleTextBox
+            // 
+            this.titleTextBox.Location = new System.Drawing.Point(130, 242);
+            this.titleTextBox.Size = new System.Drawing.Size(440, 21);
+            this.titleTextBox.Name = "titleTextBox";
+            this.titleTextBox.TabIndex = 22;
+            // 
+            // infoLabel
+            // 
+            this.infoLabel.AutoSize = true;
+            this.infoLabel.Location = new System.Drawing.Point(15, 285);
+            this.infoLabel.Name = "infoLabel";
+            this.infoLabel.TabIndex = 23;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(15, 19);
+            this.label2.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168);
+            this.label2.Name = "label2";
+            this.label2.TabIndex = 0;
+            // 
+            // cKXIqtltjP
+            // 
+            this.cKXIqtltjP.Location = new System.Drawing.Point(160, 15);
+            this.cKXIqtltjP.Size = new System.Drawing.Size(200, 21);
+            this.cKXIqtltjP.Name = "cKXIqtltjP";
+            this.cKXIqtltjP.TabIndex = 1;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(15, 47);
+            this.label3.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1612);
+            this.label3.Name = "label3";
+            this.label3.TabIndex = 2;
+            // 
+            // jd7IHO9E4j
+            // 
+            this.jd7IHO9E4j.Location = new System.Drawing.Point(160, 43);
+            this.jd7IHO9E4j.Size = new System.Drawing.Size(200, 21);
+            this.jd7IHO9E4j.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.jd7IHO9E4j.Text = "0";
+            this.jd7IHO9E4j.Name = "jd7IHO9E4j";
+            this.jd7IHO9E4j.TabIndex = 3;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(15, 75);
+            this.label4.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1638);
+            this.label4.Name = "label4";
+            this.label4.TabIndex = 4;
+            // 
+            // J6XILp4GD0
+            // 
+            this.J6XILp4GD0.Location = new System.Drawing.Point(160, 71);
+            this.J6XILp4GD0.Size = new System.Drawing.Size(200, 21);
+            this.J6XILp4GD0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.J6XILp4GD0.Text = "0";
+            this.J6XILp4GD0.Name = "J6XILp4GD0";
+            this.J6XILp4GD0.TabIndex = 5;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(15, 103);
+            this.label5.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29186);
+            this.label5.Name = "label5";
+            this.label5.TabIndex = 6;
+            // 
+            // EqbIyrIlZf
+            // 
+            this.EqbIyrIlZf.Location = new System.Drawing.Point(160, 99);
+            this.EqbIyrIlZf.Size = new System.Drawing.Size(200, 21);
+            this.EqbIyrIlZf.Name = "EqbIyrIlZf";
+            this.EqbIyrIlZf.TabIndex = 7;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(15, 131);
+            this.label6.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29206);
+            this.label6.Name = "label6";
+            this.label6.TabIndex = 8;
+            // 
+            // ExXIrciqZJ
+            // 
+            this.ExXIrciqZJ.Location = new System.Drawing.Point(160, 127);
+            this.ExXIrciqZJ.Size = new System.Drawing.Size(200, 21);
+            this.ExXIrciqZJ.Name = "ExXIrciqZJ";
+            this.ExXIrciqZJ.TabIndex = 9;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(15, 159);
+            this.label7.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458);
+            this.label7.Name = "label7";
+            this.label7.TabIndex = 10;
+            // 
+            // tCLINPRoaT
+            // 
+            this.tCLINPRoaT.Location = new System.Drawing.Point(160, 155);
+            this.tCLINPRoaT.Size = new System.Drawing.Size(200, 21);
+            this.tCLINPRoaT.Name = "tCLINPRoaT";
+            this.tCLINPRoaT.TabIndex = 11;
+            // 
+            // VOtI6J3o6m
+            // 
+            this.VOtI6J3o6m.AutoSize = true;
+            this.VOtI6J3o6m.Location = new System.Drawing.Point(15, 183);
+            this.VOtI6J3o6m.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226);
+            this.VOtI6J3o6m.UseVisualStyleBackColor = true;
+            this.VOtI6J3o6m.Name = "VOtI6J3o6m";
+            this.VOtI6J3o6m.TabIndex = 12;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(15, 224);
+            this.label8.Text = "图片显示方式";
+            this.label8.Name = "label8";
+            this.label8.TabIndex = 13;
+            // 
+            // iOyV4PYvAH
+            // 
+            this.iOyV4PYvAH.FormattingEnabled = true;
+            this.iOyV4PYvAH.Location = new System.Drawing.Point(160, 220);
+            this.iOyV4PYvAH.Size = new System.Drawing.Size(200, 20);
+            this.iOyV4PYvAH.Name = "iOyV4PYvAH";
+            this.iOyV4PYvAH.TabIndex = 14;
+            // 
+            // apOjiSXljn
+            // 
+            this.apOjiSXljn.AutoSize = true;
+            this.apOjiSXljn.Location = new System.Drawing.Point(15, 252);
+            this.apOjiSXljn.Text = "启用";
+            this.apOjiSXljn.UseVisualStyleBackColor = true;
+            this.apOjiSXljn.CheckedChanged += new System.EventHandler(this.SQ70m2X04u);
+            this.apOjiSXljn.Name = "apOjiSXljn";
+            this.apOjiSXljn.TabIndex = 15;
+            // 
+            // SUXIkhcbva
+            // 
+            this.SUXIkhcbva.Location = new System.Drawing.Point(160, 250);
+            this.SUXIkhcbva.Size = new System.Drawing.Size(200, 21);
+            this.SUXIkhcbva.Name = "SUXIkhcbva";
+            this.SUXIkhcbva.TabIndex = 16;
+            // 
+            // LbPIYG4Brn
+            // 
+            this.LbPIYG4Brn.AutoSize = true;
+            this.LbPIYG4Brn.Location = new System.Drawing.Point(15, 280);
+            this.LbPIYG4Brn.Text = "启用";
+            this.LbPIYG4Brn.UseVisualStyleBackColor = true;
+            this.LbPIYG4Brn.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
+            this.LbPIYG4Brn.Name = "LbPIYG4Brn";
+            this.LbPIYG4Brn.TabIndex = 17;
+            // 
+            // jmUIsIjeDV
+            // 
+            this.jmUIsIjeDV.Location = new System.Drawing.Point(160, 278);
+            this.jmUIsIjeDV.Size = new System.Drawing.Size(200, 21);
+            this.jmUIsIjeDV.Name = "jmUIsIjeDV";
+            this.jmUIsIjeDV.TabIndex = 18;
+            // 
+            // hdOj68dbvI
+            // 
+            this.hdOj68dbvI.AutoSize = true;
+            this.hdOj68dbvI.Location = new System.Drawing.Point(15, 15);
+            this.hdOj68dbvI.Text = "隐私保护";
+            this.hdOj68dbvI.UseVisualStyleBackColor = true;
+            this.hdOj68dbvI.CheckedChanged += new System.EventHandler(this.chkExtraFields_CheckedChanged);
+            this.hdOj68dbvI.Name = "hdOj68dbvI";
+            this.hdOj68dbvI.TabIndex = 0;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(15, 47);
+            this.label9.Text = "起始位置";
+            this.label9.Name = "label9";
+            this.label9.TabIndex = 1;
+            // 
+            // UgYjdO2BAp
+            // 
+            this.UgYjdO2BAp.Location = new System.Drawing.Point(90, 43);
+            this.UgYjdO2BAp.Size = new System.Drawing.Size(60, 21);
+            this.UgYjdO2BAp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
+            this.UgYjdO2BAp.Text = "0";
+            this.UgYjdO2BAp.Name = "UgYjdO2BAp";
+            this.UgYjdO2BAp.TabIndex = 2;
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(170, 47);
+            this.label10.Text = "隐藏位数";
+            this.label10.Name = "label10";
+            this.label10.TabIndex = 3;
+            // 
+            // GqWjasWtTb
+            // 
+            this.GqWjasWtTb.Location = new System.Drawing.Point(245, 43);
+            this.GqWjasWtTb.Size = new System.Drawing.Size(60, 21);
+            this.GqWjasWtTb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
+            this.GqWjasWtTb.Text = "0";
+            this.GqWjasWtTb.Name = "GqWjasWtTb";
+            this.GqWjasWtTb.TabIndex = 4;
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(325, 47);
+            this.label11.Text = "替换字符";
+            this.label11.Name = "label11";
+            this.label11.TabIndex = 5;
+            // 
+            // MwLjPOoX0V
+            // 
+            this.MwLjPOoX0V.Location = new System.Drawing.Point(400, 43);
+            this.MwLjPOoX0V.Size = new System.Drawing.Size(40, 21);
+            this.MwLjPOoX0V.MaxLength = 1;
+            this.MwLjPOoX0V.Text = "*";
+            this.MwLjPOoX0V.Name = "MwLjPOoX0V";
+            this.MwLjPOoX0V.TabIndex = 6;
+            // 
+            // TXFjxZmaTE
+            // 
+            this.TXFjxZmaTE.AutoSize = true;
+            this.TXFjxZmaTE.Location = new System.Drawing.Point(15, 85);
+            this.TXFjxZmaTE.Text = "照片抽奖";
+            this.TXFjxZmaTE.UseVisualStyleBackColor = true;
+            this.TXFjxZmaTE.CheckedChanged += new System.EventHandler(this.chkGroup_CheckedChanged);
+            this.TXFjxZmaTE.Name = "TXFjxZmaTE";
+            this.TXFjxZmaTE.TabIndex = 7;
+            // 
+            // hEPjsVuEHL
+            // 
+            this.hEPjsVuEHL.Controls.Add(this.label12);
+            this.hEPjsVuEHL.Controls.Add(this.kAEjE08ZLc);
+            this.hEPjsVuEHL.Controls.Add(this.label13);
+            this.hEPjsVuEHL.Controls.Add(this.caRjkhtUTQ);
+            this.hEPjsVuEHL.Controls.Add(this.label14);
+            this.hEPjsVuEHL.Controls.Add(this.lJJjG64gKN);
+            this.hEPjsVuEHL.Controls.Add(this.QMLjnYypZd);
+            this.hEPjsVuEHL.Controls.Add(this.label15);
+            this.hEPjsVuEHL.Controls.Add(this.Mc6jofdWn0);
+            this.hEPjsVuEHL.Controls.Add(this.Lb7jQ4HOHl);
+            this.hEPjsVuEHL.Controls.Add(this.amAjbCZZE4);
+            this.hEPjsVuEHL.Location = new System.Drawing.Point(15, 110);
+            this.hEPjsVuEHL.Size = new System.Drawing.Size(560, 180);
+            this.hEPjsVuEHL.Text = "照片设置";
+            this.hEPjsVuEHL.Name = "hEPjsVuEHL";
+            this.hEPjsVuEHL.TabIndex = 8;
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new System.Drawing.Point(15, 29);
+            this.label12.Text = "宽度";
+            this.label12.Name = "label12";
+            this.label12.TabIndex = 0;
+            // 
+            // kAEjE08ZLc
+            // 
+            this.kAEjE08ZLc.Location = new System.Drawing.Point(90, 25);
+            this.kAEjE08ZLc.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.kAEjE08ZLc.Size = new System.Drawing.Size(80, 21);
+            this.kAEjE08ZLc.Value = new decimal(new int[] { 120, 0, 0, 0 });
+            this.kAEjE08ZLc.Name = "kAEjE08ZLc";
+            this.kAEjE08ZLc.TabIndex = 1;
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.Location = new System.Drawing.Point(200, 29);
+            this.label13.Text = "高度";
+            this.label13.Name = "label13";
+            this.label13.TabIndex = 2;
+            // 
+            // caRjkhtUTQ
+            // 
+            this.caRjkhtUTQ.Location = new System.Drawing.Point(275, 25);
+            this.caRjkhtUTQ.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.caRjkhtUTQ.Size = new System.Drawing.Size(80, 21);
+            this.caRjkhtUTQ.Value = new decimal(new int[] { 150, 0, 0, 0 });
+            this.caRjkhtUTQ.Name = "caRjkhtUTQ";
+            this.caRjkhtUTQ.TabIndex = 3;
+            // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.Location = new System.Drawing.Point(15, 62);
+            this.label14.Text = "显示方式";
+            this.label14.Name = "label14";
+            this.label14.TabIndex = 4;
+            // 
+            // lJJjG64gKN
+            // 
+            this.lJJjG64gKN.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.lJJjG64gKN.FormattingEnabled = true;
+            this.lJJjG64gKN.Location = new System.Drawing.Point(90, 58);
+            this.lJJjG64gKN.Size = new System.Drawing.Size(150, 20);
+            this.lJJjG64gKN.Name = "lJJjG64gKN";
+            this.lJJjG64gKN.TabIndex = 5;
+            // 
+            // QMLjnYypZd
+            // 
+            this.QMLjnYypZd.AutoSize = true;
+            this.QMLjnYypZd.Location = new System.Drawing.Point(275, 58);
+            this.QMLjnYypZd.Text = "启用";
+            this.QMLjnYypZd.UseVisualStyleBackColor = true;
+            this.QMLjnYypZd.Name = "QMLjnYypZd";
+            this.QMLjnYypZd.TabIndex = 6;
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Location = new System.Drawing.Point(15, 95);
+            this.label15.Text = "抽奖时间";
+            this.label15.Name = "label15";
+            this.label15.TabIndex = 7;
+            // 
+            // Mc6jofdWn0
+            // 
+            this.Mc6jofdWn0.Location = new System.Drawing.Point(90, 91);
+            this.Mc6jofdWn0.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.Mc6jofdWn0.Size = new System.Drawing.Size(80, 21);
+            this.Mc6jofdWn0.DecimalPlaces = 1;
+            this.Mc6jofdWn0.Name = "Mc6jofdWn0";
+            this.Mc6jofdWn0.TabIndex = 8;
+            // 
+            // Lb7jQ4HOHl
+            // 
+            this.Lb7jQ4HOHl.AutoSize = true;
+            this.Lb7jQ4HOHl.Location = new System.Drawing.Point(15, 126);
+            this.Lb7jQ4HOHl.Text = "最小宽度";
+            this.Lb7jQ4HOHl.UseVisualStyleBackColor = true;
+            this.Lb7jQ4HOHl.CheckedChanged += new System.EventHandler(this.chkNumber_CheckedChanged);
+            this.Lb7jQ4HOHl.Name = "Lb7jQ4HOHl";
+            this.Lb7jQ4HOHl.TabIndex = 9;
+            // 
+            // amAjbCZZE4
+            // 
+            this.amAjbCZZE4.Location = new System.Drawing.Point(110, 124);
+            this.amAjbCZZE4.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.amAjbCZZE4.Size = new System.Drawing.Size(80, 21);
+            this.amAjbCZZE4.Value = new decimal(new int[] { 60, 0, 0, 0 });
+            this.amAjbCZZE4.Name = "amAjbCZZE4";
+            this.amAjbCZZE4.TabIndex = 10;
+            // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Location = new System.Drawing.Point(15, 19);
+            this.label16.Text = "图片1";
+            this.label16.Name = "label16";
+            this.label16.TabIndex = 0;
+            // 
+            // ySc0ocj2iD
+            // 
+            this.ySc0ocj2iD.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ySc0ocj2iD.FormattingEnabled = true;
+            this.ySc0ocj2iD.Location = new System.Drawing.Point(90, 15);
+            this.ySc0ocj2iD.Size = new System.Drawing.Size(250, 20);
+            this.ySc0ocj2iD.SelectedIndexChanged += new System.EventHandler(this.FirstListSelection_Changed);
+            this.ySc0ocj2iD.Name = "ySc0ocj2iD";
+            this.ySc0ocj2iD.TabIndex = 1;
+            // 
+            // btnAddImage1
+            // 
+            this.btnAddImage1.Location = new System.Drawing.Point(350, 14);
+            this.btnAddImage1.Size = new System.Drawing.Size(75, 23);
+            this.btnAddImage1.Text = "添加...";
+            this.btnAddImage1.UseVisualStyleBackColor = true;
+            this.btnAddImage1.Name = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28976);
+            this.btnAddImage1.Click += new System.EventHandler(this.AddImageButton_Click);
+            this.btnAddImage1.TabIndex = 2;
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Location = new System.Drawing.Point(15, 47);
+            this.label17.Text = "图片2";
+            this.label17.Name = "label17";
+            this.label17.TabIndex = 3;
+            // 
+            // KWs0EGvcff
+            // 
+            this.KWs0EGvcff.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.KWs0EGvcff.FormattingEnabled = true;
+            this.KWs0EGvcff.Location = new System.Drawing.Point(90, 43);
+            this.KWs0EGvcff.Size = new System.Drawing.Size(250, 20);
+            this.KWs0EGvcff.SelectedIndexChanged += new System.EventHandler(this.SecondListSelection_Changed);
+            this.KWs0EGvcff.Name = "KWs0EGvcff";
+            this.KWs0EGvcff.TabIndex = 4;
+            // 
+            // btnAddImage2
+            // 
+            this.btnAddImage2.Location = new System.Drawing.Point(350, 42);
+            this.btnAddImage2.Size = new System.Drawing.Size(75, 23);
+            this.btnAddImage2.Text = "添加...";
+            this.btnAddImage2.UseVisualStyleBackColor = true;
+            this.btnAddImage2.Click += new System.EventHandler(this.AddImageButton_Click);
+            this.btnAddImage2.Name = "btnAddImage2";
+            this.btnAddImage2.TabIndex = 5;
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.Location = new System.Drawing.Point(15, 75);
+            this.label18.Text = "背景音乐";
+            this.label18.Name = "label18";
+            this.label18.TabIndex = 6;
+            // 
+            // JCQIAXCxMb
+            // 
+            this.JCQIAXCxMb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.JCQIAXCxMb.FormattingEnabled = true;
+            this.JCQIAXCxMb.Location = new System.Drawing.Point(90, 71);
+            this.JCQIAXCxMb.Size = new System.Drawing.Size(250, 20);
+            this.JCQIAXCxMb.SelectedIndexChanged += new System.EventHandler(this.BackgroundMusicSelection_Changed);
+            this.JCQIAXCxMb.Name = "JCQIAXCxMb";
+            this.JCQIAXCxMb.TabIndex = 7;
+            // 
+            // btnAddMusic
+            // 
+            this.btnAddMusic.Location = new System.Drawing.Point(350, 70);
+            this.btnAddMusic.Size = new System.Drawing.Size(75, 23);
+            this.btnAddMusic.Text = "添加...";
+            this.btnAddMusic.UseVisualStyleBackColor = true;
+            this.btnAddMusic.Click += new System.EventHandler(this.AddBackgroundMusicButton_Click);
+            this.btnAddMusic.Name = "btnAddMusic";
+            this.btnAddMusic.TabIndex = 8;
+            // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.Location = new System.Drawing.Point(15, 103);
+            this.label19.Text = "声音1";
+            this.label19.Name = "label19";
+            this.label19.TabIndex = 9;
+            // 
+            // C120G4hhSf
+            // 
+            this.C120G4hhSf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.C120G4hhSf.FormattingEnabled = true;
+            this.C120G4hhSf.Location = new System.Drawing.Point(90, 99);
+            this.C120G4hhSf.Size = new System.Drawing.Size(250, 20);
+            this.C120G4hhSf.Name = "C120G4hhSf";
+            this.C120G4hhSf.TabIndex = 10;
+            // 
+            // btnAddSound1
+            // 
+            this.btnAddSound1.Location = new System.Drawing.Point(350, 98);
+            this.btnAddSound1.Size = new System.Drawing.Size(75, 23);
+            this.btnAddSound1.Text = "添加...";
+            this.btnAddSound1.UseVisualStyleBackColor = true;
+            this.btnAddSound1.Name = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29068);
+            this.btnAddSound1.Click += new System.EventHandler(this.AddSoundButton_Click);
+            this.btnAddSound1.TabIndex = 11;
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Location = new System.Drawing.Point(15, 131);
+            this.label20.Text = "声音2";
+            this.label20.Name = "label20";
+            this.label20.TabIndex = 12;
+            // 
+            // JIZIXAyoVE
+            // 
+            this.JIZIXAyoVE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.JIZIXAyoVE.FormattingEnabled = true;
+            this.JIZIXAyoVE.Location = new System.Drawing.Point(90, 127);
+            this.JIZIXAyoVE.Size = new System.Drawing.Size(250, 20);
+            this.JIZIXAyoVE.Name = "JIZIXAyoVE";
+            this.JIZIXAyoVE.TabIndex = 13;
+            // 
+            // btnAddSound2
+            // 
+            this.btnAddSound2.Location = new System.Drawing.Point(350, 126);
+            this.btnAddSound2.Size = new System.Drawing.Size(75, 23);
+            this.btnAddSound2.Text = "添加...";
+            this.btnAddSound2.UseVisualStyleBackColor = true;
+            this.btnAddSound2.Click += new System.EventHandler(this.AddSoundButton_Click);
+            this.btnAddSound2.Name = "btnAddSound2";
+            this.btnAddSound2.TabIndex = 14;
+            // 
+            // CVR088WrUi
+            // 
+            this.CVR088WrUi.Location = new System.Drawing.Point(435, 14);
+            this.CVR088WrUi.Size = new System.Drawing.Size(75, 23);
+            this.CVR088WrUi.Text = "停止";
+            this.CVR088WrUi.UseVisualStyleBackColor = true;
+            this.CVR088WrUi.Enabled = false;
+            this.CVR088WrUi.Click += new System.EventHandler(this.StopButton_Click);
+            this.CVR088WrUi.Name = "CVR088WrUi";
+            this.CVR088WrUi.TabIndex = 15;
+            // 
+            // label21
+            // 
+            this.label21.AutoSize = true;
+            this.label21.Location = new System.Drawing.Point(15, 164);
+            this.label21.Text = "颜色";
+            this.label21.Name = "label21";
+            this.label21.TabIndex = 16;
+            // 
+            // lxmI18TcPN
+            // 
+            this.lxmI18TcPN.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lxmI18TcPN.Location = new System.Drawing.Point(90, 160);
+            this.lxmI18TcPN.Size = new System.Drawing.Size(60, 21);
+            this.lxmI18TcPN.Name = "lxmI18TcPN";
+            this.lxmI18TcPN.TabIndex = 17;
+            // 
+            // btnColor
+            // 
+            this.btnColor.Location = new System.Drawing.Point(160, 159);
+            this.btnColor.Size = new System.Drawing.Size(75, 23);
+            this.btnColor.Text = "选择...";
+            this.btnColor.UseVisualStyleBackColor = true;
+            this.btnColor.Click += new System.EventHandler(this.ColorButton_Click);
+            this.btnColor.Name = "btnColor";
+            this.btnColor.TabIndex = 18;
+            // 
+            // label22
+            // 
+            this.label22.AutoSize = true;
+            this.label22.Location = new System.Drawing.Point(15, 194);
+            this.label22.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130);
+            this.label22.Name = "label22";
+            this.label22.TabIndex = 19;
+            // 
+            // JhQjy0CuRi
+            // 
+            this.JhQjy0CuRi.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.JhQjy0CuRi.Location = new System.Drawing.Point(90, 190);
+            this.JhQjy0CuRi.Size = new System.Drawing.Size(250, 21);
+            this.JhQjy0CuRi.Name = "JhQjy0CuRi";
+            this.JhQjy0CuRi.TabIndex = 20;
+            // 
+            // btnFont
+            // 
+            this.btnFont.Location = new System.Drawing.Point(350, 189);
+            this.btnFont.Size = new System.Drawing.Size(75, 23);
+            this.btnFont.Text = "选择...";
+            this.btnFont.UseVisualStyleBackColor = true;
+            this.btnFont.Click += new System.EventHandler(this.btnFont_Click);
+            this.btnFont.Name = "btnFont";
+            this.btnFont.TabIndex = 21;
+            // 
+            // autoUpdateCheckBox
+            // 
+            this.autoUpdateCheckBox.AutoSize = true;
+            this.autoUpdateCheckBox.Location = new System.Drawing.Point(15, 225);
+            this.autoUpdateCheckBox.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262);
+            this.autoUpdateCheckBox.UseVisualStyleBackColor = true;
+            this.autoUpdateCheckBox.CheckedChanged += new System.EventHandler(this.OnBrowseCheckChanged);
+            this.autoUpdateCheckBox.Name = "autoUpdateCheckBox";
+            this.autoUpdateCheckBox.TabIndex = 22;
+            // 
+            // folderPathBox
+            // 
+            this.folderPathBox.Location = new System.Drawing.Point(90, 223);
+            this.folderPathBox.Size = new System.Drawing.Size(250, 21);
+            this.folderPathBox.Name = "folderPathBox";
+            this.folderPathBox.TabIndex = 23;
+            // 
+            // browseButton
+            // 
+            this.browseButton.Location = new System.Drawing.Point(350, 222);
+            this.browseButton.Size = new System.Drawing.Size(75, 23);
+            this.browseButton.Text = "浏览...";
+            this.browseButton.UseVisualStyleBackColor = true;
+            this.browseButton.Click += new System.EventHandler(this.OnBrowseFolderClick);
+            this.browseButton.Name = "browseButton";
+            this.browseButton.TabIndex = 24;
+            // 
+            // JWCjZpa3Yq
+            // 
+            this.JWCjZpa3Yq.AutoSize = true;
+            this.JWCjZpa3Yq.Location = new System.Drawing.Point(15, 258);
+            this.JWCjZpa3Yq.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262);
+            this.JWCjZpa3Yq.UseVisualStyleBackColor = true;
+            this.JWCjZpa3Yq.Name = "JWCjZpa3Yq";
+            this.JWCjZpa3Yq.TabIndex = 25;
+            // 
+            // label23
+            // 
+            this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(15, 290);
+            this.label23.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310);
+            this.label23.Name = "label23";
+            this.label23.TabIndex = 26;
+            // 
+            // xCijhQZynK
+            // 
+            this.xCijhQZynK.Location = new System.Drawing.Point(90, 284);
+            this.xCijhQZynK.Size = new System.Drawing.Size(250, 21);
+            this.xCijhQZynK.Name = "xCijhQZynK";
+            this.xCijhQZynK.TabIndex = 27;
+            // 
+            // label24
+            // 
+            this.label24.AutoSize = true;
+            this.label24.Location = new System.Drawing.Point(15, 19);
+            this.label24.Text = "开始抽奖";
+            this.label24.Name = "label24";
+            this.label24.TabIndex = 0;
+            // 
+            // ND8IWmySFr
+            // 
+            this.ND8IWmySFr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ND8IWmySFr.FormattingEnabled = true;
+            this.ND8IWmySFr.Location = new System.Drawing.Point(125, 15);
+            this.ND8IWmySFr.Size = new System.Drawing.Size(150, 20);
+            this.ND8IWmySFr.Name = "ND8IWmySFr";
+            this.ND8IWmySFr.TabIndex = 1;
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.Location = new System.Drawing.Point(305, 19);
+            this.label25.Text = "停止抽奖";
+            this.label25.Name = "label25";
+            this.label25.TabIndex = 2;
+            // 
+            // efKIwlT1Qu
+            // 
+            this.efKIwlT1Qu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.efKIwlT1Qu.FormattingEnabled = true;
+            this.efKIwlT1Qu.Location = new System.Drawing.Point(415, 15);
+            this.efKIwlT1Qu.Size = new System.Drawing.Size(150, 20);
+            this.efKIwlT1Qu.Name = "efKIwlT1Qu";
+            this.efKIwlT1Qu.TabIndex = 3;
+            // 
+            // label26
+            // 
+            this.label26.AutoSize = true;
+            this.label26.Location = new System.Drawing.Point(15, 49);
+            this.label26.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572);
+            this.label26.Name = "label26";
+            this.label26.TabIndex = 4;
+            // 
+            // VNJIbDuVky
+            // 
+            this.VNJIbDuVky.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.VNJIbDuVky.FormattingEnabled = true;
+            this.VNJIbDuVky.Location = new System.Drawing.Point(125, 45);
+            this.VNJIbDuVky.Size = new System.Drawing.Size(150, 20);
+            this.VNJIbDuVky.Name = "VNJIbDuVky";
+            this.VNJIbDuVky.TabIndex = 5;
+            // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.Location = new System.Drawing.Point(305, 49);
+            this.label27.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592);
+            this.label27.Name = "label27";
+            this.label27.TabIndex = 6;
+            // 
+            // HbkInQaxdH
+            // 
+            this.HbkInQaxdH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.HbkInQaxdH.FormattingEnabled = true;
+            this.HbkInQaxdH.Location = new System.Drawing.Point(415, 45);
+            this.HbkInQaxdH.Size = new System.Drawing.Size(150, 20);
+            this.HbkInQaxdH.Name = "HbkInQaxdH";
+            this.HbkInQaxdH.TabIndex = 7;
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.Location = new System.Drawing.Point(15, 79);
+            this.label28.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608);
+            this.label28.Name = "label28";
+            this.label28.TabIndex = 8;
+            // 
+            // klfIJ5uPDa
+            // 
+            this.klfIJ5uPDa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.klfIJ5uPDa.FormattingEnabled = true;
+            this.klfIJ5uPDa.Location = new System.Drawing.Point(125, 75);
+            this.klfIJ5uPDa.Size = new System.Drawing.Size(150, 20);
+            this.klfIJ5uPDa.Name = "klfIJ5uPDa";
+            this.klfIJ5uPDa.TabIndex = 9;
+            // 
+            // label29
+            // 
+            this.label29.AutoSize = true;
+            this.label29.Location = new System.Drawing.Point(305, 79);
+            this.label29.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624);
+            this.label29.Name = "label29";
+            this.label29.TabIndex = 10;
+            // 
+            // AjYITUqUWY
+            // 
+            this.AjYITUqUWY.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.AjYITUqUWY.FormattingEnabled = true;
+            this.AjYITUqUWY.Location = new System.Drawing.Point(415, 75);
+            this.AjYITUqUWY.Size = new System.Drawing.Size(150, 20);
+            this.AjYITUqUWY.Name = "AjYITUqUWY";
+            this.AjYITUqUWY.TabIndex = 11;
+            // 
+            // label30
+            // 
+            this.label30.AutoSize = true;
+            this.label30.Location = new System.Drawing.Point(15, 109);
+            this.label30.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638);
+            this.label30.Name = "label30";
+            this.label30.TabIndex = 12;
+            // 
+            // OtSIffaECt
+            // 
+            this.OtSIffaECt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.OtSIffaECt.FormattingEnabled = true;
+            this.OtSIffaECt.Location = new System.Drawing.Point(125, 105);
+            this.OtSIffaECt.Size = new System.Drawing.Size(150, 20);
+            this.OtSIffaECt.Name = "OtSIffaECt";
+            this.OtSIffaECt.TabIndex = 13;
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.Location = new System.Drawing.Point(305, 109);
+            this.label31.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654);
+            this.label31.Name = "label31";
+            this.label31.TabIndex = 14;
+            // 
+            // xkujeJsOWH
+            // 
+            this.xkujeJsOWH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.xkujeJsOWH.FormattingEnabled = true;
+            this.xkujeJsOWH.Location = new System.Drawing.Point(415, 105);
+            this.xkujeJsOWH.Size = new System.Drawing.Size(150, 20);
+            this.xkujeJsOWH.Name = "xkujeJsOWH";
+            this.xkujeJsOWH.TabIndex = 15;
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.Location = new System.Drawing.Point(15, 139);
+            this.label32.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678);
+            this.label32.Name = "label32";
+            this.label32.TabIndex = 16;
+            // 
+            // YntjpDiOG4
+            // 
+            this.YntjpDiOG4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.YntjpDiOG4.FormattingEnabled = true;
+            this.YntjpDiOG4.Location = new System.Drawing.Point(125, 135);
+            this.YntjpDiOG4.Size = new System.Drawing.Size(150, 20);
+            this.YntjpDiOG4.Name = "YntjpDiOG4";
+            this.YntjpDiOG4.TabIndex = 17;
+            // 
+            // label33
+            // 
+            this.label33.AutoSize = true;
+            this.label33.Location = new System.Drawing.Point(305, 139);
+            this.label33.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696);
+            this.label33.Name = "label33";
+            this.label33.TabIndex = 18;
+            // 
+            // eDsjrcouYx
+            // 
+            this.eDsjrcouYx.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.eDsjrcouYx.FormattingEnabled = true;
+            this.eDsjrcouYx.Location = new System.Drawing.Point(415, 135);
+            this.eDsjrcouYx.Size = new System.Drawing.Size(150, 20);
+            this.eDsjrcouYx.Name = "eDsjrcouYx";
+            this.eDsjrcouYx.TabIndex = 19;
+            // 
+            // label34
+            // 
+            this.label34.AutoSize = true;
+            this.label34.Location = new System.Drawing.Point(15, 169);
+            this.label34.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714);
+            this.label34.Name = "label34";
+            this.label34.TabIndex = 20;
+            // 
+            // fixjSVuq1P
+            // 
+            this.fixjSVuq1P.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.fixjSVuq1P.FormattingEnabled = true;
+            this.fixjSVuq1P.Location = new System.Drawing.Point(125, 165);
+            this.fixjSVuq1P.Size = new System.Drawing.Size(150, 20);
+            this.fixjSVuq1P.Name = "fixjSVuq1P";
+            this.fixjSVuq1P.TabIndex = 21;
+            // 
+            // label35
+            // 
+            this.label35.AutoSize = true;
+            this.label35.Location = new System.Drawing.Point(305, 169);
+            this.label35.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742);
+            this.label35.Name = "label35";
+            this.label35.TabIndex = 22;
+            // 
+            // z5YjzUynlV
+            // 
+            this.z5YjzUynlV.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.z5YjzUynlV.FormattingEnabled = true;
+            this.z5YjzUynlV.Location = new System.Drawing.Point(415, 165);
+            this.z5YjzUynlV.Size = new System.Drawing.Size(150, 20);
+            this.z5YjzUynlV.Name = "z5YjzUynlV";
+            this.z5YjzUynlV.TabIndex = 23;
+            // 
+            // label36
+            // 
+            this.label36.AutoSize = true;
+            this.label36.Location = new System.Drawing.Point(15, 24);
+            this.label36.Text = "管理员密码";
+            this.label36.Name = "label36";
+            this.label36.TabIndex = 0;
+            // 
+            // copyrightTextBox
+            // 
+            this.copyrightTextBox.Location = new System.Drawing.Point(130, 20);
+            this.copyrightTextBox.Size = new System.Drawing.Size(180, 21);
+            this.copyrightTextBox.MaxLength = 25;
+            this.copyrightTextBox.PasswordChar = '*';
+            this.copyrightTextBox.TextChanged += new System.EventHandler(this.OnCopyrightTextChanged);
+            this.copyrightTextBox.Leave += new System.EventHandler(this.OnClearPwdClick);
+            this.copyrightTextBox.Name = "copyrightTextBox";
+            this.copyrightTextBox.TabIndex = 1;
+            // 
+            // aboutCheckBox
+            // 
+            this.aboutCheckBox.AutoSize = true;
+            this.aboutCheckBox.Location = new System.Drawing.Point(15, 55);
+            this.aboutCheckBox.Text = "启用普通用户密码";
+            this.aboutCheckBox.UseVisualStyleBackColor = true;
+            this.aboutCheckBox.CheckedChanged += new System.EventHandler(this.OnRememberPwdChanged);
+            this.aboutCheckBox.Name = "aboutCheckBox";
+            this.aboutCheckBox.TabIndex = 2;
+            // 
+            // label37
+            // 
+            this.label37.AutoSize = true;
+            this.label37.Location = new System.Drawing.Point(15, 89);
+            this.label37.Text = "普通用户密码";
+            this.label37.Name = "label37";
+            this.label37.TabIndex = 3;
+            // 
+            // aboutTextBox
+            // 
+            this.aboutTextBox.Location = new System.Drawing.Point(130, 85);
+            this.aboutTextBox.Size = new System.Drawing.Size(180, 21);
+            this.aboutTextBox.MaxLength = 25;
+            this.aboutTextBox.PasswordChar = '*';
+            this.aboutTextBox.TextChanged += new System.EventHandler(this.OnPasswordBoxTextChanged);
+            this.aboutTextBox.Leave += new System.EventHandler(this.OnPasswordBoxLeave);
+            this.aboutTextBox.Name = "aboutTextBox";
+            this.aboutTextBox.TabIndex = 4;
+            // 
+            // resetButton
+            // 
+            this.resetButton.Location = new System.Drawing.Point(356, 418);
+            this.resetButton.Size = new System.Drawing.Size(75, 23);
+            this.resetButton.Text = "确定";
+            this.resetButton.UseVisualStyleBackColor = true;
+            this.resetButton.Click += new System.EventHandler(this.OnSaveButtonClick);
+            this.resetButton.Name = "resetButton";
+            this.resetButton.TabIndex = 1;
+            // 
+            // applyButton
+            // 
+            this.applyButton.Location = new System.Drawing.Point(437, 418);
+            this.applyButton.Size = new System.Drawing.Size(75, 23);
+            this.applyButton.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30870);
+            this.applyButton.UseVisualStyleBackColor = true;
+            this.applyButton.Click += new System.EventHandler(this.OnApplyClick);
+            this.applyButton.Name = "applyButton";
+            this.applyButton.TabIndex = 2;
+            // 
+            // cancelButton
+            // 
+            this.cancelButton.Location = new System.Drawing.Point(518, 418);
+            this.cancelButton.Size = new System.Drawing.Size(75, 23);
+            this.cancelButton.Text = "取消";
+            this.cancelButton.UseVisualStyleBackColor = true;
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.TabIndex = 3;
+            // 
+            // frmSysOption
+            // 
+            this.AcceptButton = this.resetButton;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.cancelButton;
+            this.ClientSize = new System.Drawing.Size(620, 450);
+            this.Controls.Add(this.cancelButton);
+            this.Controls.Add(this.applyButton);
+            this.Controls.Add(this.resetButton);
+            this.Controls.Add(this.optionTabs);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmSysOption";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "系统设置";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
+            this.Load += new System.EventHandler(this.OnFormLoad);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.kAEjE08ZLc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.caRjkhtUTQ)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Mc6jofdWn0)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.amAjbCZZE4)).EndInit();
+            this.optionTabs.ResumeLayout(false);
+            this.generalTab.ResumeLayout(false);
+            this.generalTab.PerformLayout();
+            this.displayTab.ResumeLayout(false);
+            this.displayTab.PerformLayout();
+            this.photoTab.ResumeLayout(false);
+            this.photoTab.PerformLayout();
+            this.audioTab.ResumeLayout(false);
+            this.audioTab.PerformLayout();
+            this.advancedTab.ResumeLayout(false);
+            this.advancedTab.PerformLayout();
+            this.aboutTab.ResumeLayout(false);
+            this.aboutTab.PerformLayout();
+            this.hEPjsVuEHL.ResumeLayout(false);
+            this.hEPjsVuEHL.PerformLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}
