@@ -564,7 +564,6 @@ namespace LuckyDraw
             this.Controls.Add(this.toolStrip);
             this.Controls.Add(this.menuStrip);
             this.Icon = LuckyDraw.Properties.Resources.gbWNXiJUtO();
-            this.KeyPreview = true;
             this.MainMenuStrip = this.menuStrip;
             this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "frmMain";
