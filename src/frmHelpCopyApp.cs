@@ -16,13 +16,6 @@ namespace LuckyDraw
             PrepareForm(this);
             this.InitializeComponent();
         }
-        /// <summary>
-        /// Stand-in for the obfuscator's constructor hook, like the ones in stubs/Obfuscator.cs: it
-        /// does nothing.
-        /// </summary>
-        private static void PrepareForm(object instance)
-        {
-        }
         private void frmHelpCopyApp_Load(object b, EventArgs e)
         {
             this.txtPath.Text = Application.StartupPath;

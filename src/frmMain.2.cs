@@ -23,6 +23,8 @@ namespace LuckyDraw
                 {
                     ToggleDrawByKey(e.KeyCode);
                 }
+                // Handled here, so a focused start button doesn't take the same key as a click.
+                e.Handled = true;
             }
 
             // Every other shortcut is ignored while button1 fails the check or while the draw

@@ -164,7 +164,7 @@ namespace LuckyDraw
         private void OnFormPaint(object b, PaintEventArgs e)
         {
             Pen pen = new Pen(Color.Gray);
-            e.Graphics.DrawRectangle(pen, e.ClipRectangle.X, e.ClipRectangle.Y, (e.ClipRectangle.X + e.ClipRectangle.Width) - 1, (e.ClipRectangle.Y + e.ClipRectangle.Height) - 1);
+            e.Graphics.DrawRectangle(pen, 0, 0, this.ClientSize.Width - 1, this.ClientSize.Height - 1);
         }
 
         private void OnFormClosing(object b, FormClosingEventArgs e)

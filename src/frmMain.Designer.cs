@@ -518,7 +518,6 @@ namespace LuckyDraw
             this.picDraw.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.picDraw.TabIndex = 9;
             this.picDraw.TabStop = false;
-            this.picDraw.Paint += new System.Windows.Forms.PaintEventHandler(this.OnFormPaint);
             // 
             // jumpPanel
             // 
@@ -564,6 +563,7 @@ namespace LuckyDraw
             this.Controls.Add(this.toolStrip);
             this.Controls.Add(this.menuStrip);
             this.Icon = LuckyDraw.Properties.Resources.gbWNXiJUtO();
+            this.KeyPreview = true;
             this.MainMenuStrip = this.menuStrip;
             this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "frmMain";
@@ -574,6 +574,7 @@ namespace LuckyDraw
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.SizeChanged += new System.EventHandler(this.OnFormSizeChanged);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.OnFormPaint);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmMain_KeyDown);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();

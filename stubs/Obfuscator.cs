@@ -84,6 +84,11 @@ namespace LuckyDraw
         private static void XJL5D4KstN54ThfIyIH(object instance) { }
     }
 
+    public partial class frmHelpCopyApp
+    {
+        private static void PrepareForm(object instance) { }
+    }
+
     public partial class frmPerson
     {
         private static void z5qD7N9YDxTYSX4rZKW() { }

@@ -761,7 +761,7 @@ namespace LuckyDraw.Bll
                 filter += prizeName.Equals("全部") ? "" : (string.IsNullOrEmpty(filter) ? "WHERE" : "AND") + (string.Format(@" PrizeName='{0}'", prizeName.Replace("'", "''")));
             }
 
-            return DB.GetTable(@"Select BatchIndex from [Prize] " + filter + " GROUP BY BatchIndex ORDER BY DrawOrder ASC");
+            return DB.GetTable(@"Select DISTINCT PrizeBatch AS BatchIndex from [Winner] " + filter + " ORDER BY PrizeBatch ASC");
         }
 
         /// <summary>
