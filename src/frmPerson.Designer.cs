@@ -183,7 +183,7 @@ namespace LuckyDraw
             // 
             // colPhoto
             // 
-            this.colPhoto.DataPropertyName = Strings.StringTable.nTyeneMQJd(12440);
+            this.colPhoto.DataPropertyName = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12440);
             photoCellStyle.NullValue = null;
             this.colPhoto.DefaultCellStyle = photoCellStyle;
             this.colPhoto.HeaderText = "照片";

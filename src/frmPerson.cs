@@ -76,9 +76,9 @@ namespace LuckyDraw
             colName.Width = (rbShowPhoto.Checked ? 190 : colName.Width);//加大姓名列的宽度
             dataGridView1.VirtualMode = true;
             dataGridView1.AutoGenerateColumns = false;
-            dataGridView1.Columns[1].ToolTipText = Strings.StringTable.nTyeneMQJd(11854);
-            dataGridView1.Columns[2].ToolTipText = Strings.StringTable.nTyeneMQJd(11854);
-            dataGridView1.Columns[3].ToolTipText = Strings.StringTable.nTyeneMQJd(11854);
+            dataGridView1.Columns[1].ToolTipText = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11854);
+            dataGridView1.Columns[2].ToolTipText = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11854);
+            dataGridView1.Columns[3].ToolTipText = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11854);
             LoadPersons();
             dataGridView1.Focus();
             if (rbShowPhoto.Checked)
@@ -104,7 +104,7 @@ namespace LuckyDraw
                     pageCount = int.Parse(pages.ToString());
                     if (pageNum >= pageCount) { pageNum = pageCount - 1; }
                     if (pageNum < 0) { pageNum = 0; }
-                    limit = Strings.StringTable.nTyeneMQJd(11878) + pageSize.ToString() + Strings.StringTable.nTyeneMQJd(11896) + (pageNum * pageSize).ToString();
+                    limit = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11878) + pageSize.ToString() + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11896) + (pageNum * pageSize).ToString();
                 }
                 if (btnPrevPage.Visible)
                 {
@@ -115,24 +115,24 @@ namespace LuckyDraw
                 DataTable dtpsone = null;
                 if (S == string.Empty)
                 {
-                    dtpsone = DB.GetTable(Strings.StringTable.nTyeneMQJd(11916) + limit);
+                    dtpsone = DB.GetTable(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11916) + limit);
                 }
                 else if (S.IndexOf(',') >= 0 || S.IndexOf('，') >= 0)
                 {
-                    S = S.Replace(Strings.StringTable.nTyeneMQJd(12028), Strings.StringTable.nTyeneMQJd(218)).Replace(Strings.StringTable.nTyeneMQJd(12034), "");
+                    S = S.Replace(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12028), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218)).Replace(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12034), "");
                     string[] names = S.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     if (names.Length > 0)
                     {
                         string where = string.Empty;
                         foreach (string name in names)
                         {
-                            where = where + Strings.StringTable.nTyeneMQJd(12040) + name + Strings.StringTable.nTyeneMQJd(12034);
+                            where = where + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12040) + name + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12034);
                         }
-                        dtpsone = DB.GetTable(Strings.StringTable.nTyeneMQJd(12072) + where.Substring(4) + limit);
+                        dtpsone = DB.GetTable(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12072) + where.Substring(4) + limit);
                     }
                     else
                     {
-                        dtpsone = DB.GetTable(Strings.StringTable.nTyeneMQJd(11916) + limit);
+                        dtpsone = DB.GetTable(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11916) + limit);
                     }
                 }
                 else
@@ -143,9 +143,9 @@ namespace LuckyDraw
                     }
                     else
                     {
-                        S = Strings.StringTable.nTyeneMQJd(12198) + S + Strings.StringTable.nTyeneMQJd(12198);
+                        S = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12198) + S + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12198);
                     }
-                    dtpsone = DB.GetTable(Strings.StringTable.nTyeneMQJd(12204) + limit, Strings.StringTable.nTyeneMQJd(12402), S);
+                    dtpsone = DB.GetTable(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12204) + limit, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12402), S);
                 }
 
                 if (rbShowPhoto.Checked) {
@@ -153,7 +153,7 @@ namespace LuckyDraw
                 }
                 dataGridView1.DataSource = dtpsone;
 
-                lblStatus.Text = string.Format(Strings.StringTable.nTyeneMQJd(12422), (Equals(S, string.Empty) ? totle_cout : dtpsone.Rows.Count));
+                lblStatus.Text = string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12422), (Equals(S, string.Empty) ? totle_cout : dtpsone.Rows.Count));
                 button2.Enabled = (dtpsone.Rows.Count > 0);
                 button10.Enabled = button2.Enabled;
                 button8.Enabled = button2.Enabled;
@@ -177,12 +177,12 @@ namespace LuckyDraw
         {
             try
             {
-                dt.Columns.Add(Strings.StringTable.nTyeneMQJd(12440), typeof(Image));
+                dt.Columns.Add(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12440), typeof(Image));
                 int i = dt.Columns.Count - 1;
                 foreach (DataRow dr in dt.Rows)
                 {
-                    if (dr[Strings.StringTable.nTyeneMQJd(12460)].ToString() == "") { continue; }
-                    dr[i] = (Image)LuckyDraw.Bll.ImagePro.FromImage(PathPro.PhotoPath + dr[Strings.StringTable.nTyeneMQJd(12460)].ToString()); //读照片
+                    if (dr[jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12460)].ToString() == "") { continue; }
+                    dr[i] = (Image)LuckyDraw.Bll.ImagePro.FromImage(PathPro.PhotoPath + dr[jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12460)].ToString()); //读照片
                 }
             }
             catch (Exception ex)
@@ -210,18 +210,18 @@ namespace LuckyDraw
             AppConfigPro conf = new AppConfigPro("Setting.config");
             string fileName = ImportPerson.OpenExcelOrTxt(conf.AppConfigGet("ImportPersonFileName") == "");
             if (string.IsNullOrEmpty(fileName)) { return; }
-            lblStatus.Text = string.Format(Strings.StringTable.nTyeneMQJd(12502));
-            if (fileName.EndsWith(Strings.StringTable.nTyeneMQJd(12520), StringComparison.OrdinalIgnoreCase))
+            lblStatus.Text = string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12502));
+            if (fileName.EndsWith(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12520), StringComparison.OrdinalIgnoreCase))
             {
                 ImportFromText(fileName);
             }
-            else if (fileName.EndsWith(Strings.StringTable.nTyeneMQJd(12532), StringComparison.OrdinalIgnoreCase))
+            else if (fileName.EndsWith(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12532), StringComparison.OrdinalIgnoreCase))
             {
                 ImportFromText(fileName);
             }
             else
             { new frmPersonImport(fileName).ShowDialog(this); }
-            conf.AppConfigSet("ImportPersonFileName", Strings.StringTable.nTyeneMQJd(4428));
+            conf.AppConfigSet("ImportPersonFileName", jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(4428));
             LoadPersons();
             #endregion
         }
@@ -279,7 +279,7 @@ namespace LuckyDraw
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Strings.StringTable.nTyeneMQJd(12560) + ex.Message);
+                MessageBox.Show(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12560) + ex.Message);
             }
         }
 

@@ -35,14 +35,6 @@ namespace hcxWtx1P3NqKgrq9Ou
     }
 }
 
-namespace LuckyDraw.Strings
-{
-    internal static class StringTable
-    {
-        internal static string nTyeneMQJd(int id) { return "str" + id; }
-    }
-}
-
 namespace VkEbiGSrnTZUT4J5SZ
 {
     internal static class IvOXjaKV5jIVUSI26k
