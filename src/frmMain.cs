@@ -319,6 +319,7 @@ void RefreshLayout()
         private void OnSaveLayoutClick(object b, EventArgs e)
         {
             this.ctrlsLayout.SaveContrlConfig(this);
+            XmlHelper.Save();
             this.ExitDrawMode_Click(b, e);
         }
 

@@ -33,7 +33,7 @@ namespace LuckyDraw.Tests
             info.PerCount = perCount;
             info.GroupName = string.Empty;
             Assert.Equal(string.Empty, new Prize().AddNew(new List<PrizeInfo> { info }));
-            return new Prize().GetTopNoDrawed(0);
+            return new Prize().GetTopNoDrawed(DB.ExecuteScalarInt("SELECT MAX(ID) FROM [Prize]"));
         }
 
         private static List<PersonInfo> Persons(params string[] numbers)
