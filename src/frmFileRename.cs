@@ -75,9 +75,9 @@ namespace LuckyDraw
 				// Directory.Move also renames files. It throws if the target already exists, and
 				// the catch below reports that.
 				Directory.Move(_fullFileName, text);
-				// Holds the name without extension or directory, and only after the move
-				// succeeded.
-				_newFileName = txtNewName.Text.Trim();
+				// Holds the new file name with its extension, without the directory, and only after
+				// the move succeeded.
+				_newFileName = Path.GetFileName(text);
 				DialogResult = DialogResult.OK;
 			}
 			catch (Exception ex)

@@ -150,7 +150,7 @@ namespace LuckyDraw
 
         public void ChangeDrawingBgImage(string virBgFileName)
         {
-            this.BackgroundImage = Image.FromFile(virBgFileName);
+            this.BackgroundImage = ImagePro.FromImage(virBgFileName);
             this.jumpPanel.InitGraphics();
         }
 

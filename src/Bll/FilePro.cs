@@ -21,7 +21,7 @@ namespace LuckyDraw.Bll
 					descVirPath=descVirPath.Substring(1);
 				}
 				//得到图片的虚拟物理路径（完整路径则直接使用）
-				dir =Path.IsPathRooted(descVirPath) ? descVirPath : AppDomain.CurrentDomain.BaseDirectory+ descVirPath;
+				dir =PathPro.GetFullFileName(descVirPath);
 				if(!Directory.Exists(dir))//如果路径不存在则新建路径
 				{
 					Directory.CreateDirectory(dir);

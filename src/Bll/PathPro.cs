@@ -68,9 +68,10 @@ namespace LuckyDraw.Bll
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetFullFileName(string fileName)
         {
-            // A colon after the first character is taken as a drive-qualified absolute path and
-            // returned unchanged; null or empty also passes straight through.
-            if (string.IsNullOrEmpty(fileName) || fileName.IndexOf(":") > 0) 
+            // A colon after the first character is taken as a drive-qualified absolute path, and a
+            // name under the startup folder as a full path: both are returned unchanged; null or
+            // empty also passes straight through.
+            if (string.IsNullOrEmpty(fileName) || fileName.IndexOf(":") > 0 || fileName.StartsWith(appStartupPath)) 
                 return fileName;
             // Relative names are joined to BaseDirectory, which already ends with a separator, so
             // "a.txt" becomes BaseDirectory plus "a.txt".

@@ -38,7 +38,7 @@ namespace LuckyDraw.Bll
                 // logged and rethrown.
                 if (File.Exists(photoName))
                 {
-                    img = Image.FromFile(photoName);
+                    img = Image.FromStream(new MemoryStream(File.ReadAllBytes(photoName)));
                 }
                 else
                     img = Properties.Resources.defaultPhoto;

@@ -242,6 +242,12 @@ namespace  LuckyDraw.XlsReader
 
                 }
 
+                // Mono has no OleDb: its OleDbConnection throws, and then throws again from its
+                // finalizer, which ends the program, so none is made there.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    throw new PlatformNotSupportedException();
+                }
                 cnn = new OleDbConnection(strCon);
                 // Opening and then closing the connection tests that the file can be reached.
                 // Failures are returned as false, with the driver message added to ErrString.
