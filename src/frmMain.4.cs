@@ -56,7 +56,9 @@ namespace LuckyDraw
 				this.menuStrip.Visible = false;
 				// Auto-hide hides the menu immediately and attaches the mouse handler so it
 				// reappears when the pointer moves over its area. The setting is then written to
-				// the main config.
+				// the main config. A handler left from an earlier call (ShowFormMenu runs this again
+				// after the options are saved) is taken off first, so one uncheck removes it.
+				remove_MouseMove(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
 				add_MouseMove(this, new global::System.Windows.Forms.MouseEventHandler(this.MainMenuAutoHide_Mouse));
 			}
 			else

@@ -234,7 +234,7 @@ namespace LuckyDraw
             this.menuItem15.CheckOnClick = true;
             this.menuItem15.Name = "menuItem15";
             this.menuItem15.Text = "自动隐藏菜单";
-            this.menuItem15.CheckedChanged += new System.EventHandler(this.AutoHideMenuItem_CheckedChanged);
+            this.menuItem15.Click += new System.EventHandler(this.AutoHideMenuItem_CheckedChanged);
             // 
             // menuItem16
             // 
@@ -273,7 +273,7 @@ namespace LuckyDraw
             this.menuItem21,
             this.menuItem23});
             this.menuItem20.Name = "menuItem20";
-            this.menuItem20.Text = "音乐(&M)";
+            this.menuItem20.Text = "音乐";
             // 
             // menuExportList
             // 
@@ -567,7 +567,7 @@ namespace LuckyDraw
             this.MainMenuStrip = this.menuStrip;
             this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "frmMain";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "幸运抽奖";
             this.Activated += new System.EventHandler(this.OnShowStartForm);
             this.Deactivate += new System.EventHandler(this.OnDeactivateStartButtons);

@@ -47,6 +47,7 @@ namespace LuckyDraw
 
             //给中奖方式列绑定选项列表
             BindingSource source = new BindingSource();
+            colWinWay.CellTemplate = new WinWayCell();
             // The options are the source's key/value pairs: "Value" is the text shown and "Key"
             // the stored WinWay number. Save treats key 0 as "no win way".
             source.DataSource = LuckyDraw.Bll.Component.WinPrizeWayPro.GetWinPrizeWaySource();
@@ -76,6 +77,28 @@ namespace LuckyDraw
             LoadData();
 
             dgvPrize.Focus();
+        }
+
+        /// <summary>
+        /// Shows a win way's name for its number, and turns the chosen name back into the number,
+        /// as the cell does on Windows; Mono's combo box cell does neither by itself.
+        /// </summary>
+        private class WinWayCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                string name;
+                if (value is int && LuckyDraw.Bll.Component.WinPrizeWayPro.GetWinPrizeWaySource().TryGetValue((int)value, out name))
+                {
+                    return name;
+                }
+                return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                return LuckyDraw.Bll.Component.WinPrizeWayPro.GetWinPrizeWaySource().FirstOrDefault(w => w.Value == (string)formattedValue).Key;
+            }
         }
 
         /// <summary>

@@ -28,7 +28,8 @@ namespace LuckyDraw.Model
         public bool FormBorder = true;
         public bool WinLogger = true;
         public Size FormSize = new Size(1024, 700);
-        public Point FormLocation = new Point(0, 0);
+        // Without a saved place the window opens centred on the primary screen, at FormSize.
+        public Point FormLocation = new Point((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - 1024) / 2, (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - 700) / 2);
         public Color BackColor = Color.DarkRed;
         public bool IsPhotoDraw;
         public PhotoInfo PhotoInfo = new PhotoInfo();

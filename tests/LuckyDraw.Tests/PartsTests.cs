@@ -166,5 +166,27 @@ namespace LuckyDraw.Tests
                 Assert.Equal(40F, panel.MaxFontSize);
             }
         }
+
+        [Fact]
+        public void WinWay_ChosenByItsNameIsKeptAsItsNumber()
+        {
+            DataLayerTests.AddPrize("一等奖", 1, 1);
+            using (frmPrizeWinWay form = new frmPrizeWinWay())
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)form.Controls.Find("dgvPrize", true)[0];
+                System.Windows.Forms.DataGridViewCell cell = grid.Rows[0].Cells["colWinWay"];
+                Assert.Equal("无", cell.FormattedValue);
+
+                grid.CurrentCell = cell;
+                grid.BeginEdit(false);
+                ((System.Windows.Forms.ComboBox)grid.EditingControl).SelectedIndex = 1;
+                grid.NotifyCurrentCellDirty(true);
+                Assert.True(grid.EndEdit());
+                Assert.Equal(1, ((DataTable)grid.DataSource).Rows[0]["WinWay"]);
+                Assert.Equal("短键优先", cell.FormattedValue);
+            }
+        }
     }
 }
