@@ -283,6 +283,11 @@ namespace LuckyDraw
                 ctrl = (TextBox)e.Control;
                 ctrl.KeyDown += EditingTextBox_KeyDown;
             }
+            // A list starts on the cell's own value, as it does on Windows; Mono's keeps an earlier row's pick.
+            else if (e.Control is ComboBox)
+            {
+                e.Control.Text = Convert.ToString(dgvPrize.CurrentCell.FormattedValue);
+            }
         }
 
         #endregion

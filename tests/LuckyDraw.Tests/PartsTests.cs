@@ -171,6 +171,7 @@ namespace LuckyDraw.Tests
         public void WinWay_ChosenByItsNameIsKeptAsItsNumber()
         {
             DataLayerTests.AddPrize("一等奖", 1, 1);
+            DataLayerTests.AddPrize("二等奖", 1, 1);
             using (frmPrizeWinWay form = new frmPrizeWinWay())
             {
                 form.Show();
@@ -186,6 +187,19 @@ namespace LuckyDraw.Tests
                 Assert.True(grid.EndEdit());
                 Assert.Equal(1, ((DataTable)grid.DataSource).Rows[0]["WinWay"]);
                 Assert.Equal("短键优先", cell.FormattedValue);
+
+                // Opening another cell's list starts on that cell's own value, so ending the edit keeps it.
+                grid.Rows[0].Cells["colWinKey"].Value = "A";
+                foreach (System.Windows.Forms.DataGridViewCell other in new[] { grid.Rows[1].Cells["colWinWay"], grid.Rows[0].Cells["colWinKey"], grid.Rows[1].Cells["colWinKey"] })
+                {
+                    object before = other.FormattedValue;
+                    grid.CurrentCell = other;
+                    grid.BeginEdit(false);
+                    Assert.Equal(before, grid.EditingControl.Text);
+                    grid.NotifyCurrentCellDirty(true);
+                    Assert.True(grid.EndEdit());
+                    Assert.Equal(before, other.FormattedValue);
+                }
             }
         }
     }
