@@ -127,11 +127,11 @@ namespace LuckyDraw.Bll
                     for (int i = 0; i < fileInfos.Length; i++)
                     {
                         FileInfo file = fileInfos[i];
-                        if (file.Extension.Equals(".db", StringComparison.OrdinalIgnoreCase)
+                        if (!(file.Extension.Equals(".db", StringComparison.OrdinalIgnoreCase)
                             || file.Extension.Equals(".Thumbs", StringComparison.OrdinalIgnoreCase)
-                            || file.Extension.Equals("原背景图片", StringComparison.OrdinalIgnoreCase)
-                            || file.Extension.Equals("Animation", StringComparison.OrdinalIgnoreCase)
-                            || file.Extension.Equals("Font", StringComparison.OrdinalIgnoreCase))
+                            || file.Name.Equals("原背景图片", StringComparison.OrdinalIgnoreCase)
+                            || file.Name.Equals("Animation", StringComparison.OrdinalIgnoreCase)
+                            || file.Name.Equals("Font", StringComparison.OrdinalIgnoreCase)))
                         {
                             cboBox.Items.Add(file.Name);
                         }
