@@ -34,7 +34,7 @@ SELECT ID FROM t_Guests WHERE ID = last_insert_rowid();
 				comm.Parameters.AddWithValue("@AddTime", DateTime.Now);
 				conn.Open();
 				object o = comm.ExecuteScalar();
-				conn.Clone();
+				conn.Close();
 				return int.Parse(o.ToString());
 			}
 		}
@@ -86,7 +86,7 @@ SELECT ID FROM t_Guests WHERE ID = last_insert_rowid();
 					else
 						info = null;
 					reader.Close();
-					conn.Clone();
+					conn.Close();
 				}
 			}
 			// Win count and allowance are worked out after the reader and connection are disposed,
@@ -158,11 +158,11 @@ SELECT ID FROM t_Guests WHERE ID = last_insert_rowid();
 				for (int i = 0; i < arrAmountToCount.Length; i++)
 				{
 					string strAmoutToCount = arrAmountToCount[i];
-					// The second part of each pair is the amount threshold and the first part is
+					// The first part of each pair is the amount threshold and the second part is
 					// the count. The loop stops at the first unmet threshold, so the pairs must be
 					// listed in ascending threshold order.
-					if (amount >= int.Parse(strAmoutToCount.Split(':')[1]))
-						drawCount = int.Parse(strAmoutToCount.Split(':')[0]);
+					if (amount >= int.Parse(strAmoutToCount.Split(':')[0]))
+						drawCount = int.Parse(strAmoutToCount.Split(':')[1]);
 					else
 						break;
 				}
@@ -176,8 +176,8 @@ SELECT ID FROM t_Guests WHERE ID = last_insert_rowid();
 					string strAmoutToCount = arrAmountToCount[i];
 					// Only the lower bound of a range such as 50000-100000 is compared. The upper
 					// bound is ignored.
-					if (amount >= int.Parse(strAmoutToCount.Split(':')[1].Split('-')[0]))
-						drawCount = int.Parse(strAmoutToCount.Split(':')[0]);
+					if (amount >= int.Parse(strAmoutToCount.Split(':')[0].Split('-')[0]))
+						drawCount = int.Parse(strAmoutToCount.Split(':')[1]);
 					else
 						break;
 				}
