@@ -33,11 +33,12 @@ namespace LuckyDraw.Bll
 				   try
 				   {
 					   cmd.Transaction = trans;//把这个事务加入到命令行对象中
-					   object count = cmd.ExecuteScalar();
-					   cmd.CommandText = "SELECT RealName FROM [Guest] WHERE GuestID = @GuestID" + info.PrizeID;
+					   cmd.CommandText = "INSERT INTO [GuestWinner] (GuestID, PrizeID, PrizeItem, PrizeName, WinOrder, WinTime) VALUES (@GuestID, @PrizeID, @PrizeItem, @PrizeName, @WinOrder, @WinTime)";
 					   cmd.ExecuteNonQuery();
+					   cmd.CommandText = "SELECT changes()";
+					   object count = cmd.ExecuteScalar();
 					   trans.Commit();//提交事务
-					   conn.Clone();
+					   conn.Close();
 					   return int.Parse(count.ToString());
 				   }
 				   catch (Exception ex)
@@ -86,7 +87,7 @@ namespace LuckyDraw.Bll
 					strWhere2 += new GuestStruct().GetSqlWhere();
 				}
 				strWhere2 = (strWhere2 == string.Empty) ? "" : strWhere2.Substring(3);
-				strWhere2 = " AND (" + strWhere2 + ")";
+				if (strWhere2 != string.Empty) strWhere2 = " AND (" + strWhere2 + ")";
 			}
 			
 			string strWhere = strWhere1 + strWhere2;
