@@ -185,6 +185,7 @@ namespace LuckyDraw.Bll
             if (sb.Length > 0)
             {
                 ErrorMsg.Append(sb.ToString());
+                return false;
             }
 
             return true;
