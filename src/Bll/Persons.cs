@@ -353,13 +353,13 @@ namespace LuckyDraw.Bll
                 if (Blackers.HaveBlacker == false)
                 {
                     // This branch leaves out everyone who is preset for any prize. The blacklist
-                    // branch below leaves out only persons preset for this prize, plus blacklisted
+                    // branch below does the same and also leaves out blacklisted
                     // persons.
                     noWinnerTable = DB.GetTable("select PersonNo,Photo from NoWinners where ID not in(select PersonID from FixWinners)" + groupWhere + " limit 0," + (restCount - fixWinnerTable.Rows.Count).ToString());
                 }
                 else
                 {
-                    noWinnerTable = DB.GetTable("select PersonNo,Photo from NoWinners where ID not in(select PersonID from FixWinners where PrizeID=" + prizeInfo.ID.ToString() + ") and ID not in(select PersonID from BlackName)" + groupWhere + " limit 0," + (restCount - fixWinnerTable.Rows.Count).ToString());
+                    noWinnerTable = DB.GetTable("select PersonNo,Photo from NoWinners where ID not in(select PersonID from FixWinners) and ID not in(select PersonID from BlackName)" + groupWhere + " limit 0," + (restCount - fixWinnerTable.Rows.Count).ToString());
                 }
             }
             else
