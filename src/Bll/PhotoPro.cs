@@ -81,8 +81,7 @@ namespace LuckyDraw.Bll
                 case ImageSizeMode.FixWH:                 //强制设置宽高，无剪切，无白边
                     break;
                 case ImageSizeMode.FixWidth:                  //强制宽度，按比例改变高度，边可能超出矩形，可能有白边
-                    // Only imgHeight changes, but destRect is what gets drawn, so this value does
-                    // not affect the output.
+                    // Only imgHeight changes; destRect takes this size before drawing.
                     imgHeight = img.Height * destRect.Width / img.Width;  //用 图片的 高 * 矩形的 宽/图片的 宽
                     break;
                 case ImageSizeMode.FixHeight:                 //强制高度，按比例改变宽度，边可能超出矩形，可能有白边
@@ -130,8 +129,8 @@ namespace LuckyDraw.Bll
                 case ImageSizeMode.MaxLongSider:               //照片最长边    
                     if (img.Width > img.Height)
                     {
-                        // As in the other modes that only change imgWidth/imgHeight, the drawn
-                        // rectangle stays destRect.
+                        // As in the other modes that only change imgWidth/imgHeight, destRect
+                        // takes that size before drawing.
                         imgHeight = destRect.Width * img.Height / img.Width;
                     }
                     else
@@ -174,6 +173,7 @@ namespace LuckyDraw.Bll
                     }
                     break;
             }
+            destRect.Size = new Size(imgWidth, imgHeight);
             g.DrawImage(img, destRect, new Rectangle(startX, startY, width, height), GraphicsUnit.Pixel);
             // The image is released so the photo file is not held open. The default photo also
             // passes through this line.

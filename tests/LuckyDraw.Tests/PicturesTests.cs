@@ -47,6 +47,12 @@ namespace LuckyDraw.Tests
             {
                 PhotoPro.DrawPhoto(g, "P001.png", new Rectangle(0, 0, 40, 40), ImageSizeMode.FixWH);
                 Assert.Equal(Color.Red.ToArgb(), target.GetPixel(20, 20).ToArgb());
+
+                // The fixed-width mode keeps the 2:1 picture's ratio: 40 wide, 20 high.
+                g.Clear(Color.White);
+                PhotoPro.DrawPhoto(g, "P001.png", new Rectangle(0, 0, 40, 40), ImageSizeMode.FixWidth);
+                Assert.Equal(Color.Red.ToArgb(), target.GetPixel(20, 10).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), target.GetPixel(20, 30).ToArgb());
             }
         }
 
