@@ -105,6 +105,7 @@ namespace LuckyDraw.Bll
                     // Each copy restarts from the first person; Print() runs the whole page
                     // sequence once per copy.
                     CurPID = 0;
+                    PrintIndex = 0;
                     document.Print();
                 }
             }
