@@ -692,11 +692,11 @@ namespace LuckyDraw.Bll
         /// <returns>获奖名单，如果没有返回null</returns>
         public PrizeInfo GetLastWinPrize()
         {
-            // The inner query picks one drawn winner ordered by Grade. The outer query sorts that
-            // single row by Order plus PrizeBatch.
+            // The inner query lists the drawn winners ordered by Grade. The outer query sorts those
+            // rows by Order plus PrizeBatch and keeps the latest one.
             DataTable table = DB.GetTable(@"SELECT PrizeID,PrizeBatch,PrizeItem,PrizeName,Grade,Drawed from 
                 (SELECT PrizeID,PrizeBatch,PrizeItem,PrizeName,Grade,Drawed,([Order]+PrizeBatch) AS AllOrder from [Winner] 
-                where Drawed=1 ORDER BY Grade LIMIT 1) ORDER BY AllOrder DESC LIMIT 1");
+                where Drawed=1 ORDER BY Grade) ORDER BY AllOrder DESC LIMIT 1");
 
             if (table.Rows.Count > 0)
             {

@@ -137,9 +137,10 @@ namespace LuckyDraw.Tests
             PrizeInfo second = DataLayerTests.AddPrize("二等奖", 1, 1);
             Persons persons = new Persons();
             persons.SaveWinners(first, Persons("P001"));
+            persons.SaveWinners(second, Persons("P003"));
+            Assert.Equal("二等奖", new Prize().GetLastWinPrize().PrizeItem);
             first.BatchIndex = 1;
             persons.SaveWinners(first, Persons("P002"));
-            persons.SaveWinners(second, Persons("P003"));
 
             Assert.Equal(2, persons.GetWinners("一等奖", "全部", "全部", string.Empty, false).Rows.Count);
             Assert.Single(persons.GetWinners("一等奖", "全部", "1", string.Empty, false).Rows);
