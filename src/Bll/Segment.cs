@@ -60,7 +60,7 @@ namespace LuckyDraw.Bll
             {
                 SegmentInfo info = new SegmentInfo();
                 
-                if (i == beginNum)
+                if (segment.Count == 0)
                 {
                     info.BeginNum = beginNum;
                 }
