@@ -139,6 +139,10 @@ namespace LuckyDraw
             }
             foreach (System.Reflection.PropertyInfo pi in propertys)
             {
+                if (pi.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
                 string name = pi.Name;
                 object value = pi.GetValue(t, null);
                 // Only value types and types whose name starts with "String" are written out;
