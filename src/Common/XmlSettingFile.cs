@@ -60,8 +60,11 @@ namespace LuckyDraw.Bll
                     catch (Exception ex)
                     {
                         LogFile.WriteLog(ex);
-                        // On a parse failure the new XmlDocument is kept but has no root element,
-                        // because the root-creation step below is skipped.
+                        // On a parse failure a fresh XmlDocument with only an empty root element
+                        // is used, so the other members still find a root.
+                        document = new XmlDocument();
+                        document.XmlResolver = null;
+                        document.AppendChild(document.CreateElement(rootName));
                         return false;
                     }
                 }
