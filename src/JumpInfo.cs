@@ -54,9 +54,8 @@ namespace LuckyDraw
         public int Width
         {
             get { return size.Width; }
-            // This writes straight into the size field. InnerSize is not recomputed, so it keeps
-            // the value from the last time Size was assigned.
-            set { size.Width = value; }
+            // This goes through the Size setter, so InnerSize is recomputed with the new width.
+            set { Size = new Size(value, size.Height); }
         }
         /// <summary>
         /// 绘制的高度
@@ -64,8 +63,8 @@ namespace LuckyDraw
         public int Height
         {
             get { return size.Height; }
-            // Like Width, this leaves InnerSize unchanged.
-            set { size.Height = value; }
+            // Like Width, this goes through the Size setter and recomputes InnerSize.
+            set { Size = new Size(size.Width, value); }
         }
 
         Color backColor = Color.Transparent;
