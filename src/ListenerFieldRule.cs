@@ -79,8 +79,8 @@ class ListenerFieldRule
             //打开文件
             if (File.Exists(filename))
             {
-                // If an existing file fails to load, this returns before any root is added, so the
-                // document stays empty with no root element.
+                // If an existing file fails to load, the document is replaced by an empty one with
+                // just a root element before returning.
                 try
                 {
                     //加载 XML 文档
@@ -89,6 +89,9 @@ class ListenerFieldRule
                 catch (Exception ex)
                 {
                     LogFile.WriteLog(ex);
+                    _document = new XmlDocument();
+                    _document.AppendChild(_document.CreateXmlDeclaration("1.0", "UTF-8", null));
+                    _document.AppendChild(_document.CreateElement(XMLNode));
                     return false;
                 }
             }
