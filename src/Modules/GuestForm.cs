@@ -97,7 +97,9 @@ namespace LuckyDraw.Modules {
         }
 
         void cmbGuest_SelectedIndexChanged(object sender, EventArgs e) {
-            cmbGuest_DropDownClosed(sender, e);
+            if (!cmbGuest.DroppedDown && cmbGuest.Focused) {
+                cmbGuest_DropDownClosed(sender, e);
+            }
         }
 
         void cmbGuest_DropDownClosed(object sender, EventArgs e) {
