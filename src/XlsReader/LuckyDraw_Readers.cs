@@ -127,7 +127,15 @@ namespace  LuckyDraw.XlsReader
         {
             XlsDocument xlsDocument = null;
 
-            xlsDocument = new XlsDocument(excelpath);
+            try
+            {
+                xlsDocument = new XlsDocument(excelpath);
+            }
+            catch (Exception ex)
+            {
+                strErr = "文件被占用或不存在" + ex.Message;
+                return false;
+            }
             if (xlsDocument == null)
             {
                 strErr = "文件被占用或不存在";
