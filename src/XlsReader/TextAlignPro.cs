@@ -179,11 +179,12 @@ namespace LuckyDraw.XlsReader
             DataTable temp = dataSource.Clone();
             // With the first column as the key, only the first row for each value is kept and
             // later rows with the same value are dropped.
-            temp.PrimaryKey = new DataColumn[] { temp.Columns[0] };
+            Hashtable seen = new Hashtable(StringComparer.CurrentCultureIgnoreCase);
             foreach (DataRow row in dataSource.Rows)
             {
-                if (temp.Rows.Find(row[0]) == null)
+                if (!seen.ContainsKey(row[0]))
                 {
+                    seen.Add(row[0], null);
                     temp.Rows.Add(row.ItemArray);
                 }
             }
