@@ -11,6 +11,7 @@ namespace XmlConfigStore
         private static string GongNengKaiGuanFieName;                       //配置文件名称
         private static string GaoJiXMLKeyName = hcxWtx1P3NqKgrq9Ou.xN27iEP6xhIp4Msa3s.sNXPxIwuO0(6314); //键名称
         private static XmlDocument XmlDoc = null;
+        private static string UnreadableFilePath = null;
 
         /// <summary>
         /// The type initializer loads the file once, on first use of any member. A failed load is
@@ -74,6 +75,7 @@ namespace XmlConfigStore
             try
             {
                 string fileName = GetFilePath();
+                UnreadableFilePath = null;
                 // A new document replaces the old one on every load, so nodes held from an earlier
                 // load no longer belong to XmlDoc.
                 XmlDoc = new XmlDocument();
@@ -90,9 +92,13 @@ namespace XmlConfigStore
                     catch (Exception ex)
                     {
                         // A file that exists but cannot be parsed makes the load return false.
-                        // XmlDoc then keeps the fresh, rootless document, and SaveDocument would
-                        // overwrite the file with it.
+                        // XmlDoc then holds an empty document with a root element, and SaveDocument
+                        // does not overwrite that file.
                         LogFile.WriteLog(ex);
+                        XmlDoc = new XmlDocument();
+                        XmlDoc.XmlResolver = null;
+                        XmlDoc.AppendChild(XmlDoc.CreateElement(GaoJiXMLKeyName));
+                        UnreadableFilePath = fileName;
                         return false;
                     }
                 }
@@ -132,6 +138,10 @@ namespace XmlConfigStore
                 string fileName = GetFilePath();
                 // Save writes XmlDoc as it is now, including any changes made through the setters
                 // since the last load.
+                if (string.Equals(fileName, UnreadableFilePath, StringComparison.OrdinalIgnoreCase))
+                {
+                    return false;
+                }
                 XmlDoc.Save(fileName);
                 return true;
             }
