@@ -21,10 +21,9 @@ namespace LuckyDraw
             this.txtPath.Text = Application.StartupPath;
             try
             {
-                // Application.StartupPath has no trailing separator, so this concatenation yields
-                // a sibling-style name like "...\Binappupdate.xml" rather than a file inside the
-                // folder.
-                string text1 = (string)(this.txtPath.Text + "appupdate.xml");
+                // Application.StartupPath has no trailing separator, so Path.Combine inserts one to
+                // name the file inside the folder.
+                string text1 = (string)System.IO.Path.Combine(this.txtPath.Text, "appupdate.xml");
                 if (System.IO.File.Exists(text1))
                 {
                     // Image.FromFile keeps the file locked while the image is alive; it also
