@@ -328,9 +328,14 @@ namespace LuckyDraw
             Application.Exit();
         }
 
+        private ShortKeyFilter shortKeyFilter;
+
         private void mnuShortKey_Click(object sender, EventArgs e)
         {
-            Application.AddMessageFilter(new ShortKeyFilter());
+            if (shortKeyFilter != null)
+                return;
+            shortKeyFilter = new ShortKeyFilter();
+            Application.AddMessageFilter(shortKeyFilter);
         }
 
         private void mnuTopMost_Click(object sender, EventArgs e)
