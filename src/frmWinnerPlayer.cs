@@ -55,6 +55,10 @@ namespace LuckyDraw
             // shows that cleared screen.
             frmMain.Instance.ClearScreen(false, true);
             LoadData();
+            if (configInfo == null)
+            {
+                return;
+            }
             configInfo.BackColorRestForWindowsXP();
 
             if (useBufferedGraphics)
@@ -383,13 +387,19 @@ namespace LuckyDraw
             else if (name == jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(38450))
             {
                 yOffset = 0;
-                sheetInfo.PrevPrize();
+                if (sheetInfo != null)
+                {
+                    sheetInfo.PrevPrize();
+                }
                 timer1_Tick(null, null);
             }
             else if (name == jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(38478))
             {
                 yOffset = 0;
-                sheetInfo.NextPrize();
+                if (sheetInfo != null)
+                {
+                    sheetInfo.NextPrize();
+                }
                 timer1_Tick(null, null);
             }
             else if (name == jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(38506))
@@ -444,11 +454,11 @@ namespace LuckyDraw
                 {
                     menuItem_Click(mnuPrevPrize, null);
                 }
-                else if (e.KeyCode == Keys.Next)
+                else if (e.KeyCode == Keys.Next && sheetInfo != null)
                 {
                     sheetInfo.LastPrize();
                 }
-                else if (e.KeyCode == Keys.Prior)
+                else if (e.KeyCode == Keys.Prior && sheetInfo != null)
                 {
                     sheetInfo.FirstPrize();
                 }
