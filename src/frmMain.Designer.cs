@@ -562,7 +562,7 @@ namespace LuckyDraw
             this.Controls.Add(this.label1);
             this.Controls.Add(this.toolStrip);
             this.Controls.Add(this.menuStrip);
-            this.Icon = LuckyDraw.Properties.Resources.gbWNXiJUtO();
+            this.Icon = LuckyDraw.Properties.Resources.AppIcon();
             this.KeyPreview = true;
             this.MainMenuStrip = this.menuStrip;
             this.MinimumSize = new System.Drawing.Size(640, 480);

@@ -578,7 +578,7 @@ namespace LuckyDraw
         {
             // The resource is returned as object and is cast to Icon only in FormSetIcon, so a
             // resource of another type fails there.
-            return global::LuckyDraw.Properties.Resources.gbWNXiJUtO();
+            return global::LuckyDraw.Properties.Resources.AppIcon();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

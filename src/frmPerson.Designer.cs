@@ -468,7 +468,7 @@ namespace LuckyDraw
             this.Controls.Add(this.btnPrevPage);
             this.Controls.Add(this.btnNextPage);
             this.Controls.Add(this.statusStrip1);
-            this.Icon = global::LuckyDraw.Properties.Resources.gbWNXiJUtO();
+            this.Icon = global::LuckyDraw.Properties.Resources.AppIcon();
             this.KeyPreview = true;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(600, 450);

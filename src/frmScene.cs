@@ -809,7 +809,7 @@ namespace LuckyDraw
 			// 
 			// tsbAddLabel
 			// 
-			this.tsbAddLabel.Image = global::LuckyDraw.Properties.Resources.hI8H4KaWjd;
+			this.tsbAddLabel.Image = global::LuckyDraw.Properties.Resources.AddLabel;
 			this.tsbAddLabel.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.tsbAddLabel.Name = "tsbAddLabel";
 			this.tsbAddLabel.Size = new System.Drawing.Size(52, 22);

@@ -125,11 +125,11 @@ namespace LuckyDraw
         {
             if (mainFormIsActived)
             {
-                this.btnMaximize.Image = Resources.CBmNRvhomS;
+                this.btnMaximize.Image = Resources.DrawWindowActive;
             }
             else
             {
-                this.btnMaximize.Image = Resources.JZfNsMY48x;
+                this.btnMaximize.Image = Resources.DrawWindow;
             }
         }
 
@@ -188,7 +188,7 @@ namespace LuckyDraw
             this.SuspendLayout();
             this.btnViewWinnerList.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnViewWinnerList.Font = new Font("SimSun", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.btnViewWinnerList.Image = Resources.yg5NSGdkFe;
+            this.btnViewWinnerList.Image = Resources.WinnerList;
             this.btnViewWinnerList.ImageAlign = ContentAlignment.TopCenter;
             this.btnViewWinnerList.Location = new Point(0x1aa, 0x1f);
             this.btnViewWinnerList.Name = "btnViewWinnerList";
@@ -200,7 +200,7 @@ namespace LuckyDraw
             this.btnViewWinnerList.Click += new EventHandler(this.btn_Click);
             this.btnViewList.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnViewList.Font = new Font("SimSun", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.btnViewList.Image = Resources.ijmNobMs0n;
+            this.btnViewList.Image = Resources.PrizeList;
             this.btnViewList.ImageAlign = ContentAlignment.TopCenter;
             this.btnViewList.Location = new Point(0x9c, 0x1f);
             this.btnViewList.Name = "btnViewList";
@@ -213,7 +213,7 @@ namespace LuckyDraw
             this.btnStart.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnStart.FlatAppearance.BorderColor = Color.FromArgb(0xe0, 0xe0, 0xe0);
             this.btnStart.Font = new Font("SimSun", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.btnStart.Image = Resources.QUmN8lfwaA;
+            this.btnStart.Image = Resources.StartDraw;
             this.btnStart.ImageAlign = ContentAlignment.TopCenter;
             this.btnStart.Location = new Point(0x15, 0xbb);
             this.btnStart.Name = "btnStart";
@@ -226,7 +226,7 @@ namespace LuckyDraw
             this.btnStart.Click += new EventHandler(this.btnStart_Click);
             this.btnAddPerson.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnAddPerson.Font = new Font("SimSun", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.btnAddPerson.Image = Resources.xVlNGh6YbY;
+            this.btnAddPerson.Image = Resources.AddPerson;
             this.btnAddPerson.ImageAlign = ContentAlignment.TopCenter;
             this.btnAddPerson.Location = new Point(0x15, 0x1f);
             this.btnAddPerson.Name = "btnAddPerson";
@@ -240,7 +240,7 @@ namespace LuckyDraw
             this.btnMaximize.FlatAppearance.BorderSize = 0;
             this.btnMaximize.FlatStyle = FlatStyle.Flat;
             this.btnMaximize.Font = new Font("SimSun", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.btnMaximize.Image = Resources.JZfNsMY48x;
+            this.btnMaximize.Image = Resources.DrawWindow;
             this.btnMaximize.ImageAlign = ContentAlignment.TopCenter;
             this.btnMaximize.Location = new Point(0x9c, 0xbc);
             this.btnMaximize.Name = "btnMaximize";
@@ -262,7 +262,7 @@ namespace LuckyDraw
             this.btnAbstain.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnAbstain.FlatAppearance.BorderColor = Color.FromArgb(0xe0, 0xe0, 0xe0);
             this.btnAbstain.Font = new Font("SimSun", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.btnAbstain.Image = Resources.ecgNFt7tfM;
+            this.btnAbstain.Image = Resources.Abstain;
             this.btnAbstain.ImageAlign = ContentAlignment.TopCenter;
             this.btnAbstain.Location = new Point(0x123, 0x1f);
             this.btnAbstain.Name = "btnAbstain";

@@ -416,7 +416,7 @@ namespace LuckyDraw
 
         private static Icon GetFormIcon()
         {
-            return Properties.Resources.gbWNXiJUtO();
+            return Properties.Resources.AppIcon();
         }
     }
 }

@@ -176,8 +176,8 @@ namespace LuckyDraw.CustomCtrl
 
         public void SetBaseData(DataTable dt)
         {
-            cbo.DisplayMember = A0XJ3qVNEE.IbdXvgTSFu;
-            cbo.ValueMember = A0XJ3qVNEE.OupXHNhwkZ;
+            cbo.DisplayMember = InputComboBoxTexts.TextColumn;
+            cbo.ValueMember = InputComboBoxTexts.ValueColumn;
             cbo.DataSource = dt;
 
             // Throws if dt has no rows, because index 0 does not exist.
@@ -214,13 +214,13 @@ namespace LuckyDraw.CustomCtrl
                 // A duplicate check on the display column using the trimmed text. If a match is
                 // found, the row's first column is shown, a message is displayed, and nothing is
                 // added.
-                DataRow[] dr = datatable.Select(string.Format(A0XJ3qVNEE.YXgX1S6Dii, cbo.DisplayMember, cbo.Text.Trim()));
+                DataRow[] dr = datatable.Select(string.Format(InputComboBoxTexts.FindByColumn, cbo.DisplayMember, cbo.Text.Trim()));
                 if (dr.Length > 0)
                 {
                     cbo.Text = dr[0].ItemArray[0].ToString();
                     if (this.KeyPress != null)
                         this.KeyPress(sender, null);
-                    MessageBox.Show(LoadXMLrtvtmM.QueryValue(A0XJ3qVNEE.qOFiQWlEoG), A0XJ3qVNEE.mb5UKCJaC0, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(LoadXML.QueryValue(InputComboBoxTexts.ItemExists), InputComboBoxTexts.Prompt, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
 
