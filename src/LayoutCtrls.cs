@@ -43,7 +43,7 @@ namespace LuckyDraw
         /// <param name="frm"></param>
         private void InitFormCtrl(Form frm)
         {
-            ((frmMain)frmMain.Instance).ShowFormMenu(LuckyDraw.Bll.MainConfigs.Config.MainMenuAutoHide, LuckyDraw.Bll.MainConfigs.Config.RightMenu);
+            frmMain.Instance.ShowFormMenu(LuckyDraw.Bll.MainConfigs.Config.MainMenuAutoHide, LuckyDraw.Bll.MainConfigs.Config.RightMenu);
 
             frm.BackColor = LuckyDraw.Bll.MainConfigs.Config.BackColor;
             frm.Size = LuckyDraw.Bll.MainConfigs.Config.FormSize;
@@ -281,7 +281,7 @@ namespace LuckyDraw
 
                 XmlHelper.SetAttribute(newNode, "back_color", ColorTranslator.ToHtml(a.BackColor));
 
-                XmlHelper.SetAttribute(newNode, "backimg", a.BackgroundImage == null || ((Image)a.BackgroundImage).Tag == null ? "" : a.BackgroundImage.Tag.ToString());
+                XmlHelper.SetAttribute(newNode, "backimg", a.BackgroundImage == null || a.BackgroundImage.Tag == null ? "" : a.BackgroundImage.Tag.ToString());
                 XmlHelper.SetAttribute(newNode, "visible", a.Visible.ToString());
 
                 newNode.InnerText = a.Text;
@@ -317,7 +317,7 @@ namespace LuckyDraw
 
                 // Unlike labels and buttons, a picture with no tagged image leaves any earlier
                 // backimg attribute in place instead of clearing it.
-                tag = a.BackgroundImage != null && ((Image)a.BackgroundImage).Tag != null ? a.BackgroundImage.Tag.ToString() : null;
+                tag = a.BackgroundImage != null && a.BackgroundImage.Tag != null ? a.BackgroundImage.Tag.ToString() : null;
                 if (tag != null)
                     XmlHelper.SetAttribute(newNode, "backimg", tag);
             }
@@ -608,7 +608,7 @@ namespace LuckyDraw
                 // then saved to disk, so the order of these two calls matters.
                 LuckyDraw.Bll.MainConfigs.SaveConfigInfo();
                 XmlHelper.Save();
-                ((frmMain)frmMain.Instance).ChangeDrawingBgImage();
+                frmMain.Instance.ChangeDrawingBgImage();
             }
         }
         /// <summary>
@@ -634,7 +634,7 @@ namespace LuckyDraw
 
                         LuckyDraw.Bll.MainConfigs.SaveConfigInfo();
                         XmlHelper.Save();
-                        ((frmMain)frmMain.Instance).ChangeDrawingBgImage();
+                        frmMain.Instance.ChangeDrawingBgImage();
                     }
                     catch (Exception ex)
                     {
@@ -656,7 +656,7 @@ namespace LuckyDraw
             if (item.Tag == null) return;
             string path = @"\beijing\" + item.Tag.ToString();
             if (string.IsNullOrEmpty(path)) return;
-            ((frmMain)frmMain.Instance).ChangeDrawingBgImage(path);
+            frmMain.Instance.ChangeDrawingBgImage(path);
         }
         #endregion
     }

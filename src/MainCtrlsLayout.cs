@@ -104,11 +104,11 @@ namespace LuckyDraw
                 if (xmlNode != null)
                 {
                     ControlElement controlElement = new ControlElement(xmlNode, b);
-                    b.Text = (string)controlElement.Content;
+                    b.Text = controlElement.Content;
                     b.Location = new Point(controlElement.X, controlElement.Y);
                     b.Width = controlElement.Width;
                     b.Height = controlElement.Height;
-                    b.Font = (Font)controlElement.Font;
+                    b.Font = controlElement.Font;
                     b.ForeColor = controlElement.FontColor;
                     b.BackColor = controlElement.BackColor;
                     b.AutoSize = controlElement.AutoSize;
@@ -119,7 +119,7 @@ namespace LuckyDraw
                     // configured content leaves the old Tag in place.
                     if (b.Name == "LabelAwardNum" || b.Name == "LabelAwardInfo" || b.Name == "LabelAwardTitle")
                     {
-                        b.Tag = (string.IsNullOrEmpty((string)controlElement.Content) ? b.Tag : controlElement.Content);
+                        b.Tag = (string.IsNullOrEmpty(controlElement.Content) ? b.Tag : controlElement.Content);
                         b.Text = "";
                     }
                 }
@@ -145,7 +145,7 @@ namespace LuckyDraw
                     b.Location = new Point(controlElement.X, controlElement.Y);
                     b.Width = controlElement.Width;
                     b.Height = controlElement.Height;
-                    b.Font = (Font)controlElement.Font;
+                    b.Font = controlElement.Font;
                     b.ForeColor = controlElement.FontColor;
                     b.BackColor = controlElement.BackColor;
                     if (!string.IsNullOrEmpty(controlElement.ImageFile))

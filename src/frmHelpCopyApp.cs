@@ -23,7 +23,7 @@ namespace LuckyDraw
             {
                 // Application.StartupPath has no trailing separator, so Path.Combine inserts one to
                 // name the file inside the folder.
-                string text1 = (string)System.IO.Path.Combine(this.txtPath.Text, "appupdate.xml");
+                string text1 = System.IO.Path.Combine(this.txtPath.Text, "appupdate.xml");
                 if (System.IO.File.Exists(text1))
                 {
                     // Image.FromFile keeps the file locked while the image is alive; it also

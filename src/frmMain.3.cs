@@ -34,7 +34,7 @@ namespace LuckyDraw
 
             // A null prize is told apart below: no prize data at all, a reported error text, or
             // neither.
-            currentPrize = (PrizeInfo)prize.GetTopNoDrawed(currentIndex);
+            currentPrize = prize.GetTopNoDrawed(currentIndex);
             if (currentPrize == null)
             {
                 if (!prize.IsExists())
@@ -74,7 +74,7 @@ namespace LuckyDraw
             {
                 // Fixed winners are filled into the prize passed by ref; an empty list after that
                 // means nobody is left to win.
-                persons.GetFixWinners(ref this.currentPrize, (PrivacyInfo)MainConfigs.Config.PrivacySet);
+                persons.GetFixWinners(ref this.currentPrize, MainConfigs.Config.PrivacySet);
                 if (currentPrize.FixWinnerItemList.Count == 0)
                 {
                     MessageBox.Show("没有剩余中奖人数！");
@@ -89,7 +89,7 @@ namespace LuckyDraw
                     MessageBox.Show("参加抽奖的人员信息文件不存在！");
                     return false;
                 }
-                persons.GetWinnersFromPerGroup(ref this.currentPrize, (PrivacyInfo)MainConfigs.Config.PrivacySet);
+                persons.GetWinnersFromPerGroup(ref this.currentPrize, MainConfigs.Config.PrivacySet);
                 Prize.ReloadCurrentPrize = true;
             }
             // Checked after fixed and per-group winners are added, since both can use up the

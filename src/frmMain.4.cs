@@ -329,10 +329,10 @@ namespace LuckyDraw
 			// Each count label's existing value is used as the format pattern and filled with the
 			// number. Remaining equals the total minus those already drawn, for example 10 total
 			// and 3 drawn shows 7.
-			this.label3.Text = (string)FormatString(get_Tag(this.label3).ToString(), (object)GetPrizeCount(this.currentPrize));
+			this.label3.Text = (string)FormatString(get_Tag(this.label3).ToString(), GetPrizeCount(this.currentPrize));
 			int num = GetDrawedPrizeCount(this.currentPrize);
-			this.label4.Text = (string)FormatString(get_Tag(this.label4).ToString(), (object)num);
-			this.label5.Text = (string)FormatString(get_Tag(this.label5).ToString(), (object)(GetPrizeCount(this.currentPrize) - num));
+			this.label4.Text = (string)FormatString(get_Tag(this.label4).ToString(), num);
+			this.label5.Text = (string)FormatString(get_Tag(this.label5).ToString(), GetPrizeCount(this.currentPrize) - num);
 			this.picDraw.Image = (global::System.Drawing.Image)GetPrizeImage(this.currentPrize);
 		}
 

@@ -157,7 +157,7 @@ namespace LuckyDraw
         public void ChangeDrawingBgImage()
         {
             Image image = MainConfigs.Config.GetDrawingBgImage();
-            this.BackgroundImage = (Image) ImagePro.PicZoom(image, new Rectangle(0, 0, this.Width, this.Height), MainConfigs.Config.DrawingBgLayout);
+            this.BackgroundImage = ImagePro.PicZoom(image, new Rectangle(0, 0, this.Width, this.Height), MainConfigs.Config.DrawingBgLayout);
             this.jumpPanel.InitGraphics();
         }
 

@@ -45,7 +45,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetIsPhotoDraw (object b)
 		{
-			return (bool) ((ConfigInfo) b).IsPhotoDraw;
+			return ((ConfigInfo) b).IsPhotoDraw;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -69,7 +69,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetDownloadEnabled (object b)
 		{
-			return (bool) ((DownloadPersonInfo) b).Enabled;
+			return ((DownloadPersonInfo) b).Enabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,13 +81,13 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetRadioChecked (object b)
 		{
-			return (bool) ((RadioButton) b).Checked;
+			return ((RadioButton) b).Checked;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetColumnWidth (object b)
 		{
-			return (int) ((DataGridViewColumn) b).Width;
+			return ((DataGridViewColumn) b).Width;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -99,7 +99,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetGridColumns (object b)
 		{
-			return (object) ((DataGridView) b).Columns;
+			return ((DataGridView) b).Columns;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -112,19 +112,19 @@ namespace LuckyDraw
 		internal static object GetColumnAt (object b, int e)
 		{
 			// Throws ArgumentOutOfRangeException for an index outside 0 to Count - 1.
-			return (object) ((DataGridViewColumnCollection) b)[e];
+			return ((DataGridViewColumnCollection) b)[e];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool FocusControl (object b)
 		{
-			return (bool) ((Control) b).Focus();
+			return ((Control) b).Focus();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetControlWidth (object b)
 		{
-			return (int) ((Control) b).Width;
+			return ((Control) b).Width;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -132,25 +132,25 @@ namespace LuckyDraw
 		{
 			// Throws on a null string. Trim removes only leading and trailing white space, never
 			// inner spaces.
-			return (object) ((string) b).Trim();
+			return ((string) b).Trim();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetPersonTotal (object b)
 		{
-			return (int) ((Persons) b).GetPersonTotal();
+			return ((Persons) b).GetPersonTotal();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetControlVisible (object b)
 		{
-			return (bool) ((Control) b).Visible;
+			return ((Control) b).Visible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetControlText (object b)
 		{
-			return (object) ((Control) b).Text;
+			return ((Control) b).Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -164,7 +164,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static decimal IntToDecimal (int b)
 		{
-			return (decimal) b;
+			return b;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -181,7 +181,7 @@ namespace LuckyDraw
 		{
 			// Math.Ceiling rounds toward positive infinity. 2.5 becomes 3 and 2.0 stays 2, but
 			// -2.5 becomes -2, not -3.
-			return (decimal) System.Math.Ceiling(b);
+			return System.Math.Ceiling(b);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -190,7 +190,7 @@ namespace LuckyDraw
 			// int.Parse throws ArgumentNullException on null, FormatException on non-numeric text,
 			// and OverflowException outside Int32 range. Any text typed by the user must be
 			// checked or caught before it gets here.
-			return (int) int.Parse((string) b);
+			return int.Parse((string) b);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -198,7 +198,7 @@ namespace LuckyDraw
 		{
 			// string.Concat treats a null argument as empty, so a missing piece drops out silently
 			// instead of throwing.
-			return (object) string.Concat((string) b, (string) e, (string) g, (string) m);
+			return string.Concat((string) b, (string) e, (string) g, (string) m);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -206,7 +206,7 @@ namespace LuckyDraw
 		{
 			// This instance Equals throws NullReferenceException when b is null, unlike
 			// StringEqualsOperator. Only pass a non-null first argument.
-			return (bool) ((string) b).Equals((string) e);
+			return ((string) b).Equals((string) e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -214,49 +214,49 @@ namespace LuckyDraw
 		{
 			// Returns -1 when the character does not occur, so check for that before using the
 			// result as an index.
-			return (int) ((string) b).IndexOf(e);
+			return ((string) b).IndexOf(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ReplaceString (object b, object e, object g)
 		{
-			return (object) ((string) b).Replace((string) e, (string) g);
+			return ((string) b).Replace((string) e, (string) g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetStringLength (object b)
 		{
-			return (int) ((string) b).Length;
+			return ((string) b).Length;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object Concat3 (object b, object e, object g)
 		{
-			return (object) string.Concat((string) b, (string) e, (string) g);
+			return string.Concat((string) b, (string) e, (string) g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object Concat2 (object b, object e)
 		{
-			return (object) string.Concat((string) b, (string) e);
+			return string.Concat((string) b, (string) e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetTable (object b)
 		{
-			return (object) DB.GetTable((string) b);
+			return DB.GetTable((string) b);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ReplaceChar (object b, char e, char g)
 		{
-			return (object) ((string) b).Replace(e, g);
+			return ((string) b).Replace(e, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetTableWithArgs (object b, object e, object g)
 		{
-			return (object) DB.GetTable((string) b, (string) e, (string) g);
+			return DB.GetTable((string) b, (string) e, (string) g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -270,25 +270,25 @@ namespace LuckyDraw
 		{
 			// Passes e as a single format argument, so only {0} may appear in the format. A higher
 			// placeholder throws FormatException.
-			return (object) string.Format((string) b, e);
+			return string.Format((string) b, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetTableRows (object b)
 		{
-			return (object) ((DataTable) b).Rows;
+			return ((DataTable) b).Rows;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetDataCollectionCount (object b)
 		{
-			return (int) ((InternalDataCollectionBase) b).Count;
+			return ((InternalDataCollectionBase) b).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetExceptionMessage (object b)
 		{
-			return (object) ((Exception) b).Message;
+			return ((Exception) b).Message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -300,7 +300,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetTableColumns (object b)
 		{
-			return (object) ((DataTable) b).Columns;
+			return ((DataTable) b).Columns;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -312,7 +312,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object AddDataColumn (object b, object e, Type g)
 		{
-			return (object) ((DataColumnCollection) b).Add((string) e, g);
+			return ((DataColumnCollection) b).Add((string) e, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -320,13 +320,13 @@ namespace LuckyDraw
 		{
 			// This enumerator becomes invalid if rows are added or removed while it is in use, so
 			// collect the changes and apply them after the loop.
-			return (object) ((InternalDataCollectionBase) b).GetEnumerator();
+			return ((InternalDataCollectionBase) b).GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetEnumeratorCurrent (object b)
 		{
-			return (object) ((IEnumerator) b).Current;
+			return ((IEnumerator) b).Current;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -334,7 +334,7 @@ namespace LuckyDraw
 		{
 			// Throws ArgumentException when the column name is not in the table. A database null
 			// comes back as DBNull.Value, not null, so a cast on the result can fail.
-			return (object) ((DataRow) b)[(string) e];
+			return ((DataRow) b)[(string) e];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -360,43 +360,43 @@ namespace LuckyDraw
 		{
 			// RowBounds spans the whole row in grid coordinates. Together with RowHeadersWidth it
 			// gives the area of the row header.
-			return (Rectangle) ((DataGridViewRowPostPaintEventArgs) b).RowBounds;
+			return ((DataGridViewRowPostPaintEventArgs) b).RowBounds;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetRowHeadersWidth (object b)
 		{
-			return (int) ((DataGridView) b).RowHeadersWidth;
+			return ((DataGridView) b).RowHeadersWidth;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetPaintGraphics (object b)
 		{
-			return (object) ((DataGridViewRowPostPaintEventArgs) b).Graphics;
+			return ((DataGridViewRowPostPaintEventArgs) b).Graphics;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetPaintRowIndex (object b)
 		{
-			return (int) ((DataGridViewRowPostPaintEventArgs) b).RowIndex;
+			return ((DataGridViewRowPostPaintEventArgs) b).RowIndex;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetRowHeadersStyle (object b)
 		{
-			return (object) ((DataGridView) b).RowHeadersDefaultCellStyle;
+			return ((DataGridView) b).RowHeadersDefaultCellStyle;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetStyleFont (object b)
 		{
-			return (object) ((DataGridViewCellStyle) b).Font;
+			return ((DataGridViewCellStyle) b).Font;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Color GetStyleForeColor (object b)
 		{
-			return (Color) ((DataGridViewCellStyle) b).ForeColor;
+			return ((DataGridViewCellStyle) b).ForeColor;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -410,7 +410,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object AppConfigGet (object b, object e)
 		{
-			return (object) ((AppConfigPro) b).AppConfigGet((string) e);
+			return ((AppConfigPro) b).AppConfigGet((string) e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -423,13 +423,13 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object OpenExcelOrTxt (bool initDirectory)
 		{
-			return (object) ImportPerson.OpenExcelOrTxt(initDirectory);
+			return ImportPerson.OpenExcelOrTxt(initDirectory);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsNullOrEmpty (object b)
 		{
-			return (bool) string.IsNullOrEmpty((string) b);
+			return string.IsNullOrEmpty((string) b);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -437,7 +437,7 @@ namespace LuckyDraw
 		{
 			// The object[] is spread across the placeholders, so {n} needs at least n + 1
 			// elements.
-			return (object) string.Format((string) b, (object[]) e);
+			return string.Format((string) b, (object[]) e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -464,45 +464,45 @@ namespace LuckyDraw
 		{
 			// Throws ArgumentOutOfRangeException unless e >= 0, g >= 0 and e + g <= Length. For
 			// example, on a 5-character string, (3, 2) is valid but (3, 3) throws.
-			return (object) ((string) b).Substring(e, g);
+			return ((string) b).Substring(e, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetBuildNumberChanged (object b)
 		{
-			return (bool) ((frmPersonBuidNumber) b).IsChanged;
+			return ((frmPersonBuidNumber) b).IsChanged;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetCellRowIndex (object b)
 		{
-			return (int) ((DataGridViewCellEventArgs) b).RowIndex;
+			return ((DataGridViewCellEventArgs) b).RowIndex;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSelectedRows (object b)
 		{
-			return (object) ((DataGridView) b).SelectedRows;
+			return ((DataGridView) b).SelectedRows;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetBaseCollectionEnumerator (object b)
 		{
-			return (object) ((BaseCollection) b).GetEnumerator();
+			return ((BaseCollection) b).GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetRowViewValue (object b, object e)
 		{
 			// As with DataRow, an unknown column name throws, and a null cell yields DBNull.Value.
-			return (object) ((DataRowView) b)[(string) e];
+			return ((DataRowView) b)[(string) e];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool MoveNext (object b)
 		{
 			// Current is only valid after MoveNext has returned true.
-			return (bool) ((IEnumerator) b).MoveNext();
+			return ((IEnumerator) b).MoveNext();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -510,7 +510,7 @@ namespace LuckyDraw
 		{
 			// The argument must be a List<int> exactly. Any other list type throws
 			// InvalidCastException.
-			return (int) ((List<int>) b).Count;
+			return ((List<int>) b).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -522,19 +522,19 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetControlFocused (object b)
 		{
-			return (bool) ((Control) b).Focused;
+			return ((Control) b).Focused;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Keys GetKeyCode (object b)
 		{
-			return (Keys) ((KeyEventArgs) b).KeyCode;
+			return ((KeyEventArgs) b).KeyCode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetBaseCollectionCount (object b)
 		{
-			return (int) ((BaseCollection) b).Count;
+			return ((BaseCollection) b).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -552,13 +552,13 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetGridRows (object b)
 		{
-			return (object) ((DataGridView) b).Rows;
+			return ((DataGridView) b).Rows;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDataBoundItem (object b)
 		{
-			return (object) ((DataGridViewRow) b).DataBoundItem;
+			return ((DataGridViewRow) b).DataBoundItem;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -584,37 +584,37 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetKeyControl (object b)
 		{
-			return (bool) ((KeyEventArgs) b).Control;
+			return ((KeyEventArgs) b).Control;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetKeyShift (object b)
 		{
-			return (bool) ((KeyEventArgs) b).Shift;
+			return ((KeyEventArgs) b).Shift;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetKeyAlt (object b)
 		{
-			return (bool) ((KeyEventArgs) b).Alt;
+			return ((KeyEventArgs) b).Alt;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetShortKey (object b)
 		{
-			return (object) ((ConfigInfo) b).ShortKey;
+			return ((ConfigInfo) b).ShortKey;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool DeleteTopWinLog ()
 		{
-			return (bool) WinLog.DeleteTop();
+			return WinLog.DeleteTop();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetControlEnabled (object b)
 		{
-			return (bool) ((Control) b).Enabled;
+			return ((Control) b).Enabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -628,7 +628,7 @@ namespace LuckyDraw
 		{
 			// Process.Start can return null when no new process is started, so do not assume a
 			// Process object comes back.
-			return (object) Process.Start((string) b, (string) e);
+			return Process.Start((string) b, (string) e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -652,7 +652,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetMainInstance ()
 		{
-			return (object) frmMain.Instance;
+			return frmMain.Instance;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -664,7 +664,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetBandVisible (object b)
 		{
-			return (bool) ((DataGridViewBand) b).Visible;
+			return ((DataGridViewBand) b).Visible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -676,7 +676,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetRowTemplate (object b)
 		{
-			return (object) ((DataGridView) b).RowTemplate;
+			return ((DataGridView) b).RowTemplate;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -688,7 +688,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDownloadPersonInfo (object b)
 		{
-			return (object) ((ConfigInfo) b).DownloadPersonInfo;
+			return ((ConfigInfo) b).DownloadPersonInfo;
 		}
 
 		/// <summary>
@@ -736,7 +736,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetUtf8Encoding ()
 		{
-			return (object) Encoding.UTF8;
+			return Encoding.UTF8;
 		}
 
 		/// <summary>
@@ -751,7 +751,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDownloadUrl (object b)
 		{
-			return (object) ((DownloadPersonInfo) b).Url;
+			return ((DownloadPersonInfo) b).Url;
 		}
 	}
 }

@@ -182,7 +182,7 @@ namespace LuckyDraw
                 foreach (DataRow dr in dt.Rows)
                 {
                     if (dr[jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12460)].ToString() == "") { continue; }
-                    dr[i] = (Image)LuckyDraw.Bll.ImagePro.FromImage(PathPro.PhotoPath + dr[jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12460)].ToString()); //读照片
+                    dr[i] = LuckyDraw.Bll.ImagePro.FromImage(PathPro.PhotoPath + dr[jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(12460)].ToString()); //读照片
                 }
             }
             catch (Exception ex)

@@ -153,7 +153,7 @@ namespace LuckyDraw
                 {
                     if (connection != null)
                     {
-                        ((IDisposable)connection).Dispose();
+                        connection.Dispose();
                     }
                 }
             }
@@ -224,7 +224,7 @@ namespace LuckyDraw
         {
             if (disposing && this.components != null)
             {
-                ((IDisposable)this.components).Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -267,7 +267,7 @@ namespace LuckyDraw
             string groupname = "";
             try
             {
-                PrizeInfo model = (PrizeInfo)new Prize().GetInfo(id);
+                PrizeInfo model = new Prize().GetInfo(id);
                 if (model == null)
                 {
                     MessageBox.Show("没有该编号的记录！请使用客户端重新登陆！");

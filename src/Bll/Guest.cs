@@ -70,7 +70,7 @@ SELECT ID FROM t_Guests WHERE ID = last_insert_rowid();
 					"SELECT ID,RealName,IDNumber,Mobile,Custom,Amount,AddTime " +
 					"FROM t_Guests WHERE ID = (SELECT MAX(ID) FROM t_Guests) LIMIT 1;", conn);
 				conn.Open();
-				using (SQLiteDataReader reader = (SQLiteDataReader)comm.ExecuteReader())
+				using (SQLiteDataReader reader = comm.ExecuteReader())
 				{
 					if (reader.Read())
 					{
@@ -108,7 +108,7 @@ SELECT ID FROM t_Guests WHERE ID = last_insert_rowid();
 		public static int CalcAllowDrawCount(decimal amount)
 		{
 			int count;	//输出变量
-			Model.GuestConfig cfg = (Model.GuestConfig)MainConfigs.Config.GuestConfig;
+			Model.GuestConfig cfg = MainConfigs.Config.GuestConfig;
 			// With no formula, or with the formula switched off, every guest gets the configured
 			// maximum.
 			if (string.IsNullOrEmpty(cfg.DrawFormula) || !GuestStruct.FormulaIsOpen())

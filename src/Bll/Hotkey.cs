@@ -40,7 +40,7 @@ namespace LuckyDraw.Bll
                     comparand = handler;
                     handler = (HotkeyEventHandler)Delegate.Combine(comparand, value);
                 }
-                while ((HotkeyEventHandler)System.Threading.Interlocked.CompareExchange<HotkeyEventHandler>(ref this.hotkeyEvent, handler, comparand) != comparand);
+                while (System.Threading.Interlocked.CompareExchange<HotkeyEventHandler>(ref this.hotkeyEvent, handler, comparand) != comparand);
             }
             // Same retry loop as add; removing a handler that is not subscribed leaves the list
             // unchanged.
@@ -54,7 +54,7 @@ namespace LuckyDraw.Bll
                     comparand = handler;
                     handler = (HotkeyEventHandler)Delegate.Remove(comparand, value);
                 }
-                while ((HotkeyEventHandler)System.Threading.Interlocked.CompareExchange<HotkeyEventHandler>(ref this.hotkeyEvent, handler, comparand) != comparand);
+                while (System.Threading.Interlocked.CompareExchange<HotkeyEventHandler>(ref this.hotkeyEvent, handler, comparand) != comparand);
             }
         }
 

@@ -82,7 +82,7 @@ namespace LuckyDraw.Bll
                 // WebException.
                 request.Timeout = millisecond;
                 WebResponse response = null;
-                response = (WebResponse)request.GetResponse();
+                response = request.GetResponse();
                 if (response != null)
                 {
                     StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);

@@ -153,7 +153,7 @@ namespace LuckyDraw.Bll
                     {
                         ImageCodecInfo codec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
                         EncoderParameters parameters = new EncoderParameters(1);
-                        parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
+                        parameters.Param[0] = new EncoderParameter(Encoder.Quality, quality);
                         bitmap.Save(destFile, codec, parameters);
                     }
                 }

@@ -287,7 +287,7 @@ namespace LuckyDraw.Bll
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The text only changes on OK. Cancelling leaves the control's text as it was.
-                control.Text = (string)frm.TextValue;
+                control.Text = frm.TextValue;
             }
         }
         /// <summary>

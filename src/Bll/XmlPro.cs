@@ -91,16 +91,16 @@ namespace LuckyDraw.Bll
                 {
                     // The declaration must be appended before the root element so it comes first
                     // in the saved file.
-                    XmlDeclaration xmldecl = (XmlDeclaration)this._XmlDoc.CreateXmlDeclaration("1.0", "utf-8", null);
+                    XmlDeclaration xmldecl = this._XmlDoc.CreateXmlDeclaration("1.0", "utf-8", null);
                     this._XmlDoc.AppendChild(xmldecl);
                 }
 
-                XmlElement root = (XmlElement)this._XmlDoc.DocumentElement;
+                XmlElement root = this._XmlDoc.DocumentElement;
                 // Ensures every later call that goes through DocumentElement finds a root, whether
                 // the file was new or loaded.
                 if (root == null)
                 {
-                    root = (XmlElement)this._XmlDoc.CreateElement(cfgRootName);
+                    root = this._XmlDoc.CreateElement(cfgRootName);
                     this._XmlDoc.AppendChild(root);
                 }
 
@@ -157,8 +157,8 @@ namespace LuckyDraw.Bll
         {
             // Always appends a new element, even if one with the same name already exists; use
             // GetOrAddNode to reuse it.
-            XmlNode newNode = (XmlNode)this._XmlDoc.CreateElement(nodeName);
-            ((XmlNode)this._XmlDoc.DocumentElement).AppendChild(newNode);
+            XmlNode newNode = this._XmlDoc.CreateElement(nodeName);
+            this._XmlDoc.DocumentElement.AppendChild(newNode);
             return newNode;
         }
 
@@ -170,7 +170,7 @@ namespace LuckyDraw.Bll
         /// <returns>返回Xmlnode新节点</returns>
         public XmlNode AddNode(XmlNode parentNode, string nodeName)
         {
-            XmlNode newNode = (XmlNode)this._XmlDoc.CreateElement(nodeName);
+            XmlNode newNode = this._XmlDoc.CreateElement(nodeName);
             parentNode.AppendChild(newNode);
             return newNode;
         }
@@ -199,10 +199,10 @@ namespace LuckyDraw.Bll
         public XmlNode AppNode(XmlDocument doc, string name, object text)
         {
             // The node is created but not attached; the caller must append it to a parent.
-            XmlNode newNode = (XmlNode)doc.CreateElement(name);
+            XmlNode newNode = doc.CreateElement(name);
             newNode.InnerText = text.ToString();
 
-            return (XmlNode)newNode;
+            return newNode;
         }
 
         #endregion
@@ -243,7 +243,7 @@ namespace LuckyDraw.Bll
             // place.
             if (node.Attributes[attrName] == null)
             {
-                attr = (XmlAttribute)this._XmlDoc.CreateAttribute(attrName);
+                attr = this._XmlDoc.CreateAttribute(attrName);
                 attr.Value = attrVal.ToString();
                 node.Attributes.Append(attr);
                 return;
@@ -275,7 +275,7 @@ namespace LuckyDraw.Bll
 
             // Without a match, a new element with that name is appended and given only this
             // attribute.
-            xmlElement = (XmlElement)this._XmlDoc.CreateElement(nodeName);
+            xmlElement = this._XmlDoc.CreateElement(nodeName);
             xmlElement.SetAttribute(attrName, attrVal == null ? "" : attrVal.ToString());
             parentNode.AppendChild(xmlElement);
         }
@@ -296,7 +296,7 @@ namespace LuckyDraw.Bll
             XmlElement xmlElement;
 
             if (xmlNode != null) { xmlNode.InnerText = (innerText); return; }
-            xmlElement = (XmlElement)this._XmlDoc.CreateElement(nodeName);
+            xmlElement = this._XmlDoc.CreateElement(nodeName);
             xmlElement.InnerText = (innerText);
             parentNode.AppendChild(xmlElement);
         }
@@ -354,7 +354,7 @@ namespace LuckyDraw.Bll
         {
             XmlNode node;
             // Repeated calls return the same node instead of adding duplicates.
-            node = ((XmlNode)this._XmlDoc.DocumentElement).SelectSingleNode(nodeName);
+            node = this._XmlDoc.DocumentElement.SelectSingleNode(nodeName);
             if (node == null)
             {
                 node = this.AddNode(nodeName);

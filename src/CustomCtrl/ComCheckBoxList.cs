@@ -58,7 +58,7 @@ namespace LuckyDraw.CustomCtrl {
         private Point mouseOffset;
 
         public string TextValue {
-            get { return (string)this.txtValue.Text; }
+            get { return this.txtValue.Text; }
             set { this.txtValue.Text = value; }
         }
 

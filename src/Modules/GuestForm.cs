@@ -37,7 +37,7 @@ namespace LuckyDraw.Modules {
             try {
                 gridBinding.AutoGenerateColumns = false;
 
-                DataTable dt = (DataTable)(new LuckyDraw.Bll.GuestStruct()).GetOriginalItems();
+                DataTable dt = (new LuckyDraw.Bll.GuestStruct()).GetOriginalItems();
 
                 gridBinding.DataSource = dt;
 

@@ -246,7 +246,7 @@ namespace  LuckyDraw.XlsReader
                 }
                 else
                 {
-                    strCon = (string)("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.excelpath + ";Extended Properties=Excel 8.0");
+                    strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.excelpath + ";Extended Properties=Excel 8.0";
 
                 }
 

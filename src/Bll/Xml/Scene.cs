@@ -442,7 +442,7 @@ namespace LuckyDraw.Bll.Xml
                 {
                     // The panel node is created when it is missing, so a file without it still
                     // gets the labels written into it.
-                    parentNode = (XmlNode)_xmlPro.AddNode(@"panel");
+                    parentNode = _xmlPro.AddNode(@"panel");
                 }
 
                 // SelectSingleNode treats the control name as an XPath, so a Name must be a valid
@@ -451,7 +451,7 @@ namespace LuckyDraw.Bll.Xml
                 XmlNode node = parentNode.SelectSingleNode(lbl.Name);
                 if (node == null)
                 {
-                    node = (XmlNode)_xmlPro.AddNode(parentNode, lbl.Name);
+                    node = _xmlPro.AddNode(parentNode, lbl.Name);
                 }
 
                 _xmlPro.ModifyAttr(node, @"x", lbl.Location.X);
@@ -497,13 +497,13 @@ namespace LuckyDraw.Bll.Xml
                 XmlNode parentNode = _xmlPro.XmlDoc.DocumentElement.SelectSingleNode(@"body-content");
                 if (parentNode == null)
                 {
-                    parentNode = (XmlNode)_xmlPro.AddNode(@"body-content");
+                    parentNode = _xmlPro.AddNode(@"body-content");
                 }
 
                 XmlNode node = parentNode.SelectSingleNode(pic.Name);
                 if (node == null)
                 {
-                    node = (XmlNode)_xmlPro.AddNode(parentNode, pic.Name);
+                    node = _xmlPro.AddNode(parentNode, pic.Name);
                 }
 
                 _xmlPro.ModifyAttr(node, @"x", pic.Location.X);
