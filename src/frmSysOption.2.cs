@@ -28,7 +28,7 @@ namespace LuckyDraw
         {
             // Runs on every tick change, updating the related option from the checkbox's current
             // state.
-            jmUIsIjeDV.Enabled = LbPIYG4Brn.Checked;
+            txtDisplayText5.Enabled = chkDisplayText5Enabled.Checked;
         }
     }
 }

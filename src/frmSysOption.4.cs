@@ -16,7 +16,7 @@ namespace LuckyDraw
         {
             // Handler that keeps the dependent control usable only while the check box is ticked,
             // so re-checking it here after any load keeps the two in step.
-            this.SUXIkhcbva.Enabled = this.apOjiSXljn.Checked;
+            this.txtDisplayText4.Enabled = this.chkDisplayText4Enabled.Checked;
         }
 
         /// <summary>
@@ -33,14 +33,14 @@ namespace LuckyDraw
             this.lJJjG64gKN.Items.Add(new ListItem(5, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29130)));
             // Text is set before and after refilling the second list, so the value it finally
             // shows is 2, not 1.
-            this.iOyV4PYvAH.Text = 1.ToString();
-            this.iOyV4PYvAH.Items.Clear();
-            this.iOyV4PYvAH.Items.Add(new ListItem(0, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29148)));
-            this.iOyV4PYvAH.Items.Add(new ListItem(1, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29100)));
-            this.iOyV4PYvAH.Items.Add(new ListItem(3, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29156)));
-            this.iOyV4PYvAH.Items.Add(new ListItem(4, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29118)));
-            this.iOyV4PYvAH.Items.Add(new ListItem(2, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29110)));
-            this.iOyV4PYvAH.Text = 2.ToString();
+            this.cboImageDisplayMode.Text = 1.ToString();
+            this.cboImageDisplayMode.Items.Clear();
+            this.cboImageDisplayMode.Items.Add(new ListItem(0, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29148)));
+            this.cboImageDisplayMode.Items.Add(new ListItem(1, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29100)));
+            this.cboImageDisplayMode.Items.Add(new ListItem(3, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29156)));
+            this.cboImageDisplayMode.Items.Add(new ListItem(4, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29118)));
+            this.cboImageDisplayMode.Items.Add(new ListItem(2, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29110)));
+            this.cboImageDisplayMode.Text = 2.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -68,23 +68,23 @@ namespace LuckyDraw
                 string value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168));
                 // A missing attribute leaves the control's current text, so designer defaults
                 // survive an incomplete file.
-                this.cKXIqtltjP.Text = value ?? this.cKXIqtltjP.Text;
+                this.txtDisplayText1.Text = value ?? this.txtDisplayText1.Text;
                 value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1612));
                 // Parsed as double and truncated, so a stored value such as "12.7" shows as 12; a
                 // non-numeric value throws and lands in the catch below.
-                this.jd7IHO9E4j.Text = value != null ? ((int) double.Parse(value)).ToString() : this.jd7IHO9E4j.Text;
+                this.txtDisplayNumber1.Text = value != null ? ((int) double.Parse(value)).ToString() : this.txtDisplayNumber1.Text;
                 value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1638));
-                this.J6XILp4GD0.Text = value != null ? ((int) double.Parse(value)).ToString() : this.J6XILp4GD0.Text;
+                this.txtDisplayNumber2.Text = value != null ? ((int) double.Parse(value)).ToString() : this.txtDisplayNumber2.Text;
                 value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29186));
-                this.EqbIyrIlZf.Text = value ?? this.EqbIyrIlZf.Text;
+                this.txtDisplayText2.Text = value ?? this.txtDisplayText2.Text;
                 value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29206));
-                this.ExXIrciqZJ.Text = value ?? this.ExXIrciqZJ.Text;
+                this.txtDisplayText3.Text = value ?? this.txtDisplayText3.Text;
                 value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458));
-                this.tCLINPRoaT.Text = value ?? this.tCLINPRoaT.Text;
+                this.txtDisplayInterval.Text = value ?? this.txtDisplayInterval.Text;
                 value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226));
                 // bool.Parse accepts only true or false, ignoring case; anything else throws and
                 // stops the remaining loading.
-                this.VOtI6J3o6m.Checked = value == null ? this.VOtI6J3o6m.Checked : bool.Parse(value);
+                this.chkDisplayOption.Checked = value == null ? this.chkDisplayOption.Checked : bool.Parse(value);
 
                 node = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29242));
                 if (node != null)

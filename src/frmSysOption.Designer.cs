@@ -5,24 +5,24 @@ namespace LuckyDraw
         private System.Windows.Forms.TabPage photoTab;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox cKXIqtltjP;
+        private System.Windows.Forms.TextBox txtDisplayText1;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox jd7IHO9E4j;
+        private System.Windows.Forms.TextBox txtDisplayNumber1;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.TextBox J6XILp4GD0;
+        private System.Windows.Forms.TextBox txtDisplayNumber2;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.TextBox EqbIyrIlZf;
+        private System.Windows.Forms.TextBox txtDisplayText2;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.TextBox ExXIrciqZJ;
+        private System.Windows.Forms.TextBox txtDisplayText3;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.TextBox tCLINPRoaT;
-        private System.Windows.Forms.CheckBox VOtI6J3o6m;
+        private System.Windows.Forms.TextBox txtDisplayInterval;
+        private System.Windows.Forms.CheckBox chkDisplayOption;
         private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.ComboBox iOyV4PYvAH;
-        private System.Windows.Forms.CheckBox apOjiSXljn;
-        private System.Windows.Forms.TextBox SUXIkhcbva;
-        private System.Windows.Forms.CheckBox LbPIYG4Brn;
-        private System.Windows.Forms.TextBox jmUIsIjeDV;
+        private System.Windows.Forms.ComboBox cboImageDisplayMode;
+        private System.Windows.Forms.CheckBox chkDisplayText4Enabled;
+        private System.Windows.Forms.TextBox txtDisplayText4;
+        private System.Windows.Forms.CheckBox chkDisplayText5Enabled;
+        private System.Windows.Forms.TextBox txtDisplayText5;
         private System.Windows.Forms.CheckBox hdOj68dbvI;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.TextBox UgYjdO2BAp;
@@ -129,24 +129,24 @@ namespace LuckyDraw
             this.titleTextBox = new System.Windows.Forms.TextBox();
             this.infoLabel = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.cKXIqtltjP = new System.Windows.Forms.TextBox();
+            this.txtDisplayText1 = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.jd7IHO9E4j = new System.Windows.Forms.TextBox();
+            this.txtDisplayNumber1 = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.J6XILp4GD0 = new System.Windows.Forms.TextBox();
+            this.txtDisplayNumber2 = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.EqbIyrIlZf = new System.Windows.Forms.TextBox();
+            this.txtDisplayText2 = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.ExXIrciqZJ = new System.Windows.Forms.TextBox();
+            this.txtDisplayText3 = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.tCLINPRoaT = new System.Windows.Forms.TextBox();
-            this.VOtI6J3o6m = new System.Windows.Forms.CheckBox();
+            this.txtDisplayInterval = new System.Windows.Forms.TextBox();
+            this.chkDisplayOption = new System.Windows.Forms.CheckBox();
             this.label8 = new System.Windows.Forms.Label();
-            this.iOyV4PYvAH = new System.Windows.Forms.ComboBox();
-            this.apOjiSXljn = new System.Windows.Forms.CheckBox();
-            this.SUXIkhcbva = new System.Windows.Forms.TextBox();
-            this.LbPIYG4Brn = new System.Windows.Forms.CheckBox();
-            this.jmUIsIjeDV = new System.Windows.Forms.TextBox();
+            this.cboImageDisplayMode = new System.Windows.Forms.ComboBox();
+            this.chkDisplayText4Enabled = new System.Windows.Forms.CheckBox();
+            this.txtDisplayText4 = new System.Windows.Forms.TextBox();
+            this.chkDisplayText5Enabled = new System.Windows.Forms.CheckBox();
+            this.txtDisplayText5 = new System.Windows.Forms.TextBox();
             this.hdOj68dbvI = new System.Windows.Forms.CheckBox();
             this.label9 = new System.Windows.Forms.Label();
             this.UgYjdO2BAp = new System.Windows.Forms.TextBox();
@@ -292,24 +292,24 @@ namespace LuckyDraw
             // displayTab
             // 
             this.displayTab.Controls.Add(this.label2);
-            this.displayTab.Controls.Add(this.cKXIqtltjP);
+            this.displayTab.Controls.Add(this.txtDisplayText1);
             this.displayTab.Controls.Add(this.label3);
-            this.displayTab.Controls.Add(this.jd7IHO9E4j);
+            this.displayTab.Controls.Add(this.txtDisplayNumber1);
             this.displayTab.Controls.Add(this.label4);
-            this.displayTab.Controls.Add(this.J6XILp4GD0);
+            this.displayTab.Controls.Add(this.txtDisplayNumber2);
             this.displayTab.Controls.Add(this.label5);
-            this.displayTab.Controls.Add(this.EqbIyrIlZf);
+            this.displayTab.Controls.Add(this.txtDisplayText2);
             this.displayTab.Controls.Add(this.label6);
-            this.displayTab.Controls.Add(this.ExXIrciqZJ);
+            this.displayTab.Controls.Add(this.txtDisplayText3);
             this.displayTab.Controls.Add(this.label7);
-            this.displayTab.Controls.Add(this.tCLINPRoaT);
-            this.displayTab.Controls.Add(this.VOtI6J3o6m);
+            this.displayTab.Controls.Add(this.txtDisplayInterval);
+            this.displayTab.Controls.Add(this.chkDisplayOption);
             this.displayTab.Controls.Add(this.label8);
-            this.displayTab.Controls.Add(this.iOyV4PYvAH);
-            this.displayTab.Controls.Add(this.apOjiSXljn);
-            this.displayTab.Controls.Add(this.SUXIkhcbva);
-            this.displayTab.Controls.Add(this.LbPIYG4Brn);
-            this.displayTab.Controls.Add(this.jmUIsIjeDV);
+            this.displayTab.Controls.Add(this.cboImageDisplayMode);
+            this.displayTab.Controls.Add(this.chkDisplayText4Enabled);
+            this.displayTab.Controls.Add(this.txtDisplayText4);
+            this.displayTab.Controls.Add(this.chkDisplayText5Enabled);
+            this.displayTab.Controls.Add(this.txtDisplayText5);
             this.displayTab.Location = new System.Drawing.Point(4, 22);
             this.displayTab.Padding = new System.Windows.Forms.Padding(3);
             this.displayTab.Size = new System.Drawing.Size(596, 374);
@@ -636,12 +636,12 @@ namespace LuckyDraw
             this.label2.Name = "label2";
             this.label2.TabIndex = 0;
             // 
-            // cKXIqtltjP
+            // txtDisplayText1
             // 
-            this.cKXIqtltjP.Location = new System.Drawing.Point(160, 15);
-            this.cKXIqtltjP.Size = new System.Drawing.Size(200, 21);
-            this.cKXIqtltjP.Name = "cKXIqtltjP";
-            this.cKXIqtltjP.TabIndex = 1;
+            this.txtDisplayText1.Location = new System.Drawing.Point(160, 15);
+            this.txtDisplayText1.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText1.Name = "txtDisplayText1";
+            this.txtDisplayText1.TabIndex = 1;
             // 
             // label3
             // 
@@ -651,14 +651,14 @@ namespace LuckyDraw
             this.label3.Name = "label3";
             this.label3.TabIndex = 2;
             // 
-            // jd7IHO9E4j
+            // txtDisplayNumber1
             // 
-            this.jd7IHO9E4j.Location = new System.Drawing.Point(160, 43);
-            this.jd7IHO9E4j.Size = new System.Drawing.Size(200, 21);
-            this.jd7IHO9E4j.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.jd7IHO9E4j.Text = "0";
-            this.jd7IHO9E4j.Name = "jd7IHO9E4j";
-            this.jd7IHO9E4j.TabIndex = 3;
+            this.txtDisplayNumber1.Location = new System.Drawing.Point(160, 43);
+            this.txtDisplayNumber1.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayNumber1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.txtDisplayNumber1.Text = "0";
+            this.txtDisplayNumber1.Name = "txtDisplayNumber1";
+            this.txtDisplayNumber1.TabIndex = 3;
             // 
             // label4
             // 
@@ -668,14 +668,14 @@ namespace LuckyDraw
             this.label4.Name = "label4";
             this.label4.TabIndex = 4;
             // 
-            // J6XILp4GD0
+            // txtDisplayNumber2
             // 
-            this.J6XILp4GD0.Location = new System.Drawing.Point(160, 71);
-            this.J6XILp4GD0.Size = new System.Drawing.Size(200, 21);
-            this.J6XILp4GD0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.J6XILp4GD0.Text = "0";
-            this.J6XILp4GD0.Name = "J6XILp4GD0";
-            this.J6XILp4GD0.TabIndex = 5;
+            this.txtDisplayNumber2.Location = new System.Drawing.Point(160, 71);
+            this.txtDisplayNumber2.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayNumber2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.txtDisplayNumber2.Text = "0";
+            this.txtDisplayNumber2.Name = "txtDisplayNumber2";
+            this.txtDisplayNumber2.TabIndex = 5;
             // 
             // label5
             // 
@@ -685,12 +685,12 @@ namespace LuckyDraw
             this.label5.Name = "label5";
             this.label5.TabIndex = 6;
             // 
-            // EqbIyrIlZf
+            // txtDisplayText2
             // 
-            this.EqbIyrIlZf.Location = new System.Drawing.Point(160, 99);
-            this.EqbIyrIlZf.Size = new System.Drawing.Size(200, 21);
-            this.EqbIyrIlZf.Name = "EqbIyrIlZf";
-            this.EqbIyrIlZf.TabIndex = 7;
+            this.txtDisplayText2.Location = new System.Drawing.Point(160, 99);
+            this.txtDisplayText2.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText2.Name = "txtDisplayText2";
+            this.txtDisplayText2.TabIndex = 7;
             // 
             // label6
             // 
@@ -700,12 +700,12 @@ namespace LuckyDraw
             this.label6.Name = "label6";
             this.label6.TabIndex = 8;
             // 
-            // ExXIrciqZJ
+            // txtDisplayText3
             // 
-            this.ExXIrciqZJ.Location = new System.Drawing.Point(160, 127);
-            this.ExXIrciqZJ.Size = new System.Drawing.Size(200, 21);
-            this.ExXIrciqZJ.Name = "ExXIrciqZJ";
-            this.ExXIrciqZJ.TabIndex = 9;
+            this.txtDisplayText3.Location = new System.Drawing.Point(160, 127);
+            this.txtDisplayText3.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText3.Name = "txtDisplayText3";
+            this.txtDisplayText3.TabIndex = 9;
             // 
             // label7
             // 
@@ -715,21 +715,21 @@ namespace LuckyDraw
             this.label7.Name = "label7";
             this.label7.TabIndex = 10;
             // 
-            // tCLINPRoaT
+            // txtDisplayInterval
             // 
-            this.tCLINPRoaT.Location = new System.Drawing.Point(160, 155);
-            this.tCLINPRoaT.Size = new System.Drawing.Size(200, 21);
-            this.tCLINPRoaT.Name = "tCLINPRoaT";
-            this.tCLINPRoaT.TabIndex = 11;
+            this.txtDisplayInterval.Location = new System.Drawing.Point(160, 155);
+            this.txtDisplayInterval.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayInterval.Name = "txtDisplayInterval";
+            this.txtDisplayInterval.TabIndex = 11;
             // 
-            // VOtI6J3o6m
+            // chkDisplayOption
             // 
-            this.VOtI6J3o6m.AutoSize = true;
-            this.VOtI6J3o6m.Location = new System.Drawing.Point(15, 183);
-            this.VOtI6J3o6m.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226);
-            this.VOtI6J3o6m.UseVisualStyleBackColor = true;
-            this.VOtI6J3o6m.Name = "VOtI6J3o6m";
-            this.VOtI6J3o6m.TabIndex = 12;
+            this.chkDisplayOption.AutoSize = true;
+            this.chkDisplayOption.Location = new System.Drawing.Point(15, 183);
+            this.chkDisplayOption.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226);
+            this.chkDisplayOption.UseVisualStyleBackColor = true;
+            this.chkDisplayOption.Name = "chkDisplayOption";
+            this.chkDisplayOption.TabIndex = 12;
             // 
             // label8
             // 
@@ -739,47 +739,47 @@ namespace LuckyDraw
             this.label8.Name = "label8";
             this.label8.TabIndex = 13;
             // 
-            // iOyV4PYvAH
+            // cboImageDisplayMode
             // 
-            this.iOyV4PYvAH.FormattingEnabled = true;
-            this.iOyV4PYvAH.Location = new System.Drawing.Point(160, 220);
-            this.iOyV4PYvAH.Size = new System.Drawing.Size(200, 20);
-            this.iOyV4PYvAH.Name = "iOyV4PYvAH";
-            this.iOyV4PYvAH.TabIndex = 14;
+            this.cboImageDisplayMode.FormattingEnabled = true;
+            this.cboImageDisplayMode.Location = new System.Drawing.Point(160, 220);
+            this.cboImageDisplayMode.Size = new System.Drawing.Size(200, 20);
+            this.cboImageDisplayMode.Name = "cboImageDisplayMode";
+            this.cboImageDisplayMode.TabIndex = 14;
             // 
-            // apOjiSXljn
+            // chkDisplayText4Enabled
             // 
-            this.apOjiSXljn.AutoSize = true;
-            this.apOjiSXljn.Location = new System.Drawing.Point(15, 252);
-            this.apOjiSXljn.Text = "启用";
-            this.apOjiSXljn.UseVisualStyleBackColor = true;
-            this.apOjiSXljn.CheckedChanged += new System.EventHandler(this.SQ70m2X04u);
-            this.apOjiSXljn.Name = "apOjiSXljn";
-            this.apOjiSXljn.TabIndex = 15;
+            this.chkDisplayText4Enabled.AutoSize = true;
+            this.chkDisplayText4Enabled.Location = new System.Drawing.Point(15, 252);
+            this.chkDisplayText4Enabled.Text = "启用";
+            this.chkDisplayText4Enabled.UseVisualStyleBackColor = true;
+            this.chkDisplayText4Enabled.CheckedChanged += new System.EventHandler(this.SQ70m2X04u);
+            this.chkDisplayText4Enabled.Name = "chkDisplayText4Enabled";
+            this.chkDisplayText4Enabled.TabIndex = 15;
             // 
-            // SUXIkhcbva
+            // txtDisplayText4
             // 
-            this.SUXIkhcbva.Location = new System.Drawing.Point(160, 250);
-            this.SUXIkhcbva.Size = new System.Drawing.Size(200, 21);
-            this.SUXIkhcbva.Name = "SUXIkhcbva";
-            this.SUXIkhcbva.TabIndex = 16;
+            this.txtDisplayText4.Location = new System.Drawing.Point(160, 250);
+            this.txtDisplayText4.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText4.Name = "txtDisplayText4";
+            this.txtDisplayText4.TabIndex = 16;
             // 
-            // LbPIYG4Brn
+            // chkDisplayText5Enabled
             // 
-            this.LbPIYG4Brn.AutoSize = true;
-            this.LbPIYG4Brn.Location = new System.Drawing.Point(15, 280);
-            this.LbPIYG4Brn.Text = "启用";
-            this.LbPIYG4Brn.UseVisualStyleBackColor = true;
-            this.LbPIYG4Brn.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
-            this.LbPIYG4Brn.Name = "LbPIYG4Brn";
-            this.LbPIYG4Brn.TabIndex = 17;
+            this.chkDisplayText5Enabled.AutoSize = true;
+            this.chkDisplayText5Enabled.Location = new System.Drawing.Point(15, 280);
+            this.chkDisplayText5Enabled.Text = "启用";
+            this.chkDisplayText5Enabled.UseVisualStyleBackColor = true;
+            this.chkDisplayText5Enabled.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
+            this.chkDisplayText5Enabled.Name = "chkDisplayText5Enabled";
+            this.chkDisplayText5Enabled.TabIndex = 17;
             // 
-            // jmUIsIjeDV
+            // txtDisplayText5
             // 
-            this.jmUIsIjeDV.Location = new System.Drawing.Point(160, 278);
-            this.jmUIsIjeDV.Size = new System.Drawing.Size(200, 21);
-            this.jmUIsIjeDV.Name = "jmUIsIjeDV";
-            this.jmUIsIjeDV.TabIndex = 18;
+            this.txtDisplayText5.Location = new System.Drawing.Point(160, 278);
+            this.txtDisplayText5.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText5.Name = "txtDisplayText5";
+            this.txtDisplayText5.TabIndex = 18;
             // 
             // hdOj68dbvI
             // 
