@@ -26,11 +26,11 @@ namespace LuckyDraw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void kAf0pspEh2()
         {
-            this.lJJjG64gKN.Items.Clear();
-            this.lJJjG64gKN.Items.Add(new ListItem(1, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29100)));
-            this.lJJjG64gKN.Items.Add(new ListItem(2, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29110)));
-            this.lJJjG64gKN.Items.Add(new ListItem(4, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29118)));
-            this.lJJjG64gKN.Items.Add(new ListItem(5, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29130)));
+            this.cboPhotoSizeMode.Items.Clear();
+            this.cboPhotoSizeMode.Items.Add(new ListItem(1, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29100)));
+            this.cboPhotoSizeMode.Items.Add(new ListItem(2, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29110)));
+            this.cboPhotoSizeMode.Items.Add(new ListItem(4, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29118)));
+            this.cboPhotoSizeMode.Items.Add(new ListItem(5, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29130)));
             // Text is set before and after refilling the second list, so the value it finally
             // shows is 2, not 1.
             this.cboImageDisplayMode.Text = 1.ToString();
@@ -116,26 +116,26 @@ namespace LuckyDraw
                 // keep whatever they held.
                 if (MainConfigs.Config.PrivacySet.Enabled)
                 {
-                    this.hdOj68dbvI.Checked = MainConfigs.Config.PrivacySet.Enabled;
-                    this.UgYjdO2BAp.Text = MainConfigs.Config.PrivacySet.StartPosition.ToString();
-                    this.GqWjasWtTb.Text = MainConfigs.Config.PrivacySet.Counts.ToString();
-                    this.MwLjPOoX0V.Text = MainConfigs.Config.PrivacySet.PrivacyChar.ToString();
+                    this.chkPrivacy.Checked = MainConfigs.Config.PrivacySet.Enabled;
+                    this.txtPrivacyStartPosition.Text = MainConfigs.Config.PrivacySet.StartPosition.ToString();
+                    this.txtPrivacyCounts.Text = MainConfigs.Config.PrivacySet.Counts.ToString();
+                    this.txtPrivacyChar.Text = MainConfigs.Config.PrivacySet.PrivacyChar.ToString();
                 }
 
                 // Assigning a Value outside the control's Minimum or Maximum throws
                 // ArgumentOutOfRangeException, which ends loading here.
-                this.kAEjE08ZLc.Value = MainConfigs.Config.PhotoInfo.Width;
-                this.Mc6jofdWn0.Value = (decimal) MainConfigs.Config.PhotoInfo.PhotoDrawToolTime;
-                this.QMLjnYypZd.Checked = MainConfigs.Config.PhotoInfo.Enable;
-                this.caRjkhtUTQ.Value = MainConfigs.Config.PhotoInfo.Height;
+                this.nudPhotoWidth.Value = MainConfigs.Config.PhotoInfo.Width;
+                this.nudPhotoDrawTime.Value = (decimal) MainConfigs.Config.PhotoInfo.PhotoDrawToolTime;
+                this.chkPhotoEnable.Checked = MainConfigs.Config.PhotoInfo.Enable;
+                this.nudPhotoHeight.Value = MainConfigs.Config.PhotoInfo.Height;
                 // Selects the entry whose key matches the stored size mode, passing 4 as the
                 // fallback key.
-                ComboBoxPro.SetSelected(this.lJJjG64gKN, ((int) MainConfigs.Config.PhotoInfo.SizeMode).ToString(), 4.ToString());
-                this.TXFjxZmaTE.Checked = MainConfigs.Config.IsPhotoDraw;
-                this.hEPjsVuEHL.Enabled = MainConfigs.Config.IsPhotoDraw;
-                this.Lb7jQ4HOHl.Checked = MainConfigs.Config.PhotoInfo.MinWidthEnable;
-                this.amAjbCZZE4.Value = MainConfigs.Config.PhotoInfo.MinWidth;
-                this.amAjbCZZE4.Enabled = MainConfigs.Config.PhotoInfo.MinWidthEnable;
+                ComboBoxPro.SetSelected(this.cboPhotoSizeMode, ((int) MainConfigs.Config.PhotoInfo.SizeMode).ToString(), 4.ToString());
+                this.chkPhotoDraw.Checked = MainConfigs.Config.IsPhotoDraw;
+                this.grpPhotoSettings.Enabled = MainConfigs.Config.IsPhotoDraw;
+                this.chkPhotoMinWidth.Checked = MainConfigs.Config.PhotoInfo.MinWidthEnable;
+                this.nudPhotoMinWidth.Value = MainConfigs.Config.PhotoInfo.MinWidth;
+                this.nudPhotoMinWidth.Enabled = MainConfigs.Config.PhotoInfo.MinWidthEnable;
             }
             catch (Exception exception)
             {

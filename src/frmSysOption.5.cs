@@ -28,17 +28,17 @@ namespace LuckyDraw
 		}
 		private void chkExtraFields_CheckedChanged(object b, EventArgs e)
 		{
-			this.UgYjdO2BAp.Enabled = this.hdOj68dbvI.Checked;
-			this.GqWjasWtTb.Enabled = this.hdOj68dbvI.Checked;
-			this.MwLjPOoX0V.Enabled = this.hdOj68dbvI.Checked;
+			this.txtPrivacyStartPosition.Enabled = this.chkPrivacy.Checked;
+			this.txtPrivacyCounts.Enabled = this.chkPrivacy.Checked;
+			this.txtPrivacyChar.Enabled = this.chkPrivacy.Checked;
 		}
 		private void chkGroup_CheckedChanged(object b, EventArgs e)
 		{
-			this.hEPjsVuEHL.Enabled = this.TXFjxZmaTE.Checked;
+			this.grpPhotoSettings.Enabled = this.chkPhotoDraw.Checked;
 		}
 		private void chkNumber_CheckedChanged(object b, EventArgs e)
 		{
-			this.amAjbCZZE4.Enabled = this.Lb7jQ4HOHl.Checked;
+			this.nudPhotoMinWidth.Enabled = this.chkPhotoMinWidth.Checked;
 		}
 	}
 }

@@ -23,26 +23,26 @@ namespace LuckyDraw
         private System.Windows.Forms.TextBox txtDisplayText4;
         private System.Windows.Forms.CheckBox chkDisplayText5Enabled;
         private System.Windows.Forms.TextBox txtDisplayText5;
-        private System.Windows.Forms.CheckBox hdOj68dbvI;
+        private System.Windows.Forms.CheckBox chkPrivacy;
         private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.TextBox UgYjdO2BAp;
+        private System.Windows.Forms.TextBox txtPrivacyStartPosition;
         private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.TextBox GqWjasWtTb;
+        private System.Windows.Forms.TextBox txtPrivacyCounts;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.TextBox MwLjPOoX0V;
-        private System.Windows.Forms.CheckBox TXFjxZmaTE;
-        private System.Windows.Forms.GroupBox hEPjsVuEHL;
+        private System.Windows.Forms.TextBox txtPrivacyChar;
+        private System.Windows.Forms.CheckBox chkPhotoDraw;
+        private System.Windows.Forms.GroupBox grpPhotoSettings;
         private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.NumericUpDown kAEjE08ZLc;
+        private System.Windows.Forms.NumericUpDown nudPhotoWidth;
         private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.NumericUpDown caRjkhtUTQ;
+        private System.Windows.Forms.NumericUpDown nudPhotoHeight;
         private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.ComboBox lJJjG64gKN;
-        private System.Windows.Forms.CheckBox QMLjnYypZd;
+        private System.Windows.Forms.ComboBox cboPhotoSizeMode;
+        private System.Windows.Forms.CheckBox chkPhotoEnable;
         private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.NumericUpDown Mc6jofdWn0;
-        private System.Windows.Forms.CheckBox Lb7jQ4HOHl;
-        private System.Windows.Forms.NumericUpDown amAjbCZZE4;
+        private System.Windows.Forms.NumericUpDown nudPhotoDrawTime;
+        private System.Windows.Forms.CheckBox chkPhotoMinWidth;
+        private System.Windows.Forms.NumericUpDown nudPhotoMinWidth;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.ComboBox ySc0ocj2iD;
         private System.Windows.Forms.Button btnAddImage1;
@@ -147,26 +147,26 @@ namespace LuckyDraw
             this.txtDisplayText4 = new System.Windows.Forms.TextBox();
             this.chkDisplayText5Enabled = new System.Windows.Forms.CheckBox();
             this.txtDisplayText5 = new System.Windows.Forms.TextBox();
-            this.hdOj68dbvI = new System.Windows.Forms.CheckBox();
+            this.chkPrivacy = new System.Windows.Forms.CheckBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.UgYjdO2BAp = new System.Windows.Forms.TextBox();
+            this.txtPrivacyStartPosition = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
-            this.GqWjasWtTb = new System.Windows.Forms.TextBox();
+            this.txtPrivacyCounts = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
-            this.MwLjPOoX0V = new System.Windows.Forms.TextBox();
-            this.TXFjxZmaTE = new System.Windows.Forms.CheckBox();
-            this.hEPjsVuEHL = new System.Windows.Forms.GroupBox();
+            this.txtPrivacyChar = new System.Windows.Forms.TextBox();
+            this.chkPhotoDraw = new System.Windows.Forms.CheckBox();
+            this.grpPhotoSettings = new System.Windows.Forms.GroupBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.kAEjE08ZLc = new System.Windows.Forms.NumericUpDown();
+            this.nudPhotoWidth = new System.Windows.Forms.NumericUpDown();
             this.label13 = new System.Windows.Forms.Label();
-            this.caRjkhtUTQ = new System.Windows.Forms.NumericUpDown();
+            this.nudPhotoHeight = new System.Windows.Forms.NumericUpDown();
             this.label14 = new System.Windows.Forms.Label();
-            this.lJJjG64gKN = new System.Windows.Forms.ComboBox();
-            this.QMLjnYypZd = new System.Windows.Forms.CheckBox();
+            this.cboPhotoSizeMode = new System.Windows.Forms.ComboBox();
+            this.chkPhotoEnable = new System.Windows.Forms.CheckBox();
             this.label15 = new System.Windows.Forms.Label();
-            this.Mc6jofdWn0 = new System.Windows.Forms.NumericUpDown();
-            this.Lb7jQ4HOHl = new System.Windows.Forms.CheckBox();
-            this.amAjbCZZE4 = new System.Windows.Forms.NumericUpDown();
+            this.nudPhotoDrawTime = new System.Windows.Forms.NumericUpDown();
+            this.chkPhotoMinWidth = new System.Windows.Forms.CheckBox();
+            this.nudPhotoMinWidth = new System.Windows.Forms.NumericUpDown();
             this.label16 = new System.Windows.Forms.Label();
             this.ySc0ocj2iD = new System.Windows.Forms.ComboBox();
             this.btnAddImage1 = new System.Windows.Forms.Button();
@@ -234,11 +234,11 @@ namespace LuckyDraw
             this.audioTab.SuspendLayout();
             this.advancedTab.SuspendLayout();
             this.aboutTab.SuspendLayout();
-            this.hEPjsVuEHL.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.kAEjE08ZLc)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.caRjkhtUTQ)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.Mc6jofdWn0)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.amAjbCZZE4)).BeginInit();
+            this.grpPhotoSettings.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoWidth)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoHeight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoDrawTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoMinWidth)).BeginInit();
             this.SuspendLayout();
             // 
             // optionTabs
@@ -320,15 +320,15 @@ namespace LuckyDraw
             // 
             // photoTab
             // 
-            this.photoTab.Controls.Add(this.hdOj68dbvI);
+            this.photoTab.Controls.Add(this.chkPrivacy);
             this.photoTab.Controls.Add(this.label9);
-            this.photoTab.Controls.Add(this.UgYjdO2BAp);
+            this.photoTab.Controls.Add(this.txtPrivacyStartPosition);
             this.photoTab.Controls.Add(this.label10);
-            this.photoTab.Controls.Add(this.GqWjasWtTb);
+            this.photoTab.Controls.Add(this.txtPrivacyCounts);
             this.photoTab.Controls.Add(this.label11);
-            this.photoTab.Controls.Add(this.MwLjPOoX0V);
-            this.photoTab.Controls.Add(this.TXFjxZmaTE);
-            this.photoTab.Controls.Add(this.hEPjsVuEHL);
+            this.photoTab.Controls.Add(this.txtPrivacyChar);
+            this.photoTab.Controls.Add(this.chkPhotoDraw);
+            this.photoTab.Controls.Add(this.grpPhotoSettings);
             this.photoTab.Location = new System.Drawing.Point(4, 22);
             this.photoTab.Padding = new System.Windows.Forms.Padding(3);
             this.photoTab.Size = new System.Drawing.Size(596, 374);
@@ -781,15 +781,15 @@ namespace LuckyDraw
             this.txtDisplayText5.Name = "txtDisplayText5";
             this.txtDisplayText5.TabIndex = 18;
             // 
-            // hdOj68dbvI
+            // chkPrivacy
             // 
-            this.hdOj68dbvI.AutoSize = true;
-            this.hdOj68dbvI.Location = new System.Drawing.Point(15, 15);
-            this.hdOj68dbvI.Text = "隐私保护";
-            this.hdOj68dbvI.UseVisualStyleBackColor = true;
-            this.hdOj68dbvI.CheckedChanged += new System.EventHandler(this.chkExtraFields_CheckedChanged);
-            this.hdOj68dbvI.Name = "hdOj68dbvI";
-            this.hdOj68dbvI.TabIndex = 0;
+            this.chkPrivacy.AutoSize = true;
+            this.chkPrivacy.Location = new System.Drawing.Point(15, 15);
+            this.chkPrivacy.Text = "隐私保护";
+            this.chkPrivacy.UseVisualStyleBackColor = true;
+            this.chkPrivacy.CheckedChanged += new System.EventHandler(this.chkExtraFields_CheckedChanged);
+            this.chkPrivacy.Name = "chkPrivacy";
+            this.chkPrivacy.TabIndex = 0;
             // 
             // label9
             // 
@@ -799,14 +799,14 @@ namespace LuckyDraw
             this.label9.Name = "label9";
             this.label9.TabIndex = 1;
             // 
-            // UgYjdO2BAp
+            // txtPrivacyStartPosition
             // 
-            this.UgYjdO2BAp.Location = new System.Drawing.Point(90, 43);
-            this.UgYjdO2BAp.Size = new System.Drawing.Size(60, 21);
-            this.UgYjdO2BAp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
-            this.UgYjdO2BAp.Text = "0";
-            this.UgYjdO2BAp.Name = "UgYjdO2BAp";
-            this.UgYjdO2BAp.TabIndex = 2;
+            this.txtPrivacyStartPosition.Location = new System.Drawing.Point(90, 43);
+            this.txtPrivacyStartPosition.Size = new System.Drawing.Size(60, 21);
+            this.txtPrivacyStartPosition.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
+            this.txtPrivacyStartPosition.Text = "0";
+            this.txtPrivacyStartPosition.Name = "txtPrivacyStartPosition";
+            this.txtPrivacyStartPosition.TabIndex = 2;
             // 
             // label10
             // 
@@ -816,14 +816,14 @@ namespace LuckyDraw
             this.label10.Name = "label10";
             this.label10.TabIndex = 3;
             // 
-            // GqWjasWtTb
+            // txtPrivacyCounts
             // 
-            this.GqWjasWtTb.Location = new System.Drawing.Point(245, 43);
-            this.GqWjasWtTb.Size = new System.Drawing.Size(60, 21);
-            this.GqWjasWtTb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
-            this.GqWjasWtTb.Text = "0";
-            this.GqWjasWtTb.Name = "GqWjasWtTb";
-            this.GqWjasWtTb.TabIndex = 4;
+            this.txtPrivacyCounts.Location = new System.Drawing.Point(245, 43);
+            this.txtPrivacyCounts.Size = new System.Drawing.Size(60, 21);
+            this.txtPrivacyCounts.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
+            this.txtPrivacyCounts.Text = "0";
+            this.txtPrivacyCounts.Name = "txtPrivacyCounts";
+            this.txtPrivacyCounts.TabIndex = 4;
             // 
             // label11
             // 
@@ -833,43 +833,43 @@ namespace LuckyDraw
             this.label11.Name = "label11";
             this.label11.TabIndex = 5;
             // 
-            // MwLjPOoX0V
+            // txtPrivacyChar
             // 
-            this.MwLjPOoX0V.Location = new System.Drawing.Point(400, 43);
-            this.MwLjPOoX0V.Size = new System.Drawing.Size(40, 21);
-            this.MwLjPOoX0V.MaxLength = 1;
-            this.MwLjPOoX0V.Text = "*";
-            this.MwLjPOoX0V.Name = "MwLjPOoX0V";
-            this.MwLjPOoX0V.TabIndex = 6;
+            this.txtPrivacyChar.Location = new System.Drawing.Point(400, 43);
+            this.txtPrivacyChar.Size = new System.Drawing.Size(40, 21);
+            this.txtPrivacyChar.MaxLength = 1;
+            this.txtPrivacyChar.Text = "*";
+            this.txtPrivacyChar.Name = "txtPrivacyChar";
+            this.txtPrivacyChar.TabIndex = 6;
             // 
-            // TXFjxZmaTE
+            // chkPhotoDraw
             // 
-            this.TXFjxZmaTE.AutoSize = true;
-            this.TXFjxZmaTE.Location = new System.Drawing.Point(15, 85);
-            this.TXFjxZmaTE.Text = "照片抽奖";
-            this.TXFjxZmaTE.UseVisualStyleBackColor = true;
-            this.TXFjxZmaTE.CheckedChanged += new System.EventHandler(this.chkGroup_CheckedChanged);
-            this.TXFjxZmaTE.Name = "TXFjxZmaTE";
-            this.TXFjxZmaTE.TabIndex = 7;
+            this.chkPhotoDraw.AutoSize = true;
+            this.chkPhotoDraw.Location = new System.Drawing.Point(15, 85);
+            this.chkPhotoDraw.Text = "照片抽奖";
+            this.chkPhotoDraw.UseVisualStyleBackColor = true;
+            this.chkPhotoDraw.CheckedChanged += new System.EventHandler(this.chkGroup_CheckedChanged);
+            this.chkPhotoDraw.Name = "chkPhotoDraw";
+            this.chkPhotoDraw.TabIndex = 7;
             // 
-            // hEPjsVuEHL
+            // grpPhotoSettings
             // 
-            this.hEPjsVuEHL.Controls.Add(this.label12);
-            this.hEPjsVuEHL.Controls.Add(this.kAEjE08ZLc);
-            this.hEPjsVuEHL.Controls.Add(this.label13);
-            this.hEPjsVuEHL.Controls.Add(this.caRjkhtUTQ);
-            this.hEPjsVuEHL.Controls.Add(this.label14);
-            this.hEPjsVuEHL.Controls.Add(this.lJJjG64gKN);
-            this.hEPjsVuEHL.Controls.Add(this.QMLjnYypZd);
-            this.hEPjsVuEHL.Controls.Add(this.label15);
-            this.hEPjsVuEHL.Controls.Add(this.Mc6jofdWn0);
-            this.hEPjsVuEHL.Controls.Add(this.Lb7jQ4HOHl);
-            this.hEPjsVuEHL.Controls.Add(this.amAjbCZZE4);
-            this.hEPjsVuEHL.Location = new System.Drawing.Point(15, 110);
-            this.hEPjsVuEHL.Size = new System.Drawing.Size(560, 180);
-            this.hEPjsVuEHL.Text = "照片设置";
-            this.hEPjsVuEHL.Name = "hEPjsVuEHL";
-            this.hEPjsVuEHL.TabIndex = 8;
+            this.grpPhotoSettings.Controls.Add(this.label12);
+            this.grpPhotoSettings.Controls.Add(this.nudPhotoWidth);
+            this.grpPhotoSettings.Controls.Add(this.label13);
+            this.grpPhotoSettings.Controls.Add(this.nudPhotoHeight);
+            this.grpPhotoSettings.Controls.Add(this.label14);
+            this.grpPhotoSettings.Controls.Add(this.cboPhotoSizeMode);
+            this.grpPhotoSettings.Controls.Add(this.chkPhotoEnable);
+            this.grpPhotoSettings.Controls.Add(this.label15);
+            this.grpPhotoSettings.Controls.Add(this.nudPhotoDrawTime);
+            this.grpPhotoSettings.Controls.Add(this.chkPhotoMinWidth);
+            this.grpPhotoSettings.Controls.Add(this.nudPhotoMinWidth);
+            this.grpPhotoSettings.Location = new System.Drawing.Point(15, 110);
+            this.grpPhotoSettings.Size = new System.Drawing.Size(560, 180);
+            this.grpPhotoSettings.Text = "照片设置";
+            this.grpPhotoSettings.Name = "grpPhotoSettings";
+            this.grpPhotoSettings.TabIndex = 8;
             // 
             // label12
             // 
@@ -879,14 +879,14 @@ namespace LuckyDraw
             this.label12.Name = "label12";
             this.label12.TabIndex = 0;
             // 
-            // kAEjE08ZLc
+            // nudPhotoWidth
             // 
-            this.kAEjE08ZLc.Location = new System.Drawing.Point(90, 25);
-            this.kAEjE08ZLc.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
-            this.kAEjE08ZLc.Size = new System.Drawing.Size(80, 21);
-            this.kAEjE08ZLc.Value = new decimal(new int[] { 120, 0, 0, 0 });
-            this.kAEjE08ZLc.Name = "kAEjE08ZLc";
-            this.kAEjE08ZLc.TabIndex = 1;
+            this.nudPhotoWidth.Location = new System.Drawing.Point(90, 25);
+            this.nudPhotoWidth.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.nudPhotoWidth.Size = new System.Drawing.Size(80, 21);
+            this.nudPhotoWidth.Value = new decimal(new int[] { 120, 0, 0, 0 });
+            this.nudPhotoWidth.Name = "nudPhotoWidth";
+            this.nudPhotoWidth.TabIndex = 1;
             // 
             // label13
             // 
@@ -896,14 +896,14 @@ namespace LuckyDraw
             this.label13.Name = "label13";
             this.label13.TabIndex = 2;
             // 
-            // caRjkhtUTQ
+            // nudPhotoHeight
             // 
-            this.caRjkhtUTQ.Location = new System.Drawing.Point(275, 25);
-            this.caRjkhtUTQ.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
-            this.caRjkhtUTQ.Size = new System.Drawing.Size(80, 21);
-            this.caRjkhtUTQ.Value = new decimal(new int[] { 150, 0, 0, 0 });
-            this.caRjkhtUTQ.Name = "caRjkhtUTQ";
-            this.caRjkhtUTQ.TabIndex = 3;
+            this.nudPhotoHeight.Location = new System.Drawing.Point(275, 25);
+            this.nudPhotoHeight.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.nudPhotoHeight.Size = new System.Drawing.Size(80, 21);
+            this.nudPhotoHeight.Value = new decimal(new int[] { 150, 0, 0, 0 });
+            this.nudPhotoHeight.Name = "nudPhotoHeight";
+            this.nudPhotoHeight.TabIndex = 3;
             // 
             // label14
             // 
@@ -913,23 +913,23 @@ namespace LuckyDraw
             this.label14.Name = "label14";
             this.label14.TabIndex = 4;
             // 
-            // lJJjG64gKN
+            // cboPhotoSizeMode
             // 
-            this.lJJjG64gKN.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.lJJjG64gKN.FormattingEnabled = true;
-            this.lJJjG64gKN.Location = new System.Drawing.Point(90, 58);
-            this.lJJjG64gKN.Size = new System.Drawing.Size(150, 20);
-            this.lJJjG64gKN.Name = "lJJjG64gKN";
-            this.lJJjG64gKN.TabIndex = 5;
+            this.cboPhotoSizeMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboPhotoSizeMode.FormattingEnabled = true;
+            this.cboPhotoSizeMode.Location = new System.Drawing.Point(90, 58);
+            this.cboPhotoSizeMode.Size = new System.Drawing.Size(150, 20);
+            this.cboPhotoSizeMode.Name = "cboPhotoSizeMode";
+            this.cboPhotoSizeMode.TabIndex = 5;
             // 
-            // QMLjnYypZd
+            // chkPhotoEnable
             // 
-            this.QMLjnYypZd.AutoSize = true;
-            this.QMLjnYypZd.Location = new System.Drawing.Point(275, 58);
-            this.QMLjnYypZd.Text = "启用";
-            this.QMLjnYypZd.UseVisualStyleBackColor = true;
-            this.QMLjnYypZd.Name = "QMLjnYypZd";
-            this.QMLjnYypZd.TabIndex = 6;
+            this.chkPhotoEnable.AutoSize = true;
+            this.chkPhotoEnable.Location = new System.Drawing.Point(275, 58);
+            this.chkPhotoEnable.Text = "启用";
+            this.chkPhotoEnable.UseVisualStyleBackColor = true;
+            this.chkPhotoEnable.Name = "chkPhotoEnable";
+            this.chkPhotoEnable.TabIndex = 6;
             // 
             // label15
             // 
@@ -939,33 +939,33 @@ namespace LuckyDraw
             this.label15.Name = "label15";
             this.label15.TabIndex = 7;
             // 
-            // Mc6jofdWn0
+            // nudPhotoDrawTime
             // 
-            this.Mc6jofdWn0.Location = new System.Drawing.Point(90, 91);
-            this.Mc6jofdWn0.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
-            this.Mc6jofdWn0.Size = new System.Drawing.Size(80, 21);
-            this.Mc6jofdWn0.DecimalPlaces = 1;
-            this.Mc6jofdWn0.Name = "Mc6jofdWn0";
-            this.Mc6jofdWn0.TabIndex = 8;
+            this.nudPhotoDrawTime.Location = new System.Drawing.Point(90, 91);
+            this.nudPhotoDrawTime.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.nudPhotoDrawTime.Size = new System.Drawing.Size(80, 21);
+            this.nudPhotoDrawTime.DecimalPlaces = 1;
+            this.nudPhotoDrawTime.Name = "nudPhotoDrawTime";
+            this.nudPhotoDrawTime.TabIndex = 8;
             // 
-            // Lb7jQ4HOHl
+            // chkPhotoMinWidth
             // 
-            this.Lb7jQ4HOHl.AutoSize = true;
-            this.Lb7jQ4HOHl.Location = new System.Drawing.Point(15, 126);
-            this.Lb7jQ4HOHl.Text = "最小宽度";
-            this.Lb7jQ4HOHl.UseVisualStyleBackColor = true;
-            this.Lb7jQ4HOHl.CheckedChanged += new System.EventHandler(this.chkNumber_CheckedChanged);
-            this.Lb7jQ4HOHl.Name = "Lb7jQ4HOHl";
-            this.Lb7jQ4HOHl.TabIndex = 9;
+            this.chkPhotoMinWidth.AutoSize = true;
+            this.chkPhotoMinWidth.Location = new System.Drawing.Point(15, 126);
+            this.chkPhotoMinWidth.Text = "最小宽度";
+            this.chkPhotoMinWidth.UseVisualStyleBackColor = true;
+            this.chkPhotoMinWidth.CheckedChanged += new System.EventHandler(this.chkNumber_CheckedChanged);
+            this.chkPhotoMinWidth.Name = "chkPhotoMinWidth";
+            this.chkPhotoMinWidth.TabIndex = 9;
             // 
-            // amAjbCZZE4
+            // nudPhotoMinWidth
             // 
-            this.amAjbCZZE4.Location = new System.Drawing.Point(110, 124);
-            this.amAjbCZZE4.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
-            this.amAjbCZZE4.Size = new System.Drawing.Size(80, 21);
-            this.amAjbCZZE4.Value = new decimal(new int[] { 60, 0, 0, 0 });
-            this.amAjbCZZE4.Name = "amAjbCZZE4";
-            this.amAjbCZZE4.TabIndex = 10;
+            this.nudPhotoMinWidth.Location = new System.Drawing.Point(110, 124);
+            this.nudPhotoMinWidth.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.nudPhotoMinWidth.Size = new System.Drawing.Size(80, 21);
+            this.nudPhotoMinWidth.Value = new decimal(new int[] { 60, 0, 0, 0 });
+            this.nudPhotoMinWidth.Name = "nudPhotoMinWidth";
+            this.nudPhotoMinWidth.TabIndex = 10;
             // 
             // label16
             // 
@@ -1523,10 +1523,10 @@ namespace LuckyDraw
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.kAEjE08ZLc)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.caRjkhtUTQ)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.Mc6jofdWn0)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.amAjbCZZE4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoWidth)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoHeight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoDrawTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoMinWidth)).EndInit();
             this.optionTabs.ResumeLayout(false);
             this.generalTab.ResumeLayout(false);
             this.generalTab.PerformLayout();
@@ -1540,8 +1540,8 @@ namespace LuckyDraw
             this.advancedTab.PerformLayout();
             this.aboutTab.ResumeLayout(false);
             this.aboutTab.PerformLayout();
-            this.hEPjsVuEHL.ResumeLayout(false);
-            this.hEPjsVuEHL.PerformLayout();
+            this.grpPhotoSettings.ResumeLayout(false);
+            this.grpPhotoSettings.PerformLayout();
             this.ResumeLayout(false);
         }
     }

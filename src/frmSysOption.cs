@@ -426,28 +426,28 @@ namespace LuckyDraw
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458), this.txtDisplayInterval.Text);
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226), this.chkDisplayOption.Checked);
 
-                MainConfigs.Config.PrivacySet.Enabled = this.hdOj68dbvI.Checked;
-                MainConfigs.Config.PrivacySet.StartPosition = int.Parse(this.UgYjdO2BAp.Text);
-                MainConfigs.Config.PrivacySet.Counts = int.Parse(this.GqWjasWtTb.Text);
-                MainConfigs.Config.PrivacySet.PrivacyChar = this.MwLjPOoX0V.Text.Length > 0 ? this.MwLjPOoX0V.Text[0] : '*';
+                MainConfigs.Config.PrivacySet.Enabled = this.chkPrivacy.Checked;
+                MainConfigs.Config.PrivacySet.StartPosition = int.Parse(this.txtPrivacyStartPosition.Text);
+                MainConfigs.Config.PrivacySet.Counts = int.Parse(this.txtPrivacyCounts.Text);
+                MainConfigs.Config.PrivacySet.PrivacyChar = this.txtPrivacyChar.Text.Length > 0 ? this.txtPrivacyChar.Text[0] : '*';
                 node = XmlHelper.GetOrAddNode("PrivacySet");
                 XmlHelper.SetAttribute(node, "Enbaled", MainConfigs.Config.PrivacySet.Enabled);
                 XmlHelper.SetAttribute(node, "Position", MainConfigs.Config.PrivacySet.StartPosition);
                 XmlHelper.SetAttribute(node, "Counts", MainConfigs.Config.PrivacySet.Counts);
                 XmlHelper.SetAttribute(node, "Char", MainConfigs.Config.PrivacySet.PrivacyChar);
 
-                MainConfigs.Config.IsPhotoDraw = this.TXFjxZmaTE.Checked;
-                MainConfigs.Config.PhotoInfo.Width = (int)this.kAEjE08ZLc.Value;
-                MainConfigs.Config.PhotoInfo.Height = (int)this.caRjkhtUTQ.Value;
-                MainConfigs.Config.PhotoInfo.PhotoDrawToolTime = (double)this.Mc6jofdWn0.Value;
-                MainConfigs.Config.PhotoInfo.Enable = this.QMLjnYypZd.Checked;
+                MainConfigs.Config.IsPhotoDraw = this.chkPhotoDraw.Checked;
+                MainConfigs.Config.PhotoInfo.Width = (int)this.nudPhotoWidth.Value;
+                MainConfigs.Config.PhotoInfo.Height = (int)this.nudPhotoHeight.Value;
+                MainConfigs.Config.PhotoInfo.PhotoDrawToolTime = (double)this.nudPhotoDrawTime.Value;
+                MainConfigs.Config.PhotoInfo.Enable = this.chkPhotoEnable.Checked;
                 // The list has no selection when oWj04eWWG5 found no node to load from.
-                if (this.lJJjG64gKN.SelectedItem != null)
+                if (this.cboPhotoSizeMode.SelectedItem != null)
                 {
-                    MainConfigs.Config.PhotoInfo.SizeMode = (ImageSizeMode)int.Parse(((ListItem)this.lJJjG64gKN.SelectedItem).Value);
+                    MainConfigs.Config.PhotoInfo.SizeMode = (ImageSizeMode)int.Parse(((ListItem)this.cboPhotoSizeMode.SelectedItem).Value);
                 }
-                MainConfigs.Config.PhotoInfo.MinWidthEnable = this.Lb7jQ4HOHl.Checked;
-                MainConfigs.Config.PhotoInfo.MinWidth = (int)this.amAjbCZZE4.Value;
+                MainConfigs.Config.PhotoInfo.MinWidthEnable = this.chkPhotoMinWidth.Checked;
+                MainConfigs.Config.PhotoInfo.MinWidth = (int)this.nudPhotoMinWidth.Value;
                 XmlHelper.SetAttribute(XmlHelper.GetOrAddNode("Photo"), "SizeMode", (int)MainConfigs.Config.PhotoInfo.SizeMode);
                 MainConfigs.SavePhotoInfo();
                 return true;
