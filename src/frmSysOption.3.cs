@@ -16,7 +16,7 @@ namespace LuckyDraw
         {
             try
             {
-                this.ySc0ocj2iD.Items.Clear();
+                this.cboImage1.Items.Clear();
                 // Raised before any SelectedIndex is set below, so the selection-changed handlers
                 // return at once instead of playing files while the lists are being filled.
                 this.isReady = true;
@@ -24,7 +24,7 @@ namespace LuckyDraw
                 FileInfo[] files;
                 if (directoryInfo.Exists)
                 {
-                    this.ySc0ocj2iD.Items.Add("str15902");
+                    this.cboImage1.Items.Add("str15902");
                     files = directoryInfo.GetFiles();
                     for (int i = 0; i < files.Length; i++)
                     {
@@ -32,55 +32,55 @@ namespace LuckyDraw
                         // Only .png and .jpg files are listed, in any letter case.
                         if (fileInfo.Extension.Equals(".png", StringComparison.OrdinalIgnoreCase) || fileInfo.Extension.Equals(".jpg", StringComparison.OrdinalIgnoreCase))
                         {
-                            this.ySc0ocj2iD.Items.Add(fileInfo.Name);
+                            this.cboImage1.Items.Add(fileInfo.Name);
                         }
                     }
                     // FindString returns -1 when nothing matches. A match at 0 is the placeholder
                     // anyway, so both cases select index 0.
-                    int index = this.ySc0ocj2iD.FindString("str28840");
-                    this.ySc0ocj2iD.SelectedIndex = index > 0 ? index : 0;
+                    int index = this.cboImage1.FindString("str28840");
+                    this.cboImage1.SelectedIndex = index > 0 ? index : 0;
                 }
                 else
                 {
                     Directory.CreateDirectory(directoryInfo.FullName);
                 }
 
-                this.KWs0EGvcff.Items.Clear();
+                this.cboImage2.Items.Clear();
                 directoryInfo = new DirectoryInfo(Application.StartupPath + "str28736");
                 if (directoryInfo.Exists)
                 {
-                    this.KWs0EGvcff.Items.Add("str15902");
+                    this.cboImage2.Items.Add("str15902");
                     files = directoryInfo.GetFiles();
                     for (int i = 0; i < files.Length; i++)
                     {
                         FileInfo fileInfo2 = files[i];
                         if (fileInfo2.Extension.Equals(".png", StringComparison.OrdinalIgnoreCase) || fileInfo2.Extension.Equals(".jpg", StringComparison.OrdinalIgnoreCase))
                         {
-                            this.KWs0EGvcff.Items.Add(fileInfo2.Name);
+                            this.cboImage2.Items.Add(fileInfo2.Name);
                         }
                     }
-                    int index = this.KWs0EGvcff.FindString("str28856");
-                    this.KWs0EGvcff.SelectedIndex = index > 0 ? index : 0;
+                    int index = this.cboImage2.FindString("str28856");
+                    this.cboImage2.SelectedIndex = index > 0 ? index : 0;
                 }
                 else
                 {
                     Directory.CreateDirectory(directoryInfo.FullName);
                 }
 
-                this.JCQIAXCxMb.Items.Clear();
+                this.cboBackgroundMusic.Items.Clear();
                 directoryInfo = new DirectoryInfo(Application.StartupPath + "str28762");
                 if (directoryInfo.Exists)
                 {
-                    this.JCQIAXCxMb.Items.Add("str15902");
+                    this.cboBackgroundMusic.Items.Add("str15902");
                     files = directoryInfo.GetFiles();
                     for (int i = 0; i < files.Length; i++)
                     {
                         FileInfo fileInfo3 = files[i];
                         // Every file in this folder is listed, whatever its extension.
-                        this.JCQIAXCxMb.Items.Add(fileInfo3.Name);
+                        this.cboBackgroundMusic.Items.Add(fileInfo3.Name);
                     }
-                    int index = this.JCQIAXCxMb.FindString("str28874");
-                    this.JCQIAXCxMb.SelectedIndex = index > 0 ? index : 0;
+                    int index = this.cboBackgroundMusic.FindString("str28874");
+                    this.cboBackgroundMusic.SelectedIndex = index > 0 ? index : 0;
                 }
                 else
                 {
@@ -92,10 +92,10 @@ namespace LuckyDraw
                 {
                     // Both sound lists read the same folder and must stay in step, so their
                     // placeholder and file entries are added together.
-                    this.C120G4hhSf.Items.Clear();
-                    this.JIZIXAyoVE.Items.Clear();
-                    this.C120G4hhSf.Items.Add("str15902");
-                    this.JIZIXAyoVE.Items.Add("str15902");
+                    this.cboSound1.Items.Clear();
+                    this.cboSound2.Items.Clear();
+                    this.cboSound1.Items.Add("str15902");
+                    this.cboSound2.Items.Add("str15902");
                     files = directoryInfo.GetFiles();
                     for (int i = 0; i < files.Length; i++)
                     {
@@ -105,14 +105,14 @@ namespace LuckyDraw
                         // for example ".WAV" does not match ".wav".
                         if (extension == "str610" || extension == "str1862" || extension == "str1876" || extension == "str1888" || extension.Equals("str1900"))
                         {
-                            this.C120G4hhSf.Items.Add(fileInfo4.Name);
-                            this.JIZIXAyoVE.Items.Add(fileInfo4.Name);
+                            this.cboSound1.Items.Add(fileInfo4.Name);
+                            this.cboSound2.Items.Add(fileInfo4.Name);
                         }
                     }
-                    int index = this.C120G4hhSf.FindString("str28894");
-                    this.C120G4hhSf.SelectedIndex = index > 0 ? index : 0;
-                    int index2 = this.C120G4hhSf.FindString("str1912");
-                    this.JIZIXAyoVE.SelectedIndex = index2 > 0 ? index2 : 0;
+                    int index = this.cboSound1.FindString("str28894");
+                    this.cboSound1.SelectedIndex = index > 0 ? index : 0;
+                    int index2 = this.cboSound1.FindString("str1912");
+                    this.cboSound2.SelectedIndex = index2 > 0 ? index2 : 0;
                 }
                 else
                 {
@@ -144,15 +144,15 @@ namespace LuckyDraw
                     // The name returned by CopyFile is what gets listed, so it is the name the
                     // selection handlers later look for in the folder.
                     string value = LuckyDraw.Bll.FilePro.CopyFile(openFileDialog.FileName, "str28706");
-                    this.ySc0ocj2iD.Items.Add(value);
+                    this.cboImage1.Items.Add(value);
                     // Selecting the new last entry shows the added file as the current choice.
-                    this.ySc0ocj2iD.SelectedIndex = this.ySc0ocj2iD.Items.Count - 1;
+                    this.cboImage1.SelectedIndex = this.cboImage1.Items.Count - 1;
                 }
                 else
                 {
                     string value2 = LuckyDraw.Bll.FilePro.CopyFile(openFileDialog.FileName, "str28736");
-                    this.KWs0EGvcff.Items.Add(value2);
-                    this.KWs0EGvcff.SelectedIndex = this.KWs0EGvcff.Items.Count - 1;
+                    this.cboImage2.Items.Add(value2);
+                    this.cboImage2.SelectedIndex = this.cboImage2.Items.Count - 1;
                 }
             }
             catch (Exception ex)
@@ -173,8 +173,8 @@ namespace LuckyDraw
             try
             {
                 string text = LuckyDraw.Bll.FilePro.CopyFile(openFileDialog.FileName, "str28762");
-                this.JCQIAXCxMb.Items.Add(text);
-                this.JCQIAXCxMb.SelectedIndex = this.JCQIAXCxMb.Items.Count - 1;
+                this.cboBackgroundMusic.Items.Add(text);
+                this.cboBackgroundMusic.SelectedIndex = this.cboBackgroundMusic.Items.Count - 1;
             }
             catch (Exception ex)
             {
@@ -196,13 +196,13 @@ namespace LuckyDraw
                 string text2 = LuckyDraw.Bll.FilePro.CopyFile(text, "str1844");
                 if (((Button)b).Name == "str29068")
                 {
-                    this.C120G4hhSf.Items.Add(text2);
-                    this.C120G4hhSf.SelectedIndex = this.C120G4hhSf.Items.Count - 1;
+                    this.cboSound1.Items.Add(text2);
+                    this.cboSound1.SelectedIndex = this.cboSound1.Items.Count - 1;
                 }
                 else
                 {
-                    this.JIZIXAyoVE.Items.Add(text2);
-                    this.JIZIXAyoVE.SelectedIndex = this.JIZIXAyoVE.Items.Count - 1;
+                    this.cboSound2.Items.Add(text2);
+                    this.cboSound2.SelectedIndex = this.cboSound2.Items.Count - 1;
                 }
             }
             catch (Exception ex)
@@ -220,7 +220,7 @@ namespace LuckyDraw
             // Stops any earlier playback first, so only one file plays at a time and the stop
             // control is reset.
             this.StopButton_Click(null, null);
-            int num2 = this.ySc0ocj2iD.SelectedIndex;
+            int num2 = this.cboImage1.SelectedIndex;
             // Index 0 is the placeholder entry, which has no file to play.
             if (num2.Equals(0))
             {
@@ -228,12 +228,12 @@ namespace LuckyDraw
             }
             // Combines the folder name with the listed file name. This has to name the same folder
             // that LoadFileLists scanned and that CopyFile copied into.
-            string text = AppDomain.CurrentDomain.BaseDirectory + "str28706" + this.ySc0ocj2iD.SelectedItem;
+            string text = AppDomain.CurrentDomain.BaseDirectory + "str28706" + this.cboImage1.SelectedItem;
             if (File.Exists(text))
             {
                 PlayHelper.Play(text);
                 // The stop control is enabled only while something is playing.
-                this.CVR088WrUi.Enabled = true;
+                this.btnStop.Enabled = true;
             }
         }
         private void SecondListSelection_Changed(object b, EventArgs e)
@@ -243,16 +243,16 @@ namespace LuckyDraw
                 return;
             }
             this.StopButton_Click(null, null);
-            int num2 = this.KWs0EGvcff.SelectedIndex;
+            int num2 = this.cboImage2.SelectedIndex;
             if (num2.Equals(0))
             {
                 return;
             }
-            string text = AppDomain.CurrentDomain.BaseDirectory + "str28736" + (string)this.KWs0EGvcff.SelectedItem;
+            string text = AppDomain.CurrentDomain.BaseDirectory + "str28736" + (string)this.cboImage2.SelectedItem;
             if (File.Exists(text))
             {
                 PlayHelper.Play(text);
-                this.CVR088WrUi.Enabled = true;
+                this.btnStop.Enabled = true;
             }
         }
         private void BackgroundMusicSelection_Changed(object b, EventArgs e)
@@ -262,16 +262,16 @@ namespace LuckyDraw
                 return;
             }
             this.StopButton_Click(null, null);
-            int num2 = this.JCQIAXCxMb.SelectedIndex;
+            int num2 = this.cboBackgroundMusic.SelectedIndex;
             if (num2.Equals(0))
             {
                 return;
             }
-            string text = AppDomain.CurrentDomain.BaseDirectory + "str28762" + this.JCQIAXCxMb.SelectedItem;
+            string text = AppDomain.CurrentDomain.BaseDirectory + "str28762" + this.cboBackgroundMusic.SelectedItem;
             if (File.Exists(text))
             {
                 PlayHelper.Play(text);
-                this.CVR088WrUi.Enabled = true;
+                this.btnStop.Enabled = true;
             }
         }
         private void StopButton_Click(object b, EventArgs e)
@@ -279,7 +279,7 @@ namespace LuckyDraw
             PlayHelper.Stop();
             // This method is also called with null arguments from the selection handlers, so it
             // must not use its parameters.
-            this.CVR088WrUi.Enabled = false;
+            this.btnStop.Enabled = false;
         }
         private void ColorButton_Click(object b, EventArgs e)
         {
@@ -290,7 +290,7 @@ namespace LuckyDraw
             }
             // A colour is applied only when the dialog returns OK; cancelling keeps the current
             // colour.
-            this.lxmI18TcPN.BackColor = colorDialog.Color;
+            this.lblColor.BackColor = colorDialog.Color;
         }
     }
 }

@@ -96,20 +96,20 @@ namespace LuckyDraw
                     value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130));
                     // Two attributes are joined into one text box with a separator, each falling
                     // back to its own default when absent.
-                    this.JhQjy0CuRi.Text = value ?? jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(2616);
+                    this.lblFont.Text = value ?? jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(2616);
                     value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150));
-                    this.JhQjy0CuRi.Text = this.JhQjy0CuRi.Text + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218) + (value ?? jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29280));
+                    this.lblFont.Text = this.lblFont.Text + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218) + (value ?? jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29280));
                 }
 
                 node = this.configDocument.DocumentElement.SelectSingleNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29288));
                 if (node != null)
                 {
                     value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262));
-                    this.JWCjZpa3Yq.Checked = value == null ? this.JWCjZpa3Yq.Checked : bool.Parse(value);
+                    this.chkOtherOption.Checked = value == null ? this.chkOtherOption.Checked : bool.Parse(value);
                     value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310));
                     // Unlike the other fields, a missing attribute clears this box instead of
                     // keeping its text.
-                    this.xCijhQZynK.Text = value ?? string.Empty;
+                    this.txtOtherOption.Text = value ?? string.Empty;
                 }
 
                 // Privacy fields are filled only when the mode is enabled; otherwise the controls

@@ -17,14 +17,14 @@ namespace LuckyDraw
 			fontDialog.ShowEffects = false;
 			// Parses the label's "name,size" text, dropping any "pt" suffix: "Arial,12" gives
 			// Arial at 12. With no comma, IndexOf returns -1 and Substring throws.
-			fontDialog.Font = new Font(this.JhQjy0CuRi.Text.Substring(0, this.JhQjy0CuRi.Text.IndexOf(',')), float.Parse(this.JhQjy0CuRi.Text.Substring(this.JhQjy0CuRi.Text.IndexOf(',') + 1).Replace("pt", "")));
+			fontDialog.Font = new Font(this.lblFont.Text.Substring(0, this.lblFont.Text.IndexOf(',')), float.Parse(this.lblFont.Text.Substring(this.lblFont.Text.IndexOf(',') + 1).Replace("pt", "")));
 			if (fontDialog.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
 			// Size is cast to int, so 10.5 is stored as 10 and the label keeps the format read
 			// back above.
-			this.JhQjy0CuRi.Text = fontDialog.Font.FontFamily.Name + "," + (int)fontDialog.Font.Size;
+			this.lblFont.Text = fontDialog.Font.FontFamily.Name + "," + (int)fontDialog.Font.Size;
 		}
 		private void chkExtraFields_CheckedChanged(object b, EventArgs e)
 		{

@@ -16,25 +16,25 @@ namespace LuckyDraw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void aqK0c0P2qS()
         {
-            this.ND8IWmySFr.Items.Add(new ListItem("", jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(15902)));
-            this.ND8IWmySFr.Items.Add(new ListItem(Keys.Space.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30296)));
-            this.ND8IWmySFr.Items.Add(new ListItem(Keys.Return.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30320)));
-            this.ND8IWmySFr.Items.Add(new ListItem(Keys.Prior.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30344)));
-            this.ND8IWmySFr.Items.Add(new ListItem(Keys.Next.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30370)));
-            this.ND8IWmySFr.Items.Add(new ListItem(Keys.Up.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30400)));
-            this.ND8IWmySFr.Items.Add(new ListItem(Keys.Down.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30416)));
+            this.cboStartDrawKey.Items.Add(new ListItem("", jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(15902)));
+            this.cboStartDrawKey.Items.Add(new ListItem(Keys.Space.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30296)));
+            this.cboStartDrawKey.Items.Add(new ListItem(Keys.Return.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30320)));
+            this.cboStartDrawKey.Items.Add(new ListItem(Keys.Prior.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30344)));
+            this.cboStartDrawKey.Items.Add(new ListItem(Keys.Next.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30370)));
+            this.cboStartDrawKey.Items.Add(new ListItem(Keys.Up.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30400)));
+            this.cboStartDrawKey.Items.Add(new ListItem(Keys.Down.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30416)));
 
             // The second box gets the same ListItem objects as the first, not copies. The
             // reference comparison further down depends on this.
-            foreach (object item in this.ND8IWmySFr.Items)
+            foreach (object item in this.cboStartDrawKey.Items)
             {
-                this.efKIwlT1Qu.Items.Add((ListItem)item);
+                this.cboStopDrawKey.Items.Add((ListItem)item);
             }
 
             // Index 1 is the Space entry, the second item added above. It is the default when
             // nothing is loaded from the settings.
-            this.ND8IWmySFr.SelectedIndex = 1;
-            this.efKIwlT1Qu.SelectedIndex = 1;
+            this.cboStartDrawKey.SelectedIndex = 1;
+            this.cboStopDrawKey.SelectedIndex = 1;
 
             // The first entry is the blank choice, followed by 12 numbered entries and the 26
             // letters, 39 entries in all.
@@ -58,33 +58,33 @@ namespace LuckyDraw
             // same order.
             foreach (ListItem item in list)
             {
-                this.HbkInQaxdH.Items.Add(item);
-                this.klfIJ5uPDa.Items.Add(item);
-                this.AjYITUqUWY.Items.Add(item);
-                this.OtSIffaECt.Items.Add(item);
-                this.xkujeJsOWH.Items.Add(item);
-                this.VNJIbDuVky.Items.Add(item);
-                this.YntjpDiOG4.Items.Add(item);
-                this.fixjSVuq1P.Items.Add(item);
-                this.z5YjzUynlV.Items.Add(item);
+                this.cboShortKey2.Items.Add(item);
+                this.cboShortKey3.Items.Add(item);
+                this.cboShortKey4.Items.Add(item);
+                this.cboShortKey5.Items.Add(item);
+                this.cboShortKey6.Items.Add(item);
+                this.cboShortKey1.Items.Add(item);
+                this.cboShortKey7.Items.Add(item);
+                this.cboShortKey9.Items.Add(item);
+                this.cboShortKey10.Items.Add(item);
             }
 
-            this.eDsjrcouYx.Items.Add(new ListItem("", jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(15902)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.Home.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30432)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.End.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30446)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.Prior.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30344)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.Next.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30370)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.Left.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30458)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.Right.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30474)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.Up.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30400)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.Down.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30416)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.X.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1088)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.Y.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1094)));
-            this.eDsjrcouYx.Items.Add(new ListItem(Keys.P.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30490)));
+            this.cboShortKey8.Items.Add(new ListItem("", jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(15902)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.Home.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30432)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.End.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30446)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.Prior.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30344)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.Next.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30370)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.Left.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30458)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.Right.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30474)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.Up.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30400)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.Down.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30416)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.X.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1088)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.Y.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1094)));
+            this.cboShortKey8.Items.Add(new ListItem(Keys.P.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30490)));
 
             // The other boxes start on their blank entry, so the save finds a selection in every
             // box even when the settings hold no keys yet.
-            foreach (ComboBox box in new ComboBox[] { this.HbkInQaxdH, this.klfIJ5uPDa, this.AjYITUqUWY, this.OtSIffaECt, this.xkujeJsOWH, this.VNJIbDuVky, this.YntjpDiOG4, this.fixjSVuq1P, this.z5YjzUynlV, this.eDsjrcouYx })
+            foreach (ComboBox box in new ComboBox[] { this.cboShortKey2, this.cboShortKey3, this.cboShortKey4, this.cboShortKey5, this.cboShortKey6, this.cboShortKey1, this.cboShortKey7, this.cboShortKey9, this.cboShortKey10, this.cboShortKey8 })
             {
                 box.SelectedIndex = 0;
             }
@@ -114,18 +114,18 @@ namespace LuckyDraw
                 }
                 // Each box reads the value stored under its own name. These names must match the
                 // ones used when saving.
-                ComboBoxPro.SetSelected(this.ND8IWmySFr, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30518)), "");
-                ComboBoxPro.SetSelected(this.efKIwlT1Qu, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30546)), "");
-                ComboBoxPro.SetSelected(this.VNJIbDuVky, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572)), "");
-                ComboBoxPro.SetSelected(this.HbkInQaxdH, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592)), "");
-                ComboBoxPro.SetSelected(this.klfIJ5uPDa, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608)), "");
-                ComboBoxPro.SetSelected(this.AjYITUqUWY, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624)), "");
-                ComboBoxPro.SetSelected(this.OtSIffaECt, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638)), "");
-                ComboBoxPro.SetSelected(this.xkujeJsOWH, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654)), "");
-                ComboBoxPro.SetSelected(this.YntjpDiOG4, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678)), "");
-                ComboBoxPro.SetSelected(this.eDsjrcouYx, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696)), "");
-                ComboBoxPro.SetSelected(this.fixjSVuq1P, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714)), "");
-                ComboBoxPro.SetSelected(this.z5YjzUynlV, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742)), "");
+                ComboBoxPro.SetSelected(this.cboStartDrawKey, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30518)), "");
+                ComboBoxPro.SetSelected(this.cboStopDrawKey, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30546)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey1, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey2, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey3, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey4, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey5, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey6, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey7, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey8, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey9, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714)), "");
+                ComboBoxPro.SetSelected(this.cboShortKey10, this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742)), "");
             }
             catch (Exception exception)
             {
@@ -139,17 +139,17 @@ namespace LuckyDraw
             // Every box must have a selection at this point. A null SelectedItem would throw here,
             // outside the try block.
             List<string> source = new List<string>();
-            source.Add(((ListItem)this.ND8IWmySFr.SelectedItem).Value);
-            source.Add(((ListItem)this.VNJIbDuVky.SelectedItem).Value);
-            source.Add(((ListItem)this.HbkInQaxdH.SelectedItem).Value);
-            source.Add(((ListItem)this.klfIJ5uPDa.SelectedItem).Value);
-            source.Add(((ListItem)this.AjYITUqUWY.SelectedItem).Value);
-            source.Add(((ListItem)this.OtSIffaECt.SelectedItem).Value);
-            source.Add(((ListItem)this.xkujeJsOWH.SelectedItem).Value);
-            source.Add(((ListItem)this.eDsjrcouYx.SelectedItem).Value);
-            source.Add(((ListItem)this.YntjpDiOG4.SelectedItem).Value);
-            source.Add(((ListItem)this.fixjSVuq1P.SelectedItem).Value);
-            source.Add(((ListItem)this.z5YjzUynlV.SelectedItem).Value);
+            source.Add(((ListItem)this.cboStartDrawKey.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey1.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey2.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey3.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey4.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey5.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey6.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey8.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey7.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey9.SelectedItem).Value);
+            source.Add(((ListItem)this.cboShortKey10.SelectedItem).Value);
 
             // Only the values that pass this filter are checked for clashes.
             source = source.FindAll(s => s != "");
@@ -164,9 +164,9 @@ namespace LuckyDraw
             // Both main-key boxes hold the same item objects, so equal choices mean the same
             // reference. When they differ, the second main key takes the first slot and is checked
             // against the other keys too.
-            if (this.ND8IWmySFr.SelectedItem != this.efKIwlT1Qu.SelectedItem)
+            if (this.cboStartDrawKey.SelectedItem != this.cboStopDrawKey.SelectedItem)
             {
-                source[0] = ((ListItem)this.efKIwlT1Qu.SelectedItem).Value;
+                source[0] = ((ListItem)this.cboStopDrawKey.SelectedItem).Value;
                 if (!this.ValidateUniqueKeys(source))
                 {
                     return false;
@@ -184,18 +184,18 @@ namespace LuckyDraw
                     node = XmlHelper.AddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30496));
                 }
                 // Each value is written under the same name that the loader reads for that box.
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30518), ((ListItem)this.ND8IWmySFr.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30546), ((ListItem)this.efKIwlT1Qu.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572), ((ListItem)this.VNJIbDuVky.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592), ((ListItem)this.HbkInQaxdH.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608), ((ListItem)this.klfIJ5uPDa.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624), ((ListItem)this.AjYITUqUWY.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638), ((ListItem)this.OtSIffaECt.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654), ((ListItem)this.xkujeJsOWH.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678), ((ListItem)this.YntjpDiOG4.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696), ((ListItem)this.eDsjrcouYx.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714), ((ListItem)this.fixjSVuq1P.SelectedItem).Value);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742), ((ListItem)this.z5YjzUynlV.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30518), ((ListItem)this.cboStartDrawKey.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30546), ((ListItem)this.cboStopDrawKey.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30572), ((ListItem)this.cboShortKey1.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30592), ((ListItem)this.cboShortKey2.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30608), ((ListItem)this.cboShortKey3.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30624), ((ListItem)this.cboShortKey4.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30638), ((ListItem)this.cboShortKey5.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30654), ((ListItem)this.cboShortKey6.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30678), ((ListItem)this.cboShortKey7.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30696), ((ListItem)this.cboShortKey8.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30714), ((ListItem)this.cboShortKey9.SelectedItem).Value);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742), ((ListItem)this.cboShortKey10.SelectedItem).Value);
                 // Returns true only when every value was written. Any exception shows a message
                 // and returns false.
                 flag = true;

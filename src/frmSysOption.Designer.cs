@@ -44,54 +44,54 @@ namespace LuckyDraw
         private System.Windows.Forms.CheckBox chkPhotoMinWidth;
         private System.Windows.Forms.NumericUpDown nudPhotoMinWidth;
         private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.ComboBox ySc0ocj2iD;
+        private System.Windows.Forms.ComboBox cboImage1;
         private System.Windows.Forms.Button btnAddImage1;
         private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.ComboBox KWs0EGvcff;
+        private System.Windows.Forms.ComboBox cboImage2;
         private System.Windows.Forms.Button btnAddImage2;
         private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.ComboBox JCQIAXCxMb;
+        private System.Windows.Forms.ComboBox cboBackgroundMusic;
         private System.Windows.Forms.Button btnAddMusic;
         private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.ComboBox C120G4hhSf;
+        private System.Windows.Forms.ComboBox cboSound1;
         private System.Windows.Forms.Button btnAddSound1;
         private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.ComboBox JIZIXAyoVE;
+        private System.Windows.Forms.ComboBox cboSound2;
         private System.Windows.Forms.Button btnAddSound2;
-        private System.Windows.Forms.Button CVR088WrUi;
+        private System.Windows.Forms.Button btnStop;
         private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.Label lxmI18TcPN;
+        private System.Windows.Forms.Label lblColor;
         private System.Windows.Forms.Button btnColor;
         private System.Windows.Forms.Label label22;
-        private System.Windows.Forms.Label JhQjy0CuRi;
+        private System.Windows.Forms.Label lblFont;
         private System.Windows.Forms.Button btnFont;
-        private System.Windows.Forms.CheckBox JWCjZpa3Yq;
+        private System.Windows.Forms.CheckBox chkOtherOption;
         private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.TextBox xCijhQZynK;
+        private System.Windows.Forms.TextBox txtOtherOption;
         private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.ComboBox ND8IWmySFr;
+        private System.Windows.Forms.ComboBox cboStartDrawKey;
         private System.Windows.Forms.Label label25;
-        private System.Windows.Forms.ComboBox efKIwlT1Qu;
+        private System.Windows.Forms.ComboBox cboStopDrawKey;
         private System.Windows.Forms.Label label26;
-        private System.Windows.Forms.ComboBox VNJIbDuVky;
+        private System.Windows.Forms.ComboBox cboShortKey1;
         private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.ComboBox HbkInQaxdH;
+        private System.Windows.Forms.ComboBox cboShortKey2;
         private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.ComboBox klfIJ5uPDa;
+        private System.Windows.Forms.ComboBox cboShortKey3;
         private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.ComboBox AjYITUqUWY;
+        private System.Windows.Forms.ComboBox cboShortKey4;
         private System.Windows.Forms.Label label30;
-        private System.Windows.Forms.ComboBox OtSIffaECt;
+        private System.Windows.Forms.ComboBox cboShortKey5;
         private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.ComboBox xkujeJsOWH;
+        private System.Windows.Forms.ComboBox cboShortKey6;
         private System.Windows.Forms.Label label32;
-        private System.Windows.Forms.ComboBox YntjpDiOG4;
+        private System.Windows.Forms.ComboBox cboShortKey7;
         private System.Windows.Forms.Label label33;
-        private System.Windows.Forms.ComboBox eDsjrcouYx;
+        private System.Windows.Forms.ComboBox cboShortKey8;
         private System.Windows.Forms.Label label34;
-        private System.Windows.Forms.ComboBox fixjSVuq1P;
+        private System.Windows.Forms.ComboBox cboShortKey9;
         private System.Windows.Forms.Label label35;
-        private System.Windows.Forms.ComboBox z5YjzUynlV;
+        private System.Windows.Forms.ComboBox cboShortKey10;
         private System.Windows.Forms.Label label36;
         private System.Windows.Forms.Label label37;
 
@@ -168,57 +168,57 @@ namespace LuckyDraw
             this.chkPhotoMinWidth = new System.Windows.Forms.CheckBox();
             this.nudPhotoMinWidth = new System.Windows.Forms.NumericUpDown();
             this.label16 = new System.Windows.Forms.Label();
-            this.ySc0ocj2iD = new System.Windows.Forms.ComboBox();
+            this.cboImage1 = new System.Windows.Forms.ComboBox();
             this.btnAddImage1 = new System.Windows.Forms.Button();
             this.label17 = new System.Windows.Forms.Label();
-            this.KWs0EGvcff = new System.Windows.Forms.ComboBox();
+            this.cboImage2 = new System.Windows.Forms.ComboBox();
             this.btnAddImage2 = new System.Windows.Forms.Button();
             this.label18 = new System.Windows.Forms.Label();
-            this.JCQIAXCxMb = new System.Windows.Forms.ComboBox();
+            this.cboBackgroundMusic = new System.Windows.Forms.ComboBox();
             this.btnAddMusic = new System.Windows.Forms.Button();
             this.label19 = new System.Windows.Forms.Label();
-            this.C120G4hhSf = new System.Windows.Forms.ComboBox();
+            this.cboSound1 = new System.Windows.Forms.ComboBox();
             this.btnAddSound1 = new System.Windows.Forms.Button();
             this.label20 = new System.Windows.Forms.Label();
-            this.JIZIXAyoVE = new System.Windows.Forms.ComboBox();
+            this.cboSound2 = new System.Windows.Forms.ComboBox();
             this.btnAddSound2 = new System.Windows.Forms.Button();
-            this.CVR088WrUi = new System.Windows.Forms.Button();
+            this.btnStop = new System.Windows.Forms.Button();
             this.label21 = new System.Windows.Forms.Label();
-            this.lxmI18TcPN = new System.Windows.Forms.Label();
+            this.lblColor = new System.Windows.Forms.Label();
             this.btnColor = new System.Windows.Forms.Button();
             this.label22 = new System.Windows.Forms.Label();
-            this.JhQjy0CuRi = new System.Windows.Forms.Label();
+            this.lblFont = new System.Windows.Forms.Label();
             this.btnFont = new System.Windows.Forms.Button();
             this.autoUpdateCheckBox = new System.Windows.Forms.CheckBox();
             this.folderPathBox = new System.Windows.Forms.TextBox();
             this.browseButton = new System.Windows.Forms.Button();
-            this.JWCjZpa3Yq = new System.Windows.Forms.CheckBox();
+            this.chkOtherOption = new System.Windows.Forms.CheckBox();
             this.label23 = new System.Windows.Forms.Label();
-            this.xCijhQZynK = new System.Windows.Forms.TextBox();
+            this.txtOtherOption = new System.Windows.Forms.TextBox();
             this.label24 = new System.Windows.Forms.Label();
-            this.ND8IWmySFr = new System.Windows.Forms.ComboBox();
+            this.cboStartDrawKey = new System.Windows.Forms.ComboBox();
             this.label25 = new System.Windows.Forms.Label();
-            this.efKIwlT1Qu = new System.Windows.Forms.ComboBox();
+            this.cboStopDrawKey = new System.Windows.Forms.ComboBox();
             this.label26 = new System.Windows.Forms.Label();
-            this.VNJIbDuVky = new System.Windows.Forms.ComboBox();
+            this.cboShortKey1 = new System.Windows.Forms.ComboBox();
             this.label27 = new System.Windows.Forms.Label();
-            this.HbkInQaxdH = new System.Windows.Forms.ComboBox();
+            this.cboShortKey2 = new System.Windows.Forms.ComboBox();
             this.label28 = new System.Windows.Forms.Label();
-            this.klfIJ5uPDa = new System.Windows.Forms.ComboBox();
+            this.cboShortKey3 = new System.Windows.Forms.ComboBox();
             this.label29 = new System.Windows.Forms.Label();
-            this.AjYITUqUWY = new System.Windows.Forms.ComboBox();
+            this.cboShortKey4 = new System.Windows.Forms.ComboBox();
             this.label30 = new System.Windows.Forms.Label();
-            this.OtSIffaECt = new System.Windows.Forms.ComboBox();
+            this.cboShortKey5 = new System.Windows.Forms.ComboBox();
             this.label31 = new System.Windows.Forms.Label();
-            this.xkujeJsOWH = new System.Windows.Forms.ComboBox();
+            this.cboShortKey6 = new System.Windows.Forms.ComboBox();
             this.label32 = new System.Windows.Forms.Label();
-            this.YntjpDiOG4 = new System.Windows.Forms.ComboBox();
+            this.cboShortKey7 = new System.Windows.Forms.ComboBox();
             this.label33 = new System.Windows.Forms.Label();
-            this.eDsjrcouYx = new System.Windows.Forms.ComboBox();
+            this.cboShortKey8 = new System.Windows.Forms.ComboBox();
             this.label34 = new System.Windows.Forms.Label();
-            this.fixjSVuq1P = new System.Windows.Forms.ComboBox();
+            this.cboShortKey9 = new System.Windows.Forms.ComboBox();
             this.label35 = new System.Windows.Forms.Label();
-            this.z5YjzUynlV = new System.Windows.Forms.ComboBox();
+            this.cboShortKey10 = new System.Windows.Forms.ComboBox();
             this.label36 = new System.Windows.Forms.Label();
             this.copyrightTextBox = new System.Windows.Forms.TextBox();
             this.aboutCheckBox = new System.Windows.Forms.CheckBox();
@@ -340,33 +340,33 @@ namespace LuckyDraw
             // audioTab
             // 
             this.audioTab.Controls.Add(this.label16);
-            this.audioTab.Controls.Add(this.ySc0ocj2iD);
+            this.audioTab.Controls.Add(this.cboImage1);
             this.audioTab.Controls.Add(this.btnAddImage1);
             this.audioTab.Controls.Add(this.label17);
-            this.audioTab.Controls.Add(this.KWs0EGvcff);
+            this.audioTab.Controls.Add(this.cboImage2);
             this.audioTab.Controls.Add(this.btnAddImage2);
             this.audioTab.Controls.Add(this.label18);
-            this.audioTab.Controls.Add(this.JCQIAXCxMb);
+            this.audioTab.Controls.Add(this.cboBackgroundMusic);
             this.audioTab.Controls.Add(this.btnAddMusic);
             this.audioTab.Controls.Add(this.label19);
-            this.audioTab.Controls.Add(this.C120G4hhSf);
+            this.audioTab.Controls.Add(this.cboSound1);
             this.audioTab.Controls.Add(this.btnAddSound1);
             this.audioTab.Controls.Add(this.label20);
-            this.audioTab.Controls.Add(this.JIZIXAyoVE);
+            this.audioTab.Controls.Add(this.cboSound2);
             this.audioTab.Controls.Add(this.btnAddSound2);
-            this.audioTab.Controls.Add(this.CVR088WrUi);
+            this.audioTab.Controls.Add(this.btnStop);
             this.audioTab.Controls.Add(this.label21);
-            this.audioTab.Controls.Add(this.lxmI18TcPN);
+            this.audioTab.Controls.Add(this.lblColor);
             this.audioTab.Controls.Add(this.btnColor);
             this.audioTab.Controls.Add(this.label22);
-            this.audioTab.Controls.Add(this.JhQjy0CuRi);
+            this.audioTab.Controls.Add(this.lblFont);
             this.audioTab.Controls.Add(this.btnFont);
             this.audioTab.Controls.Add(this.autoUpdateCheckBox);
             this.audioTab.Controls.Add(this.folderPathBox);
             this.audioTab.Controls.Add(this.browseButton);
-            this.audioTab.Controls.Add(this.JWCjZpa3Yq);
+            this.audioTab.Controls.Add(this.chkOtherOption);
             this.audioTab.Controls.Add(this.label23);
-            this.audioTab.Controls.Add(this.xCijhQZynK);
+            this.audioTab.Controls.Add(this.txtOtherOption);
             this.audioTab.Location = new System.Drawing.Point(4, 22);
             this.audioTab.Padding = new System.Windows.Forms.Padding(3);
             this.audioTab.Size = new System.Drawing.Size(596, 374);
@@ -378,29 +378,29 @@ namespace LuckyDraw
             // advancedTab
             // 
             this.advancedTab.Controls.Add(this.label24);
-            this.advancedTab.Controls.Add(this.ND8IWmySFr);
+            this.advancedTab.Controls.Add(this.cboStartDrawKey);
             this.advancedTab.Controls.Add(this.label25);
-            this.advancedTab.Controls.Add(this.efKIwlT1Qu);
+            this.advancedTab.Controls.Add(this.cboStopDrawKey);
             this.advancedTab.Controls.Add(this.label26);
-            this.advancedTab.Controls.Add(this.VNJIbDuVky);
+            this.advancedTab.Controls.Add(this.cboShortKey1);
             this.advancedTab.Controls.Add(this.label27);
-            this.advancedTab.Controls.Add(this.HbkInQaxdH);
+            this.advancedTab.Controls.Add(this.cboShortKey2);
             this.advancedTab.Controls.Add(this.label28);
-            this.advancedTab.Controls.Add(this.klfIJ5uPDa);
+            this.advancedTab.Controls.Add(this.cboShortKey3);
             this.advancedTab.Controls.Add(this.label29);
-            this.advancedTab.Controls.Add(this.AjYITUqUWY);
+            this.advancedTab.Controls.Add(this.cboShortKey4);
             this.advancedTab.Controls.Add(this.label30);
-            this.advancedTab.Controls.Add(this.OtSIffaECt);
+            this.advancedTab.Controls.Add(this.cboShortKey5);
             this.advancedTab.Controls.Add(this.label31);
-            this.advancedTab.Controls.Add(this.xkujeJsOWH);
+            this.advancedTab.Controls.Add(this.cboShortKey6);
             this.advancedTab.Controls.Add(this.label32);
-            this.advancedTab.Controls.Add(this.YntjpDiOG4);
+            this.advancedTab.Controls.Add(this.cboShortKey7);
             this.advancedTab.Controls.Add(this.label33);
-            this.advancedTab.Controls.Add(this.eDsjrcouYx);
+            this.advancedTab.Controls.Add(this.cboShortKey8);
             this.advancedTab.Controls.Add(this.label34);
-            this.advancedTab.Controls.Add(this.fixjSVuq1P);
+            this.advancedTab.Controls.Add(this.cboShortKey9);
             this.advancedTab.Controls.Add(this.label35);
-            this.advancedTab.Controls.Add(this.z5YjzUynlV);
+            this.advancedTab.Controls.Add(this.cboShortKey10);
             this.advancedTab.Location = new System.Drawing.Point(4, 22);
             this.advancedTab.Padding = new System.Windows.Forms.Padding(3);
             this.advancedTab.Size = new System.Drawing.Size(596, 374);
@@ -975,15 +975,15 @@ namespace LuckyDraw
             this.label16.Name = "label16";
             this.label16.TabIndex = 0;
             // 
-            // ySc0ocj2iD
+            // cboImage1
             // 
-            this.ySc0ocj2iD.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ySc0ocj2iD.FormattingEnabled = true;
-            this.ySc0ocj2iD.Location = new System.Drawing.Point(90, 15);
-            this.ySc0ocj2iD.Size = new System.Drawing.Size(250, 20);
-            this.ySc0ocj2iD.SelectedIndexChanged += new System.EventHandler(this.FirstListSelection_Changed);
-            this.ySc0ocj2iD.Name = "ySc0ocj2iD";
-            this.ySc0ocj2iD.TabIndex = 1;
+            this.cboImage1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboImage1.FormattingEnabled = true;
+            this.cboImage1.Location = new System.Drawing.Point(90, 15);
+            this.cboImage1.Size = new System.Drawing.Size(250, 20);
+            this.cboImage1.SelectedIndexChanged += new System.EventHandler(this.FirstListSelection_Changed);
+            this.cboImage1.Name = "cboImage1";
+            this.cboImage1.TabIndex = 1;
             // 
             // btnAddImage1
             // 
@@ -1003,15 +1003,15 @@ namespace LuckyDraw
             this.label17.Name = "label17";
             this.label17.TabIndex = 3;
             // 
-            // KWs0EGvcff
+            // cboImage2
             // 
-            this.KWs0EGvcff.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.KWs0EGvcff.FormattingEnabled = true;
-            this.KWs0EGvcff.Location = new System.Drawing.Point(90, 43);
-            this.KWs0EGvcff.Size = new System.Drawing.Size(250, 20);
-            this.KWs0EGvcff.SelectedIndexChanged += new System.EventHandler(this.SecondListSelection_Changed);
-            this.KWs0EGvcff.Name = "KWs0EGvcff";
-            this.KWs0EGvcff.TabIndex = 4;
+            this.cboImage2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboImage2.FormattingEnabled = true;
+            this.cboImage2.Location = new System.Drawing.Point(90, 43);
+            this.cboImage2.Size = new System.Drawing.Size(250, 20);
+            this.cboImage2.SelectedIndexChanged += new System.EventHandler(this.SecondListSelection_Changed);
+            this.cboImage2.Name = "cboImage2";
+            this.cboImage2.TabIndex = 4;
             // 
             // btnAddImage2
             // 
@@ -1031,15 +1031,15 @@ namespace LuckyDraw
             this.label18.Name = "label18";
             this.label18.TabIndex = 6;
             // 
-            // JCQIAXCxMb
+            // cboBackgroundMusic
             // 
-            this.JCQIAXCxMb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.JCQIAXCxMb.FormattingEnabled = true;
-            this.JCQIAXCxMb.Location = new System.Drawing.Point(90, 71);
-            this.JCQIAXCxMb.Size = new System.Drawing.Size(250, 20);
-            this.JCQIAXCxMb.SelectedIndexChanged += new System.EventHandler(this.BackgroundMusicSelection_Changed);
-            this.JCQIAXCxMb.Name = "JCQIAXCxMb";
-            this.JCQIAXCxMb.TabIndex = 7;
+            this.cboBackgroundMusic.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboBackgroundMusic.FormattingEnabled = true;
+            this.cboBackgroundMusic.Location = new System.Drawing.Point(90, 71);
+            this.cboBackgroundMusic.Size = new System.Drawing.Size(250, 20);
+            this.cboBackgroundMusic.SelectedIndexChanged += new System.EventHandler(this.BackgroundMusicSelection_Changed);
+            this.cboBackgroundMusic.Name = "cboBackgroundMusic";
+            this.cboBackgroundMusic.TabIndex = 7;
             // 
             // btnAddMusic
             // 
@@ -1059,14 +1059,14 @@ namespace LuckyDraw
             this.label19.Name = "label19";
             this.label19.TabIndex = 9;
             // 
-            // C120G4hhSf
+            // cboSound1
             // 
-            this.C120G4hhSf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.C120G4hhSf.FormattingEnabled = true;
-            this.C120G4hhSf.Location = new System.Drawing.Point(90, 99);
-            this.C120G4hhSf.Size = new System.Drawing.Size(250, 20);
-            this.C120G4hhSf.Name = "C120G4hhSf";
-            this.C120G4hhSf.TabIndex = 10;
+            this.cboSound1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSound1.FormattingEnabled = true;
+            this.cboSound1.Location = new System.Drawing.Point(90, 99);
+            this.cboSound1.Size = new System.Drawing.Size(250, 20);
+            this.cboSound1.Name = "cboSound1";
+            this.cboSound1.TabIndex = 10;
             // 
             // btnAddSound1
             // 
@@ -1086,14 +1086,14 @@ namespace LuckyDraw
             this.label20.Name = "label20";
             this.label20.TabIndex = 12;
             // 
-            // JIZIXAyoVE
+            // cboSound2
             // 
-            this.JIZIXAyoVE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.JIZIXAyoVE.FormattingEnabled = true;
-            this.JIZIXAyoVE.Location = new System.Drawing.Point(90, 127);
-            this.JIZIXAyoVE.Size = new System.Drawing.Size(250, 20);
-            this.JIZIXAyoVE.Name = "JIZIXAyoVE";
-            this.JIZIXAyoVE.TabIndex = 13;
+            this.cboSound2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSound2.FormattingEnabled = true;
+            this.cboSound2.Location = new System.Drawing.Point(90, 127);
+            this.cboSound2.Size = new System.Drawing.Size(250, 20);
+            this.cboSound2.Name = "cboSound2";
+            this.cboSound2.TabIndex = 13;
             // 
             // btnAddSound2
             // 
@@ -1105,16 +1105,16 @@ namespace LuckyDraw
             this.btnAddSound2.Name = "btnAddSound2";
             this.btnAddSound2.TabIndex = 14;
             // 
-            // CVR088WrUi
+            // btnStop
             // 
-            this.CVR088WrUi.Location = new System.Drawing.Point(435, 14);
-            this.CVR088WrUi.Size = new System.Drawing.Size(75, 23);
-            this.CVR088WrUi.Text = "停止";
-            this.CVR088WrUi.UseVisualStyleBackColor = true;
-            this.CVR088WrUi.Enabled = false;
-            this.CVR088WrUi.Click += new System.EventHandler(this.StopButton_Click);
-            this.CVR088WrUi.Name = "CVR088WrUi";
-            this.CVR088WrUi.TabIndex = 15;
+            this.btnStop.Location = new System.Drawing.Point(435, 14);
+            this.btnStop.Size = new System.Drawing.Size(75, 23);
+            this.btnStop.Text = "停止";
+            this.btnStop.UseVisualStyleBackColor = true;
+            this.btnStop.Enabled = false;
+            this.btnStop.Click += new System.EventHandler(this.StopButton_Click);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.TabIndex = 15;
             // 
             // label21
             // 
@@ -1124,13 +1124,13 @@ namespace LuckyDraw
             this.label21.Name = "label21";
             this.label21.TabIndex = 16;
             // 
-            // lxmI18TcPN
+            // lblColor
             // 
-            this.lxmI18TcPN.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lxmI18TcPN.Location = new System.Drawing.Point(90, 160);
-            this.lxmI18TcPN.Size = new System.Drawing.Size(60, 21);
-            this.lxmI18TcPN.Name = "lxmI18TcPN";
-            this.lxmI18TcPN.TabIndex = 17;
+            this.lblColor.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblColor.Location = new System.Drawing.Point(90, 160);
+            this.lblColor.Size = new System.Drawing.Size(60, 21);
+            this.lblColor.Name = "lblColor";
+            this.lblColor.TabIndex = 17;
             // 
             // btnColor
             // 
@@ -1150,13 +1150,13 @@ namespace LuckyDraw
             this.label22.Name = "label22";
             this.label22.TabIndex = 19;
             // 
-            // JhQjy0CuRi
+            // lblFont
             // 
-            this.JhQjy0CuRi.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.JhQjy0CuRi.Location = new System.Drawing.Point(90, 190);
-            this.JhQjy0CuRi.Size = new System.Drawing.Size(250, 21);
-            this.JhQjy0CuRi.Name = "JhQjy0CuRi";
-            this.JhQjy0CuRi.TabIndex = 20;
+            this.lblFont.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblFont.Location = new System.Drawing.Point(90, 190);
+            this.lblFont.Size = new System.Drawing.Size(250, 21);
+            this.lblFont.Name = "lblFont";
+            this.lblFont.TabIndex = 20;
             // 
             // btnFont
             // 
@@ -1195,14 +1195,14 @@ namespace LuckyDraw
             this.browseButton.Name = "browseButton";
             this.browseButton.TabIndex = 24;
             // 
-            // JWCjZpa3Yq
+            // chkOtherOption
             // 
-            this.JWCjZpa3Yq.AutoSize = true;
-            this.JWCjZpa3Yq.Location = new System.Drawing.Point(15, 258);
-            this.JWCjZpa3Yq.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262);
-            this.JWCjZpa3Yq.UseVisualStyleBackColor = true;
-            this.JWCjZpa3Yq.Name = "JWCjZpa3Yq";
-            this.JWCjZpa3Yq.TabIndex = 25;
+            this.chkOtherOption.AutoSize = true;
+            this.chkOtherOption.Location = new System.Drawing.Point(15, 258);
+            this.chkOtherOption.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262);
+            this.chkOtherOption.UseVisualStyleBackColor = true;
+            this.chkOtherOption.Name = "chkOtherOption";
+            this.chkOtherOption.TabIndex = 25;
             // 
             // label23
             // 
@@ -1212,12 +1212,12 @@ namespace LuckyDraw
             this.label23.Name = "label23";
             this.label23.TabIndex = 26;
             // 
-            // xCijhQZynK
+            // txtOtherOption
             // 
-            this.xCijhQZynK.Location = new System.Drawing.Point(90, 284);
-            this.xCijhQZynK.Size = new System.Drawing.Size(250, 21);
-            this.xCijhQZynK.Name = "xCijhQZynK";
-            this.xCijhQZynK.TabIndex = 27;
+            this.txtOtherOption.Location = new System.Drawing.Point(90, 284);
+            this.txtOtherOption.Size = new System.Drawing.Size(250, 21);
+            this.txtOtherOption.Name = "txtOtherOption";
+            this.txtOtherOption.TabIndex = 27;
             // 
             // label24
             // 
@@ -1227,14 +1227,14 @@ namespace LuckyDraw
             this.label24.Name = "label24";
             this.label24.TabIndex = 0;
             // 
-            // ND8IWmySFr
+            // cboStartDrawKey
             // 
-            this.ND8IWmySFr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ND8IWmySFr.FormattingEnabled = true;
-            this.ND8IWmySFr.Location = new System.Drawing.Point(125, 15);
-            this.ND8IWmySFr.Size = new System.Drawing.Size(150, 20);
-            this.ND8IWmySFr.Name = "ND8IWmySFr";
-            this.ND8IWmySFr.TabIndex = 1;
+            this.cboStartDrawKey.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboStartDrawKey.FormattingEnabled = true;
+            this.cboStartDrawKey.Location = new System.Drawing.Point(125, 15);
+            this.cboStartDrawKey.Size = new System.Drawing.Size(150, 20);
+            this.cboStartDrawKey.Name = "cboStartDrawKey";
+            this.cboStartDrawKey.TabIndex = 1;
             // 
             // label25
             // 
@@ -1244,14 +1244,14 @@ namespace LuckyDraw
             this.label25.Name = "label25";
             this.label25.TabIndex = 2;
             // 
-            // efKIwlT1Qu
+            // cboStopDrawKey
             // 
-            this.efKIwlT1Qu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.efKIwlT1Qu.FormattingEnabled = true;
-            this.efKIwlT1Qu.Location = new System.Drawing.Point(415, 15);
-            this.efKIwlT1Qu.Size = new System.Drawing.Size(150, 20);
-            this.efKIwlT1Qu.Name = "efKIwlT1Qu";
-            this.efKIwlT1Qu.TabIndex = 3;
+            this.cboStopDrawKey.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboStopDrawKey.FormattingEnabled = true;
+            this.cboStopDrawKey.Location = new System.Drawing.Point(415, 15);
+            this.cboStopDrawKey.Size = new System.Drawing.Size(150, 20);
+            this.cboStopDrawKey.Name = "cboStopDrawKey";
+            this.cboStopDrawKey.TabIndex = 3;
             // 
             // label26
             // 
@@ -1261,14 +1261,14 @@ namespace LuckyDraw
             this.label26.Name = "label26";
             this.label26.TabIndex = 4;
             // 
-            // VNJIbDuVky
+            // cboShortKey1
             // 
-            this.VNJIbDuVky.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.VNJIbDuVky.FormattingEnabled = true;
-            this.VNJIbDuVky.Location = new System.Drawing.Point(125, 45);
-            this.VNJIbDuVky.Size = new System.Drawing.Size(150, 20);
-            this.VNJIbDuVky.Name = "VNJIbDuVky";
-            this.VNJIbDuVky.TabIndex = 5;
+            this.cboShortKey1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey1.FormattingEnabled = true;
+            this.cboShortKey1.Location = new System.Drawing.Point(125, 45);
+            this.cboShortKey1.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey1.Name = "cboShortKey1";
+            this.cboShortKey1.TabIndex = 5;
             // 
             // label27
             // 
@@ -1278,14 +1278,14 @@ namespace LuckyDraw
             this.label27.Name = "label27";
             this.label27.TabIndex = 6;
             // 
-            // HbkInQaxdH
+            // cboShortKey2
             // 
-            this.HbkInQaxdH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.HbkInQaxdH.FormattingEnabled = true;
-            this.HbkInQaxdH.Location = new System.Drawing.Point(415, 45);
-            this.HbkInQaxdH.Size = new System.Drawing.Size(150, 20);
-            this.HbkInQaxdH.Name = "HbkInQaxdH";
-            this.HbkInQaxdH.TabIndex = 7;
+            this.cboShortKey2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey2.FormattingEnabled = true;
+            this.cboShortKey2.Location = new System.Drawing.Point(415, 45);
+            this.cboShortKey2.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey2.Name = "cboShortKey2";
+            this.cboShortKey2.TabIndex = 7;
             // 
             // label28
             // 
@@ -1295,14 +1295,14 @@ namespace LuckyDraw
             this.label28.Name = "label28";
             this.label28.TabIndex = 8;
             // 
-            // klfIJ5uPDa
+            // cboShortKey3
             // 
-            this.klfIJ5uPDa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.klfIJ5uPDa.FormattingEnabled = true;
-            this.klfIJ5uPDa.Location = new System.Drawing.Point(125, 75);
-            this.klfIJ5uPDa.Size = new System.Drawing.Size(150, 20);
-            this.klfIJ5uPDa.Name = "klfIJ5uPDa";
-            this.klfIJ5uPDa.TabIndex = 9;
+            this.cboShortKey3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey3.FormattingEnabled = true;
+            this.cboShortKey3.Location = new System.Drawing.Point(125, 75);
+            this.cboShortKey3.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey3.Name = "cboShortKey3";
+            this.cboShortKey3.TabIndex = 9;
             // 
             // label29
             // 
@@ -1312,14 +1312,14 @@ namespace LuckyDraw
             this.label29.Name = "label29";
             this.label29.TabIndex = 10;
             // 
-            // AjYITUqUWY
+            // cboShortKey4
             // 
-            this.AjYITUqUWY.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.AjYITUqUWY.FormattingEnabled = true;
-            this.AjYITUqUWY.Location = new System.Drawing.Point(415, 75);
-            this.AjYITUqUWY.Size = new System.Drawing.Size(150, 20);
-            this.AjYITUqUWY.Name = "AjYITUqUWY";
-            this.AjYITUqUWY.TabIndex = 11;
+            this.cboShortKey4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey4.FormattingEnabled = true;
+            this.cboShortKey4.Location = new System.Drawing.Point(415, 75);
+            this.cboShortKey4.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey4.Name = "cboShortKey4";
+            this.cboShortKey4.TabIndex = 11;
             // 
             // label30
             // 
@@ -1329,14 +1329,14 @@ namespace LuckyDraw
             this.label30.Name = "label30";
             this.label30.TabIndex = 12;
             // 
-            // OtSIffaECt
+            // cboShortKey5
             // 
-            this.OtSIffaECt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.OtSIffaECt.FormattingEnabled = true;
-            this.OtSIffaECt.Location = new System.Drawing.Point(125, 105);
-            this.OtSIffaECt.Size = new System.Drawing.Size(150, 20);
-            this.OtSIffaECt.Name = "OtSIffaECt";
-            this.OtSIffaECt.TabIndex = 13;
+            this.cboShortKey5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey5.FormattingEnabled = true;
+            this.cboShortKey5.Location = new System.Drawing.Point(125, 105);
+            this.cboShortKey5.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey5.Name = "cboShortKey5";
+            this.cboShortKey5.TabIndex = 13;
             // 
             // label31
             // 
@@ -1346,14 +1346,14 @@ namespace LuckyDraw
             this.label31.Name = "label31";
             this.label31.TabIndex = 14;
             // 
-            // xkujeJsOWH
+            // cboShortKey6
             // 
-            this.xkujeJsOWH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.xkujeJsOWH.FormattingEnabled = true;
-            this.xkujeJsOWH.Location = new System.Drawing.Point(415, 105);
-            this.xkujeJsOWH.Size = new System.Drawing.Size(150, 20);
-            this.xkujeJsOWH.Name = "xkujeJsOWH";
-            this.xkujeJsOWH.TabIndex = 15;
+            this.cboShortKey6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey6.FormattingEnabled = true;
+            this.cboShortKey6.Location = new System.Drawing.Point(415, 105);
+            this.cboShortKey6.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey6.Name = "cboShortKey6";
+            this.cboShortKey6.TabIndex = 15;
             // 
             // label32
             // 
@@ -1363,14 +1363,14 @@ namespace LuckyDraw
             this.label32.Name = "label32";
             this.label32.TabIndex = 16;
             // 
-            // YntjpDiOG4
+            // cboShortKey7
             // 
-            this.YntjpDiOG4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.YntjpDiOG4.FormattingEnabled = true;
-            this.YntjpDiOG4.Location = new System.Drawing.Point(125, 135);
-            this.YntjpDiOG4.Size = new System.Drawing.Size(150, 20);
-            this.YntjpDiOG4.Name = "YntjpDiOG4";
-            this.YntjpDiOG4.TabIndex = 17;
+            this.cboShortKey7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey7.FormattingEnabled = true;
+            this.cboShortKey7.Location = new System.Drawing.Point(125, 135);
+            this.cboShortKey7.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey7.Name = "cboShortKey7";
+            this.cboShortKey7.TabIndex = 17;
             // 
             // label33
             // 
@@ -1380,14 +1380,14 @@ namespace LuckyDraw
             this.label33.Name = "label33";
             this.label33.TabIndex = 18;
             // 
-            // eDsjrcouYx
+            // cboShortKey8
             // 
-            this.eDsjrcouYx.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.eDsjrcouYx.FormattingEnabled = true;
-            this.eDsjrcouYx.Location = new System.Drawing.Point(415, 135);
-            this.eDsjrcouYx.Size = new System.Drawing.Size(150, 20);
-            this.eDsjrcouYx.Name = "eDsjrcouYx";
-            this.eDsjrcouYx.TabIndex = 19;
+            this.cboShortKey8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey8.FormattingEnabled = true;
+            this.cboShortKey8.Location = new System.Drawing.Point(415, 135);
+            this.cboShortKey8.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey8.Name = "cboShortKey8";
+            this.cboShortKey8.TabIndex = 19;
             // 
             // label34
             // 
@@ -1397,14 +1397,14 @@ namespace LuckyDraw
             this.label34.Name = "label34";
             this.label34.TabIndex = 20;
             // 
-            // fixjSVuq1P
+            // cboShortKey9
             // 
-            this.fixjSVuq1P.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fixjSVuq1P.FormattingEnabled = true;
-            this.fixjSVuq1P.Location = new System.Drawing.Point(125, 165);
-            this.fixjSVuq1P.Size = new System.Drawing.Size(150, 20);
-            this.fixjSVuq1P.Name = "fixjSVuq1P";
-            this.fixjSVuq1P.TabIndex = 21;
+            this.cboShortKey9.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey9.FormattingEnabled = true;
+            this.cboShortKey9.Location = new System.Drawing.Point(125, 165);
+            this.cboShortKey9.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey9.Name = "cboShortKey9";
+            this.cboShortKey9.TabIndex = 21;
             // 
             // label35
             // 
@@ -1414,14 +1414,14 @@ namespace LuckyDraw
             this.label35.Name = "label35";
             this.label35.TabIndex = 22;
             // 
-            // z5YjzUynlV
+            // cboShortKey10
             // 
-            this.z5YjzUynlV.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.z5YjzUynlV.FormattingEnabled = true;
-            this.z5YjzUynlV.Location = new System.Drawing.Point(415, 165);
-            this.z5YjzUynlV.Size = new System.Drawing.Size(150, 20);
-            this.z5YjzUynlV.Name = "z5YjzUynlV";
-            this.z5YjzUynlV.TabIndex = 23;
+            this.cboShortKey10.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey10.FormattingEnabled = true;
+            this.cboShortKey10.Location = new System.Drawing.Point(415, 165);
+            this.cboShortKey10.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey10.Name = "cboShortKey10";
+            this.cboShortKey10.TabIndex = 23;
             // 
             // label36
             // 

@@ -471,14 +471,14 @@ namespace LuckyDraw
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.autoUpdateCheckBox.Checked);
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168), this.folderPathBox.Text);
                 string separator = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218);
-                string font = this.JhQjy0CuRi.Text;
+                string font = this.lblFont.Text;
                 int index = font.IndexOf(separator);
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130), index < 0 ? font : font.Substring(0, index));
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150), index < 0 ? string.Empty : font.Substring(index + separator.Length));
 
                 node = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29288));
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.JWCjZpa3Yq.Checked);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310), this.xCijhQZynK.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.chkOtherOption.Checked);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310), this.txtOtherOption.Text);
                 return true;
             }
             catch (Exception exception)
