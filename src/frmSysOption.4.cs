@@ -12,7 +12,7 @@ namespace LuckyDraw
     public partial class frmSysOption : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SQ70m2X04u(object b, EventArgs e)
+        private void chkDisplayText4Enabled_CheckedChanged(object b, EventArgs e)
         {
             // Handler that keeps the dependent control usable only while the check box is ticked,
             // so re-checking it here after any load keeps the two in step.
@@ -24,7 +24,7 @@ namespace LuckyDraw
         /// on, so the second list may be ordered differently from its keys.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void kAf0pspEh2()
+        private void LoadImageModeLists()
         {
             this.cboPhotoSizeMode.Items.Clear();
             this.cboPhotoSizeMode.Items.Add(new ListItem(1, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29100)));
@@ -44,7 +44,7 @@ namespace LuckyDraw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void oWj04eWWG5()
+        private void LoadDrawAndOtherOptions()
         {
             // Reads the XML configuration into the controls. A missing document, root or first
             // section returns early, which also skips the program-settings part further down.

@@ -14,7 +14,7 @@ namespace LuckyDraw
         /// loader only moves the selection within these lists.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void aqK0c0P2qS()
+        private void LoadShortKeyLists()
         {
             this.cboStartDrawKey.Items.Add(new ListItem("", jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(15902)));
             this.cboStartDrawKey.Items.Add(new ListItem(Keys.Space.ToString(), jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30296)));
@@ -91,7 +91,7 @@ namespace LuckyDraw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ObS0rfkQoo()
+        private void LoadShortKeys()
         {
             // Any failure while reading shows a message and leaves the defaults set by the fill
             // method in place.
@@ -134,7 +134,7 @@ namespace LuckyDraw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool ghS0KGjL35()
+        private bool SaveShortKeys()
         {
             // Every box must have a selection at this point. A null SelectedItem would throw here,
             // outside the try block.

@@ -204,7 +204,7 @@ namespace LuckyDraw
 			applyButton.Enabled = false;
 			// The sections save in this order and stop at the first failure. Buttons are disabled
 			// during the save so it cannot run twice.
-			if (SaveBasicOptions() && SaveDrawOptions() && ghS0KGjL35() && SaveOtherOptions())
+			if (SaveBasicOptions() && SaveDrawOptions() && SaveShortKeys() && SaveOtherOptions())
 			{
 				SaveUser();
 				ReloadConfig(true, true);

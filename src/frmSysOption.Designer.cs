@@ -753,7 +753,7 @@ namespace LuckyDraw
             this.chkDisplayText4Enabled.Location = new System.Drawing.Point(15, 252);
             this.chkDisplayText4Enabled.Text = "启用";
             this.chkDisplayText4Enabled.UseVisualStyleBackColor = true;
-            this.chkDisplayText4Enabled.CheckedChanged += new System.EventHandler(this.SQ70m2X04u);
+            this.chkDisplayText4Enabled.CheckedChanged += new System.EventHandler(this.chkDisplayText4Enabled_CheckedChanged);
             this.chkDisplayText4Enabled.Name = "chkDisplayText4Enabled";
             this.chkDisplayText4Enabled.TabIndex = 15;
             // 

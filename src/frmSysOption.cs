@@ -188,18 +188,18 @@ namespace LuckyDraw
             // LoadControlValues checks for it before any XML lookup.
             this.configDocument = LuckyDraw.Bll.MainConfigs.XmlDoc;
             this.LoadFileLists();
-            this.kAf0pspEh2();
-            this.aqK0c0P2qS();
+            this.LoadImageModeLists();
+            this.LoadShortKeyLists();
             this.LoadUserInfo();
             this.LoadControlValues();
-            this.oWj04eWWG5();
-            this.ObS0rfkQoo();
+            this.LoadDrawAndOtherOptions();
+            this.LoadShortKeys();
             this.UpdateControlStates();
             // isReady starts true and stays true through every loading step. It is cleared only
-            // after all of them run. SQ70m2X04u is then called directly with null sender and
-            // event args, after the flag is cleared.
+            // after all of them run. chkDisplayText4Enabled_CheckedChanged is then called directly
+            // with null sender and event args, after the flag is cleared.
             this.isReady = false;
-            this.SQ70m2X04u(null, null);
+            this.chkDisplayText4Enabled_CheckedChanged(null, null);
         }
 
         /// <summary>
@@ -409,9 +409,9 @@ namespace LuckyDraw
         }
 
         /// <summary>
-        /// Writes back what oWj04eWWG5 shows: its node's values under the names it reads, the
-        /// privacy and photo settings into MainConfigs.Config and the PrivacySet and Photo nodes
-        /// that MainConfigs reads.
+        /// Writes back what LoadDrawAndOtherOptions shows: its node's values under the names it
+        /// reads, the privacy and photo settings into MainConfigs.Config and the PrivacySet and
+        /// Photo nodes that MainConfigs reads.
         /// </summary>
         private bool SaveDrawOptions()
         {
@@ -441,7 +441,7 @@ namespace LuckyDraw
                 MainConfigs.Config.PhotoInfo.Height = (int)this.nudPhotoHeight.Value;
                 MainConfigs.Config.PhotoInfo.PhotoDrawToolTime = (double)this.nudPhotoDrawTime.Value;
                 MainConfigs.Config.PhotoInfo.Enable = this.chkPhotoEnable.Checked;
-                // The list has no selection when oWj04eWWG5 found no node to load from.
+                // The list has no selection when LoadDrawAndOtherOptions found no node to load from.
                 if (this.cboPhotoSizeMode.SelectedItem != null)
                 {
                     MainConfigs.Config.PhotoInfo.SizeMode = (ImageSizeMode)int.Parse(((ListItem)this.cboPhotoSizeMode.SelectedItem).Value);
@@ -460,8 +460,8 @@ namespace LuckyDraw
         }
 
         /// <summary>
-        /// Writes back the two nodes that oWj04eWWG5 reads after its first one, under the same
-        /// names. The font box shows the two values joined by the same separator.
+        /// Writes back the two nodes that LoadDrawAndOtherOptions reads after its first one, under
+        /// the same names. The font box shows the two values joined by the same separator.
         /// </summary>
         private bool SaveOtherOptions()
         {
