@@ -5,93 +5,93 @@ namespace LuckyDraw
         private System.Windows.Forms.TabPage photoTab;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox cKXIqtltjP;
+        private System.Windows.Forms.TextBox txtDisplayText1;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox jd7IHO9E4j;
+        private System.Windows.Forms.TextBox txtDisplayNumber1;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.TextBox J6XILp4GD0;
+        private System.Windows.Forms.TextBox txtDisplayNumber2;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.TextBox EqbIyrIlZf;
+        private System.Windows.Forms.TextBox txtDisplayText2;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.TextBox ExXIrciqZJ;
+        private System.Windows.Forms.TextBox txtDisplayText3;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.TextBox tCLINPRoaT;
-        private System.Windows.Forms.CheckBox VOtI6J3o6m;
+        private System.Windows.Forms.TextBox txtDisplayInterval;
+        private System.Windows.Forms.CheckBox chkDisplayOption;
         private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.ComboBox iOyV4PYvAH;
-        private System.Windows.Forms.CheckBox apOjiSXljn;
-        private System.Windows.Forms.TextBox SUXIkhcbva;
-        private System.Windows.Forms.CheckBox LbPIYG4Brn;
-        private System.Windows.Forms.TextBox jmUIsIjeDV;
-        private System.Windows.Forms.CheckBox hdOj68dbvI;
+        private System.Windows.Forms.ComboBox cboImageDisplayMode;
+        private System.Windows.Forms.CheckBox chkDisplayText4Enabled;
+        private System.Windows.Forms.TextBox txtDisplayText4;
+        private System.Windows.Forms.CheckBox chkDisplayText5Enabled;
+        private System.Windows.Forms.TextBox txtDisplayText5;
+        private System.Windows.Forms.CheckBox chkPrivacy;
         private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.TextBox UgYjdO2BAp;
+        private System.Windows.Forms.TextBox txtPrivacyStartPosition;
         private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.TextBox GqWjasWtTb;
+        private System.Windows.Forms.TextBox txtPrivacyCounts;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.TextBox MwLjPOoX0V;
-        private System.Windows.Forms.CheckBox TXFjxZmaTE;
-        private System.Windows.Forms.GroupBox hEPjsVuEHL;
+        private System.Windows.Forms.TextBox txtPrivacyChar;
+        private System.Windows.Forms.CheckBox chkPhotoDraw;
+        private System.Windows.Forms.GroupBox grpPhotoSettings;
         private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.NumericUpDown kAEjE08ZLc;
+        private System.Windows.Forms.NumericUpDown nudPhotoWidth;
         private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.NumericUpDown caRjkhtUTQ;
+        private System.Windows.Forms.NumericUpDown nudPhotoHeight;
         private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.ComboBox lJJjG64gKN;
-        private System.Windows.Forms.CheckBox QMLjnYypZd;
+        private System.Windows.Forms.ComboBox cboPhotoSizeMode;
+        private System.Windows.Forms.CheckBox chkPhotoEnable;
         private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.NumericUpDown Mc6jofdWn0;
-        private System.Windows.Forms.CheckBox Lb7jQ4HOHl;
-        private System.Windows.Forms.NumericUpDown amAjbCZZE4;
+        private System.Windows.Forms.NumericUpDown nudPhotoDrawTime;
+        private System.Windows.Forms.CheckBox chkPhotoMinWidth;
+        private System.Windows.Forms.NumericUpDown nudPhotoMinWidth;
         private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.ComboBox ySc0ocj2iD;
+        private System.Windows.Forms.ComboBox cboImage1;
         private System.Windows.Forms.Button btnAddImage1;
         private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.ComboBox KWs0EGvcff;
+        private System.Windows.Forms.ComboBox cboImage2;
         private System.Windows.Forms.Button btnAddImage2;
         private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.ComboBox JCQIAXCxMb;
+        private System.Windows.Forms.ComboBox cboBackgroundMusic;
         private System.Windows.Forms.Button btnAddMusic;
         private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.ComboBox C120G4hhSf;
+        private System.Windows.Forms.ComboBox cboSound1;
         private System.Windows.Forms.Button btnAddSound1;
         private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.ComboBox JIZIXAyoVE;
+        private System.Windows.Forms.ComboBox cboSound2;
         private System.Windows.Forms.Button btnAddSound2;
-        private System.Windows.Forms.Button CVR088WrUi;
+        private System.Windows.Forms.Button btnStop;
         private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.Label lxmI18TcPN;
+        private System.Windows.Forms.Label lblColor;
         private System.Windows.Forms.Button btnColor;
         private System.Windows.Forms.Label label22;
-        private System.Windows.Forms.Label JhQjy0CuRi;
+        private System.Windows.Forms.Label lblFont;
         private System.Windows.Forms.Button btnFont;
-        private System.Windows.Forms.CheckBox JWCjZpa3Yq;
+        private System.Windows.Forms.CheckBox chkOtherOption;
         private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.TextBox xCijhQZynK;
+        private System.Windows.Forms.TextBox txtOtherOption;
         private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.ComboBox ND8IWmySFr;
+        private System.Windows.Forms.ComboBox cboStartDrawKey;
         private System.Windows.Forms.Label label25;
-        private System.Windows.Forms.ComboBox efKIwlT1Qu;
+        private System.Windows.Forms.ComboBox cboStopDrawKey;
         private System.Windows.Forms.Label label26;
-        private System.Windows.Forms.ComboBox VNJIbDuVky;
+        private System.Windows.Forms.ComboBox cboShortKey1;
         private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.ComboBox HbkInQaxdH;
+        private System.Windows.Forms.ComboBox cboShortKey2;
         private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.ComboBox klfIJ5uPDa;
+        private System.Windows.Forms.ComboBox cboShortKey3;
         private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.ComboBox AjYITUqUWY;
+        private System.Windows.Forms.ComboBox cboShortKey4;
         private System.Windows.Forms.Label label30;
-        private System.Windows.Forms.ComboBox OtSIffaECt;
+        private System.Windows.Forms.ComboBox cboShortKey5;
         private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.ComboBox xkujeJsOWH;
+        private System.Windows.Forms.ComboBox cboShortKey6;
         private System.Windows.Forms.Label label32;
-        private System.Windows.Forms.ComboBox YntjpDiOG4;
+        private System.Windows.Forms.ComboBox cboShortKey7;
         private System.Windows.Forms.Label label33;
-        private System.Windows.Forms.ComboBox eDsjrcouYx;
+        private System.Windows.Forms.ComboBox cboShortKey8;
         private System.Windows.Forms.Label label34;
-        private System.Windows.Forms.ComboBox fixjSVuq1P;
+        private System.Windows.Forms.ComboBox cboShortKey9;
         private System.Windows.Forms.Label label35;
-        private System.Windows.Forms.ComboBox z5YjzUynlV;
+        private System.Windows.Forms.ComboBox cboShortKey10;
         private System.Windows.Forms.Label label36;
         private System.Windows.Forms.Label label37;
 
@@ -129,96 +129,96 @@ namespace LuckyDraw
             this.titleTextBox = new System.Windows.Forms.TextBox();
             this.infoLabel = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.cKXIqtltjP = new System.Windows.Forms.TextBox();
+            this.txtDisplayText1 = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.jd7IHO9E4j = new System.Windows.Forms.TextBox();
+            this.txtDisplayNumber1 = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.J6XILp4GD0 = new System.Windows.Forms.TextBox();
+            this.txtDisplayNumber2 = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.EqbIyrIlZf = new System.Windows.Forms.TextBox();
+            this.txtDisplayText2 = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.ExXIrciqZJ = new System.Windows.Forms.TextBox();
+            this.txtDisplayText3 = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.tCLINPRoaT = new System.Windows.Forms.TextBox();
-            this.VOtI6J3o6m = new System.Windows.Forms.CheckBox();
+            this.txtDisplayInterval = new System.Windows.Forms.TextBox();
+            this.chkDisplayOption = new System.Windows.Forms.CheckBox();
             this.label8 = new System.Windows.Forms.Label();
-            this.iOyV4PYvAH = new System.Windows.Forms.ComboBox();
-            this.apOjiSXljn = new System.Windows.Forms.CheckBox();
-            this.SUXIkhcbva = new System.Windows.Forms.TextBox();
-            this.LbPIYG4Brn = new System.Windows.Forms.CheckBox();
-            this.jmUIsIjeDV = new System.Windows.Forms.TextBox();
-            this.hdOj68dbvI = new System.Windows.Forms.CheckBox();
+            this.cboImageDisplayMode = new System.Windows.Forms.ComboBox();
+            this.chkDisplayText4Enabled = new System.Windows.Forms.CheckBox();
+            this.txtDisplayText4 = new System.Windows.Forms.TextBox();
+            this.chkDisplayText5Enabled = new System.Windows.Forms.CheckBox();
+            this.txtDisplayText5 = new System.Windows.Forms.TextBox();
+            this.chkPrivacy = new System.Windows.Forms.CheckBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.UgYjdO2BAp = new System.Windows.Forms.TextBox();
+            this.txtPrivacyStartPosition = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
-            this.GqWjasWtTb = new System.Windows.Forms.TextBox();
+            this.txtPrivacyCounts = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
-            this.MwLjPOoX0V = new System.Windows.Forms.TextBox();
-            this.TXFjxZmaTE = new System.Windows.Forms.CheckBox();
-            this.hEPjsVuEHL = new System.Windows.Forms.GroupBox();
+            this.txtPrivacyChar = new System.Windows.Forms.TextBox();
+            this.chkPhotoDraw = new System.Windows.Forms.CheckBox();
+            this.grpPhotoSettings = new System.Windows.Forms.GroupBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.kAEjE08ZLc = new System.Windows.Forms.NumericUpDown();
+            this.nudPhotoWidth = new System.Windows.Forms.NumericUpDown();
             this.label13 = new System.Windows.Forms.Label();
-            this.caRjkhtUTQ = new System.Windows.Forms.NumericUpDown();
+            this.nudPhotoHeight = new System.Windows.Forms.NumericUpDown();
             this.label14 = new System.Windows.Forms.Label();
-            this.lJJjG64gKN = new System.Windows.Forms.ComboBox();
-            this.QMLjnYypZd = new System.Windows.Forms.CheckBox();
+            this.cboPhotoSizeMode = new System.Windows.Forms.ComboBox();
+            this.chkPhotoEnable = new System.Windows.Forms.CheckBox();
             this.label15 = new System.Windows.Forms.Label();
-            this.Mc6jofdWn0 = new System.Windows.Forms.NumericUpDown();
-            this.Lb7jQ4HOHl = new System.Windows.Forms.CheckBox();
-            this.amAjbCZZE4 = new System.Windows.Forms.NumericUpDown();
+            this.nudPhotoDrawTime = new System.Windows.Forms.NumericUpDown();
+            this.chkPhotoMinWidth = new System.Windows.Forms.CheckBox();
+            this.nudPhotoMinWidth = new System.Windows.Forms.NumericUpDown();
             this.label16 = new System.Windows.Forms.Label();
-            this.ySc0ocj2iD = new System.Windows.Forms.ComboBox();
+            this.cboImage1 = new System.Windows.Forms.ComboBox();
             this.btnAddImage1 = new System.Windows.Forms.Button();
             this.label17 = new System.Windows.Forms.Label();
-            this.KWs0EGvcff = new System.Windows.Forms.ComboBox();
+            this.cboImage2 = new System.Windows.Forms.ComboBox();
             this.btnAddImage2 = new System.Windows.Forms.Button();
             this.label18 = new System.Windows.Forms.Label();
-            this.JCQIAXCxMb = new System.Windows.Forms.ComboBox();
+            this.cboBackgroundMusic = new System.Windows.Forms.ComboBox();
             this.btnAddMusic = new System.Windows.Forms.Button();
             this.label19 = new System.Windows.Forms.Label();
-            this.C120G4hhSf = new System.Windows.Forms.ComboBox();
+            this.cboSound1 = new System.Windows.Forms.ComboBox();
             this.btnAddSound1 = new System.Windows.Forms.Button();
             this.label20 = new System.Windows.Forms.Label();
-            this.JIZIXAyoVE = new System.Windows.Forms.ComboBox();
+            this.cboSound2 = new System.Windows.Forms.ComboBox();
             this.btnAddSound2 = new System.Windows.Forms.Button();
-            this.CVR088WrUi = new System.Windows.Forms.Button();
+            this.btnStop = new System.Windows.Forms.Button();
             this.label21 = new System.Windows.Forms.Label();
-            this.lxmI18TcPN = new System.Windows.Forms.Label();
+            this.lblColor = new System.Windows.Forms.Label();
             this.btnColor = new System.Windows.Forms.Button();
             this.label22 = new System.Windows.Forms.Label();
-            this.JhQjy0CuRi = new System.Windows.Forms.Label();
+            this.lblFont = new System.Windows.Forms.Label();
             this.btnFont = new System.Windows.Forms.Button();
             this.autoUpdateCheckBox = new System.Windows.Forms.CheckBox();
             this.folderPathBox = new System.Windows.Forms.TextBox();
             this.browseButton = new System.Windows.Forms.Button();
-            this.JWCjZpa3Yq = new System.Windows.Forms.CheckBox();
+            this.chkOtherOption = new System.Windows.Forms.CheckBox();
             this.label23 = new System.Windows.Forms.Label();
-            this.xCijhQZynK = new System.Windows.Forms.TextBox();
+            this.txtOtherOption = new System.Windows.Forms.TextBox();
             this.label24 = new System.Windows.Forms.Label();
-            this.ND8IWmySFr = new System.Windows.Forms.ComboBox();
+            this.cboStartDrawKey = new System.Windows.Forms.ComboBox();
             this.label25 = new System.Windows.Forms.Label();
-            this.efKIwlT1Qu = new System.Windows.Forms.ComboBox();
+            this.cboStopDrawKey = new System.Windows.Forms.ComboBox();
             this.label26 = new System.Windows.Forms.Label();
-            this.VNJIbDuVky = new System.Windows.Forms.ComboBox();
+            this.cboShortKey1 = new System.Windows.Forms.ComboBox();
             this.label27 = new System.Windows.Forms.Label();
-            this.HbkInQaxdH = new System.Windows.Forms.ComboBox();
+            this.cboShortKey2 = new System.Windows.Forms.ComboBox();
             this.label28 = new System.Windows.Forms.Label();
-            this.klfIJ5uPDa = new System.Windows.Forms.ComboBox();
+            this.cboShortKey3 = new System.Windows.Forms.ComboBox();
             this.label29 = new System.Windows.Forms.Label();
-            this.AjYITUqUWY = new System.Windows.Forms.ComboBox();
+            this.cboShortKey4 = new System.Windows.Forms.ComboBox();
             this.label30 = new System.Windows.Forms.Label();
-            this.OtSIffaECt = new System.Windows.Forms.ComboBox();
+            this.cboShortKey5 = new System.Windows.Forms.ComboBox();
             this.label31 = new System.Windows.Forms.Label();
-            this.xkujeJsOWH = new System.Windows.Forms.ComboBox();
+            this.cboShortKey6 = new System.Windows.Forms.ComboBox();
             this.label32 = new System.Windows.Forms.Label();
-            this.YntjpDiOG4 = new System.Windows.Forms.ComboBox();
+            this.cboShortKey7 = new System.Windows.Forms.ComboBox();
             this.label33 = new System.Windows.Forms.Label();
-            this.eDsjrcouYx = new System.Windows.Forms.ComboBox();
+            this.cboShortKey8 = new System.Windows.Forms.ComboBox();
             this.label34 = new System.Windows.Forms.Label();
-            this.fixjSVuq1P = new System.Windows.Forms.ComboBox();
+            this.cboShortKey9 = new System.Windows.Forms.ComboBox();
             this.label35 = new System.Windows.Forms.Label();
-            this.z5YjzUynlV = new System.Windows.Forms.ComboBox();
+            this.cboShortKey10 = new System.Windows.Forms.ComboBox();
             this.label36 = new System.Windows.Forms.Label();
             this.copyrightTextBox = new System.Windows.Forms.TextBox();
             this.aboutCheckBox = new System.Windows.Forms.CheckBox();
@@ -234,11 +234,11 @@ namespace LuckyDraw
             this.audioTab.SuspendLayout();
             this.advancedTab.SuspendLayout();
             this.aboutTab.SuspendLayout();
-            this.hEPjsVuEHL.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.kAEjE08ZLc)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.caRjkhtUTQ)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.Mc6jofdWn0)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.amAjbCZZE4)).BeginInit();
+            this.grpPhotoSettings.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoWidth)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoHeight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoDrawTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoMinWidth)).BeginInit();
             this.SuspendLayout();
             // 
             // optionTabs
@@ -292,24 +292,24 @@ namespace LuckyDraw
             // displayTab
             // 
             this.displayTab.Controls.Add(this.label2);
-            this.displayTab.Controls.Add(this.cKXIqtltjP);
+            this.displayTab.Controls.Add(this.txtDisplayText1);
             this.displayTab.Controls.Add(this.label3);
-            this.displayTab.Controls.Add(this.jd7IHO9E4j);
+            this.displayTab.Controls.Add(this.txtDisplayNumber1);
             this.displayTab.Controls.Add(this.label4);
-            this.displayTab.Controls.Add(this.J6XILp4GD0);
+            this.displayTab.Controls.Add(this.txtDisplayNumber2);
             this.displayTab.Controls.Add(this.label5);
-            this.displayTab.Controls.Add(this.EqbIyrIlZf);
+            this.displayTab.Controls.Add(this.txtDisplayText2);
             this.displayTab.Controls.Add(this.label6);
-            this.displayTab.Controls.Add(this.ExXIrciqZJ);
+            this.displayTab.Controls.Add(this.txtDisplayText3);
             this.displayTab.Controls.Add(this.label7);
-            this.displayTab.Controls.Add(this.tCLINPRoaT);
-            this.displayTab.Controls.Add(this.VOtI6J3o6m);
+            this.displayTab.Controls.Add(this.txtDisplayInterval);
+            this.displayTab.Controls.Add(this.chkDisplayOption);
             this.displayTab.Controls.Add(this.label8);
-            this.displayTab.Controls.Add(this.iOyV4PYvAH);
-            this.displayTab.Controls.Add(this.apOjiSXljn);
-            this.displayTab.Controls.Add(this.SUXIkhcbva);
-            this.displayTab.Controls.Add(this.LbPIYG4Brn);
-            this.displayTab.Controls.Add(this.jmUIsIjeDV);
+            this.displayTab.Controls.Add(this.cboImageDisplayMode);
+            this.displayTab.Controls.Add(this.chkDisplayText4Enabled);
+            this.displayTab.Controls.Add(this.txtDisplayText4);
+            this.displayTab.Controls.Add(this.chkDisplayText5Enabled);
+            this.displayTab.Controls.Add(this.txtDisplayText5);
             this.displayTab.Location = new System.Drawing.Point(4, 22);
             this.displayTab.Padding = new System.Windows.Forms.Padding(3);
             this.displayTab.Size = new System.Drawing.Size(596, 374);
@@ -320,15 +320,15 @@ namespace LuckyDraw
             // 
             // photoTab
             // 
-            this.photoTab.Controls.Add(this.hdOj68dbvI);
+            this.photoTab.Controls.Add(this.chkPrivacy);
             this.photoTab.Controls.Add(this.label9);
-            this.photoTab.Controls.Add(this.UgYjdO2BAp);
+            this.photoTab.Controls.Add(this.txtPrivacyStartPosition);
             this.photoTab.Controls.Add(this.label10);
-            this.photoTab.Controls.Add(this.GqWjasWtTb);
+            this.photoTab.Controls.Add(this.txtPrivacyCounts);
             this.photoTab.Controls.Add(this.label11);
-            this.photoTab.Controls.Add(this.MwLjPOoX0V);
-            this.photoTab.Controls.Add(this.TXFjxZmaTE);
-            this.photoTab.Controls.Add(this.hEPjsVuEHL);
+            this.photoTab.Controls.Add(this.txtPrivacyChar);
+            this.photoTab.Controls.Add(this.chkPhotoDraw);
+            this.photoTab.Controls.Add(this.grpPhotoSettings);
             this.photoTab.Location = new System.Drawing.Point(4, 22);
             this.photoTab.Padding = new System.Windows.Forms.Padding(3);
             this.photoTab.Size = new System.Drawing.Size(596, 374);
@@ -340,33 +340,33 @@ namespace LuckyDraw
             // audioTab
             // 
             this.audioTab.Controls.Add(this.label16);
-            this.audioTab.Controls.Add(this.ySc0ocj2iD);
+            this.audioTab.Controls.Add(this.cboImage1);
             this.audioTab.Controls.Add(this.btnAddImage1);
             this.audioTab.Controls.Add(this.label17);
-            this.audioTab.Controls.Add(this.KWs0EGvcff);
+            this.audioTab.Controls.Add(this.cboImage2);
             this.audioTab.Controls.Add(this.btnAddImage2);
             this.audioTab.Controls.Add(this.label18);
-            this.audioTab.Controls.Add(this.JCQIAXCxMb);
+            this.audioTab.Controls.Add(this.cboBackgroundMusic);
             this.audioTab.Controls.Add(this.btnAddMusic);
             this.audioTab.Controls.Add(this.label19);
-            this.audioTab.Controls.Add(this.C120G4hhSf);
+            this.audioTab.Controls.Add(this.cboSound1);
             this.audioTab.Controls.Add(this.btnAddSound1);
             this.audioTab.Controls.Add(this.label20);
-            this.audioTab.Controls.Add(this.JIZIXAyoVE);
+            this.audioTab.Controls.Add(this.cboSound2);
             this.audioTab.Controls.Add(this.btnAddSound2);
-            this.audioTab.Controls.Add(this.CVR088WrUi);
+            this.audioTab.Controls.Add(this.btnStop);
             this.audioTab.Controls.Add(this.label21);
-            this.audioTab.Controls.Add(this.lxmI18TcPN);
+            this.audioTab.Controls.Add(this.lblColor);
             this.audioTab.Controls.Add(this.btnColor);
             this.audioTab.Controls.Add(this.label22);
-            this.audioTab.Controls.Add(this.JhQjy0CuRi);
+            this.audioTab.Controls.Add(this.lblFont);
             this.audioTab.Controls.Add(this.btnFont);
             this.audioTab.Controls.Add(this.autoUpdateCheckBox);
             this.audioTab.Controls.Add(this.folderPathBox);
             this.audioTab.Controls.Add(this.browseButton);
-            this.audioTab.Controls.Add(this.JWCjZpa3Yq);
+            this.audioTab.Controls.Add(this.chkOtherOption);
             this.audioTab.Controls.Add(this.label23);
-            this.audioTab.Controls.Add(this.xCijhQZynK);
+            this.audioTab.Controls.Add(this.txtOtherOption);
             this.audioTab.Location = new System.Drawing.Point(4, 22);
             this.audioTab.Padding = new System.Windows.Forms.Padding(3);
             this.audioTab.Size = new System.Drawing.Size(596, 374);
@@ -378,29 +378,29 @@ namespace LuckyDraw
             // advancedTab
             // 
             this.advancedTab.Controls.Add(this.label24);
-            this.advancedTab.Controls.Add(this.ND8IWmySFr);
+            this.advancedTab.Controls.Add(this.cboStartDrawKey);
             this.advancedTab.Controls.Add(this.label25);
-            this.advancedTab.Controls.Add(this.efKIwlT1Qu);
+            this.advancedTab.Controls.Add(this.cboStopDrawKey);
             this.advancedTab.Controls.Add(this.label26);
-            this.advancedTab.Controls.Add(this.VNJIbDuVky);
+            this.advancedTab.Controls.Add(this.cboShortKey1);
             this.advancedTab.Controls.Add(this.label27);
-            this.advancedTab.Controls.Add(this.HbkInQaxdH);
+            this.advancedTab.Controls.Add(this.cboShortKey2);
             this.advancedTab.Controls.Add(this.label28);
-            this.advancedTab.Controls.Add(this.klfIJ5uPDa);
+            this.advancedTab.Controls.Add(this.cboShortKey3);
             this.advancedTab.Controls.Add(this.label29);
-            this.advancedTab.Controls.Add(this.AjYITUqUWY);
+            this.advancedTab.Controls.Add(this.cboShortKey4);
             this.advancedTab.Controls.Add(this.label30);
-            this.advancedTab.Controls.Add(this.OtSIffaECt);
+            this.advancedTab.Controls.Add(this.cboShortKey5);
             this.advancedTab.Controls.Add(this.label31);
-            this.advancedTab.Controls.Add(this.xkujeJsOWH);
+            this.advancedTab.Controls.Add(this.cboShortKey6);
             this.advancedTab.Controls.Add(this.label32);
-            this.advancedTab.Controls.Add(this.YntjpDiOG4);
+            this.advancedTab.Controls.Add(this.cboShortKey7);
             this.advancedTab.Controls.Add(this.label33);
-            this.advancedTab.Controls.Add(this.eDsjrcouYx);
+            this.advancedTab.Controls.Add(this.cboShortKey8);
             this.advancedTab.Controls.Add(this.label34);
-            this.advancedTab.Controls.Add(this.fixjSVuq1P);
+            this.advancedTab.Controls.Add(this.cboShortKey9);
             this.advancedTab.Controls.Add(this.label35);
-            this.advancedTab.Controls.Add(this.z5YjzUynlV);
+            this.advancedTab.Controls.Add(this.cboShortKey10);
             this.advancedTab.Location = new System.Drawing.Point(4, 22);
             this.advancedTab.Padding = new System.Windows.Forms.Padding(3);
             this.advancedTab.Size = new System.Drawing.Size(596, 374);
@@ -636,12 +636,12 @@ namespace LuckyDraw
             this.label2.Name = "label2";
             this.label2.TabIndex = 0;
             // 
-            // cKXIqtltjP
+            // txtDisplayText1
             // 
-            this.cKXIqtltjP.Location = new System.Drawing.Point(160, 15);
-            this.cKXIqtltjP.Size = new System.Drawing.Size(200, 21);
-            this.cKXIqtltjP.Name = "cKXIqtltjP";
-            this.cKXIqtltjP.TabIndex = 1;
+            this.txtDisplayText1.Location = new System.Drawing.Point(160, 15);
+            this.txtDisplayText1.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText1.Name = "txtDisplayText1";
+            this.txtDisplayText1.TabIndex = 1;
             // 
             // label3
             // 
@@ -651,14 +651,14 @@ namespace LuckyDraw
             this.label3.Name = "label3";
             this.label3.TabIndex = 2;
             // 
-            // jd7IHO9E4j
+            // txtDisplayNumber1
             // 
-            this.jd7IHO9E4j.Location = new System.Drawing.Point(160, 43);
-            this.jd7IHO9E4j.Size = new System.Drawing.Size(200, 21);
-            this.jd7IHO9E4j.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.jd7IHO9E4j.Text = "0";
-            this.jd7IHO9E4j.Name = "jd7IHO9E4j";
-            this.jd7IHO9E4j.TabIndex = 3;
+            this.txtDisplayNumber1.Location = new System.Drawing.Point(160, 43);
+            this.txtDisplayNumber1.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayNumber1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.txtDisplayNumber1.Text = "0";
+            this.txtDisplayNumber1.Name = "txtDisplayNumber1";
+            this.txtDisplayNumber1.TabIndex = 3;
             // 
             // label4
             // 
@@ -668,14 +668,14 @@ namespace LuckyDraw
             this.label4.Name = "label4";
             this.label4.TabIndex = 4;
             // 
-            // J6XILp4GD0
+            // txtDisplayNumber2
             // 
-            this.J6XILp4GD0.Location = new System.Drawing.Point(160, 71);
-            this.J6XILp4GD0.Size = new System.Drawing.Size(200, 21);
-            this.J6XILp4GD0.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
-            this.J6XILp4GD0.Text = "0";
-            this.J6XILp4GD0.Name = "J6XILp4GD0";
-            this.J6XILp4GD0.TabIndex = 5;
+            this.txtDisplayNumber2.Location = new System.Drawing.Point(160, 71);
+            this.txtDisplayNumber2.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayNumber2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDecimalKeyPress);
+            this.txtDisplayNumber2.Text = "0";
+            this.txtDisplayNumber2.Name = "txtDisplayNumber2";
+            this.txtDisplayNumber2.TabIndex = 5;
             // 
             // label5
             // 
@@ -685,12 +685,12 @@ namespace LuckyDraw
             this.label5.Name = "label5";
             this.label5.TabIndex = 6;
             // 
-            // EqbIyrIlZf
+            // txtDisplayText2
             // 
-            this.EqbIyrIlZf.Location = new System.Drawing.Point(160, 99);
-            this.EqbIyrIlZf.Size = new System.Drawing.Size(200, 21);
-            this.EqbIyrIlZf.Name = "EqbIyrIlZf";
-            this.EqbIyrIlZf.TabIndex = 7;
+            this.txtDisplayText2.Location = new System.Drawing.Point(160, 99);
+            this.txtDisplayText2.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText2.Name = "txtDisplayText2";
+            this.txtDisplayText2.TabIndex = 7;
             // 
             // label6
             // 
@@ -700,12 +700,12 @@ namespace LuckyDraw
             this.label6.Name = "label6";
             this.label6.TabIndex = 8;
             // 
-            // ExXIrciqZJ
+            // txtDisplayText3
             // 
-            this.ExXIrciqZJ.Location = new System.Drawing.Point(160, 127);
-            this.ExXIrciqZJ.Size = new System.Drawing.Size(200, 21);
-            this.ExXIrciqZJ.Name = "ExXIrciqZJ";
-            this.ExXIrciqZJ.TabIndex = 9;
+            this.txtDisplayText3.Location = new System.Drawing.Point(160, 127);
+            this.txtDisplayText3.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText3.Name = "txtDisplayText3";
+            this.txtDisplayText3.TabIndex = 9;
             // 
             // label7
             // 
@@ -715,21 +715,21 @@ namespace LuckyDraw
             this.label7.Name = "label7";
             this.label7.TabIndex = 10;
             // 
-            // tCLINPRoaT
+            // txtDisplayInterval
             // 
-            this.tCLINPRoaT.Location = new System.Drawing.Point(160, 155);
-            this.tCLINPRoaT.Size = new System.Drawing.Size(200, 21);
-            this.tCLINPRoaT.Name = "tCLINPRoaT";
-            this.tCLINPRoaT.TabIndex = 11;
+            this.txtDisplayInterval.Location = new System.Drawing.Point(160, 155);
+            this.txtDisplayInterval.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayInterval.Name = "txtDisplayInterval";
+            this.txtDisplayInterval.TabIndex = 11;
             // 
-            // VOtI6J3o6m
+            // chkDisplayOption
             // 
-            this.VOtI6J3o6m.AutoSize = true;
-            this.VOtI6J3o6m.Location = new System.Drawing.Point(15, 183);
-            this.VOtI6J3o6m.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226);
-            this.VOtI6J3o6m.UseVisualStyleBackColor = true;
-            this.VOtI6J3o6m.Name = "VOtI6J3o6m";
-            this.VOtI6J3o6m.TabIndex = 12;
+            this.chkDisplayOption.AutoSize = true;
+            this.chkDisplayOption.Location = new System.Drawing.Point(15, 183);
+            this.chkDisplayOption.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226);
+            this.chkDisplayOption.UseVisualStyleBackColor = true;
+            this.chkDisplayOption.Name = "chkDisplayOption";
+            this.chkDisplayOption.TabIndex = 12;
             // 
             // label8
             // 
@@ -739,57 +739,57 @@ namespace LuckyDraw
             this.label8.Name = "label8";
             this.label8.TabIndex = 13;
             // 
-            // iOyV4PYvAH
+            // cboImageDisplayMode
             // 
-            this.iOyV4PYvAH.FormattingEnabled = true;
-            this.iOyV4PYvAH.Location = new System.Drawing.Point(160, 220);
-            this.iOyV4PYvAH.Size = new System.Drawing.Size(200, 20);
-            this.iOyV4PYvAH.Name = "iOyV4PYvAH";
-            this.iOyV4PYvAH.TabIndex = 14;
+            this.cboImageDisplayMode.FormattingEnabled = true;
+            this.cboImageDisplayMode.Location = new System.Drawing.Point(160, 220);
+            this.cboImageDisplayMode.Size = new System.Drawing.Size(200, 20);
+            this.cboImageDisplayMode.Name = "cboImageDisplayMode";
+            this.cboImageDisplayMode.TabIndex = 14;
             // 
-            // apOjiSXljn
+            // chkDisplayText4Enabled
             // 
-            this.apOjiSXljn.AutoSize = true;
-            this.apOjiSXljn.Location = new System.Drawing.Point(15, 252);
-            this.apOjiSXljn.Text = "启用";
-            this.apOjiSXljn.UseVisualStyleBackColor = true;
-            this.apOjiSXljn.CheckedChanged += new System.EventHandler(this.SQ70m2X04u);
-            this.apOjiSXljn.Name = "apOjiSXljn";
-            this.apOjiSXljn.TabIndex = 15;
+            this.chkDisplayText4Enabled.AutoSize = true;
+            this.chkDisplayText4Enabled.Location = new System.Drawing.Point(15, 252);
+            this.chkDisplayText4Enabled.Text = "启用";
+            this.chkDisplayText4Enabled.UseVisualStyleBackColor = true;
+            this.chkDisplayText4Enabled.CheckedChanged += new System.EventHandler(this.chkDisplayText4Enabled_CheckedChanged);
+            this.chkDisplayText4Enabled.Name = "chkDisplayText4Enabled";
+            this.chkDisplayText4Enabled.TabIndex = 15;
             // 
-            // SUXIkhcbva
+            // txtDisplayText4
             // 
-            this.SUXIkhcbva.Location = new System.Drawing.Point(160, 250);
-            this.SUXIkhcbva.Size = new System.Drawing.Size(200, 21);
-            this.SUXIkhcbva.Name = "SUXIkhcbva";
-            this.SUXIkhcbva.TabIndex = 16;
+            this.txtDisplayText4.Location = new System.Drawing.Point(160, 250);
+            this.txtDisplayText4.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText4.Name = "txtDisplayText4";
+            this.txtDisplayText4.TabIndex = 16;
             // 
-            // LbPIYG4Brn
+            // chkDisplayText5Enabled
             // 
-            this.LbPIYG4Brn.AutoSize = true;
-            this.LbPIYG4Brn.Location = new System.Drawing.Point(15, 280);
-            this.LbPIYG4Brn.Text = "启用";
-            this.LbPIYG4Brn.UseVisualStyleBackColor = true;
-            this.LbPIYG4Brn.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
-            this.LbPIYG4Brn.Name = "LbPIYG4Brn";
-            this.LbPIYG4Brn.TabIndex = 17;
+            this.chkDisplayText5Enabled.AutoSize = true;
+            this.chkDisplayText5Enabled.Location = new System.Drawing.Point(15, 280);
+            this.chkDisplayText5Enabled.Text = "启用";
+            this.chkDisplayText5Enabled.UseVisualStyleBackColor = true;
+            this.chkDisplayText5Enabled.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
+            this.chkDisplayText5Enabled.Name = "chkDisplayText5Enabled";
+            this.chkDisplayText5Enabled.TabIndex = 17;
             // 
-            // jmUIsIjeDV
+            // txtDisplayText5
             // 
-            this.jmUIsIjeDV.Location = new System.Drawing.Point(160, 278);
-            this.jmUIsIjeDV.Size = new System.Drawing.Size(200, 21);
-            this.jmUIsIjeDV.Name = "jmUIsIjeDV";
-            this.jmUIsIjeDV.TabIndex = 18;
+            this.txtDisplayText5.Location = new System.Drawing.Point(160, 278);
+            this.txtDisplayText5.Size = new System.Drawing.Size(200, 21);
+            this.txtDisplayText5.Name = "txtDisplayText5";
+            this.txtDisplayText5.TabIndex = 18;
             // 
-            // hdOj68dbvI
+            // chkPrivacy
             // 
-            this.hdOj68dbvI.AutoSize = true;
-            this.hdOj68dbvI.Location = new System.Drawing.Point(15, 15);
-            this.hdOj68dbvI.Text = "隐私保护";
-            this.hdOj68dbvI.UseVisualStyleBackColor = true;
-            this.hdOj68dbvI.CheckedChanged += new System.EventHandler(this.chkExtraFields_CheckedChanged);
-            this.hdOj68dbvI.Name = "hdOj68dbvI";
-            this.hdOj68dbvI.TabIndex = 0;
+            this.chkPrivacy.AutoSize = true;
+            this.chkPrivacy.Location = new System.Drawing.Point(15, 15);
+            this.chkPrivacy.Text = "隐私保护";
+            this.chkPrivacy.UseVisualStyleBackColor = true;
+            this.chkPrivacy.CheckedChanged += new System.EventHandler(this.chkExtraFields_CheckedChanged);
+            this.chkPrivacy.Name = "chkPrivacy";
+            this.chkPrivacy.TabIndex = 0;
             // 
             // label9
             // 
@@ -799,14 +799,14 @@ namespace LuckyDraw
             this.label9.Name = "label9";
             this.label9.TabIndex = 1;
             // 
-            // UgYjdO2BAp
+            // txtPrivacyStartPosition
             // 
-            this.UgYjdO2BAp.Location = new System.Drawing.Point(90, 43);
-            this.UgYjdO2BAp.Size = new System.Drawing.Size(60, 21);
-            this.UgYjdO2BAp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
-            this.UgYjdO2BAp.Text = "0";
-            this.UgYjdO2BAp.Name = "UgYjdO2BAp";
-            this.UgYjdO2BAp.TabIndex = 2;
+            this.txtPrivacyStartPosition.Location = new System.Drawing.Point(90, 43);
+            this.txtPrivacyStartPosition.Size = new System.Drawing.Size(60, 21);
+            this.txtPrivacyStartPosition.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
+            this.txtPrivacyStartPosition.Text = "0";
+            this.txtPrivacyStartPosition.Name = "txtPrivacyStartPosition";
+            this.txtPrivacyStartPosition.TabIndex = 2;
             // 
             // label10
             // 
@@ -816,14 +816,14 @@ namespace LuckyDraw
             this.label10.Name = "label10";
             this.label10.TabIndex = 3;
             // 
-            // GqWjasWtTb
+            // txtPrivacyCounts
             // 
-            this.GqWjasWtTb.Location = new System.Drawing.Point(245, 43);
-            this.GqWjasWtTb.Size = new System.Drawing.Size(60, 21);
-            this.GqWjasWtTb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
-            this.GqWjasWtTb.Text = "0";
-            this.GqWjasWtTb.Name = "GqWjasWtTb";
-            this.GqWjasWtTb.TabIndex = 4;
+            this.txtPrivacyCounts.Location = new System.Drawing.Point(245, 43);
+            this.txtPrivacyCounts.Size = new System.Drawing.Size(60, 21);
+            this.txtPrivacyCounts.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnDigitKeyPress);
+            this.txtPrivacyCounts.Text = "0";
+            this.txtPrivacyCounts.Name = "txtPrivacyCounts";
+            this.txtPrivacyCounts.TabIndex = 4;
             // 
             // label11
             // 
@@ -833,43 +833,43 @@ namespace LuckyDraw
             this.label11.Name = "label11";
             this.label11.TabIndex = 5;
             // 
-            // MwLjPOoX0V
+            // txtPrivacyChar
             // 
-            this.MwLjPOoX0V.Location = new System.Drawing.Point(400, 43);
-            this.MwLjPOoX0V.Size = new System.Drawing.Size(40, 21);
-            this.MwLjPOoX0V.MaxLength = 1;
-            this.MwLjPOoX0V.Text = "*";
-            this.MwLjPOoX0V.Name = "MwLjPOoX0V";
-            this.MwLjPOoX0V.TabIndex = 6;
+            this.txtPrivacyChar.Location = new System.Drawing.Point(400, 43);
+            this.txtPrivacyChar.Size = new System.Drawing.Size(40, 21);
+            this.txtPrivacyChar.MaxLength = 1;
+            this.txtPrivacyChar.Text = "*";
+            this.txtPrivacyChar.Name = "txtPrivacyChar";
+            this.txtPrivacyChar.TabIndex = 6;
             // 
-            // TXFjxZmaTE
+            // chkPhotoDraw
             // 
-            this.TXFjxZmaTE.AutoSize = true;
-            this.TXFjxZmaTE.Location = new System.Drawing.Point(15, 85);
-            this.TXFjxZmaTE.Text = "照片抽奖";
-            this.TXFjxZmaTE.UseVisualStyleBackColor = true;
-            this.TXFjxZmaTE.CheckedChanged += new System.EventHandler(this.chkGroup_CheckedChanged);
-            this.TXFjxZmaTE.Name = "TXFjxZmaTE";
-            this.TXFjxZmaTE.TabIndex = 7;
+            this.chkPhotoDraw.AutoSize = true;
+            this.chkPhotoDraw.Location = new System.Drawing.Point(15, 85);
+            this.chkPhotoDraw.Text = "照片抽奖";
+            this.chkPhotoDraw.UseVisualStyleBackColor = true;
+            this.chkPhotoDraw.CheckedChanged += new System.EventHandler(this.chkGroup_CheckedChanged);
+            this.chkPhotoDraw.Name = "chkPhotoDraw";
+            this.chkPhotoDraw.TabIndex = 7;
             // 
-            // hEPjsVuEHL
+            // grpPhotoSettings
             // 
-            this.hEPjsVuEHL.Controls.Add(this.label12);
-            this.hEPjsVuEHL.Controls.Add(this.kAEjE08ZLc);
-            this.hEPjsVuEHL.Controls.Add(this.label13);
-            this.hEPjsVuEHL.Controls.Add(this.caRjkhtUTQ);
-            this.hEPjsVuEHL.Controls.Add(this.label14);
-            this.hEPjsVuEHL.Controls.Add(this.lJJjG64gKN);
-            this.hEPjsVuEHL.Controls.Add(this.QMLjnYypZd);
-            this.hEPjsVuEHL.Controls.Add(this.label15);
-            this.hEPjsVuEHL.Controls.Add(this.Mc6jofdWn0);
-            this.hEPjsVuEHL.Controls.Add(this.Lb7jQ4HOHl);
-            this.hEPjsVuEHL.Controls.Add(this.amAjbCZZE4);
-            this.hEPjsVuEHL.Location = new System.Drawing.Point(15, 110);
-            this.hEPjsVuEHL.Size = new System.Drawing.Size(560, 180);
-            this.hEPjsVuEHL.Text = "照片设置";
-            this.hEPjsVuEHL.Name = "hEPjsVuEHL";
-            this.hEPjsVuEHL.TabIndex = 8;
+            this.grpPhotoSettings.Controls.Add(this.label12);
+            this.grpPhotoSettings.Controls.Add(this.nudPhotoWidth);
+            this.grpPhotoSettings.Controls.Add(this.label13);
+            this.grpPhotoSettings.Controls.Add(this.nudPhotoHeight);
+            this.grpPhotoSettings.Controls.Add(this.label14);
+            this.grpPhotoSettings.Controls.Add(this.cboPhotoSizeMode);
+            this.grpPhotoSettings.Controls.Add(this.chkPhotoEnable);
+            this.grpPhotoSettings.Controls.Add(this.label15);
+            this.grpPhotoSettings.Controls.Add(this.nudPhotoDrawTime);
+            this.grpPhotoSettings.Controls.Add(this.chkPhotoMinWidth);
+            this.grpPhotoSettings.Controls.Add(this.nudPhotoMinWidth);
+            this.grpPhotoSettings.Location = new System.Drawing.Point(15, 110);
+            this.grpPhotoSettings.Size = new System.Drawing.Size(560, 180);
+            this.grpPhotoSettings.Text = "照片设置";
+            this.grpPhotoSettings.Name = "grpPhotoSettings";
+            this.grpPhotoSettings.TabIndex = 8;
             // 
             // label12
             // 
@@ -879,14 +879,14 @@ namespace LuckyDraw
             this.label12.Name = "label12";
             this.label12.TabIndex = 0;
             // 
-            // kAEjE08ZLc
+            // nudPhotoWidth
             // 
-            this.kAEjE08ZLc.Location = new System.Drawing.Point(90, 25);
-            this.kAEjE08ZLc.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
-            this.kAEjE08ZLc.Size = new System.Drawing.Size(80, 21);
-            this.kAEjE08ZLc.Value = new decimal(new int[] { 120, 0, 0, 0 });
-            this.kAEjE08ZLc.Name = "kAEjE08ZLc";
-            this.kAEjE08ZLc.TabIndex = 1;
+            this.nudPhotoWidth.Location = new System.Drawing.Point(90, 25);
+            this.nudPhotoWidth.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.nudPhotoWidth.Size = new System.Drawing.Size(80, 21);
+            this.nudPhotoWidth.Value = new decimal(new int[] { 120, 0, 0, 0 });
+            this.nudPhotoWidth.Name = "nudPhotoWidth";
+            this.nudPhotoWidth.TabIndex = 1;
             // 
             // label13
             // 
@@ -896,14 +896,14 @@ namespace LuckyDraw
             this.label13.Name = "label13";
             this.label13.TabIndex = 2;
             // 
-            // caRjkhtUTQ
+            // nudPhotoHeight
             // 
-            this.caRjkhtUTQ.Location = new System.Drawing.Point(275, 25);
-            this.caRjkhtUTQ.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
-            this.caRjkhtUTQ.Size = new System.Drawing.Size(80, 21);
-            this.caRjkhtUTQ.Value = new decimal(new int[] { 150, 0, 0, 0 });
-            this.caRjkhtUTQ.Name = "caRjkhtUTQ";
-            this.caRjkhtUTQ.TabIndex = 3;
+            this.nudPhotoHeight.Location = new System.Drawing.Point(275, 25);
+            this.nudPhotoHeight.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.nudPhotoHeight.Size = new System.Drawing.Size(80, 21);
+            this.nudPhotoHeight.Value = new decimal(new int[] { 150, 0, 0, 0 });
+            this.nudPhotoHeight.Name = "nudPhotoHeight";
+            this.nudPhotoHeight.TabIndex = 3;
             // 
             // label14
             // 
@@ -913,23 +913,23 @@ namespace LuckyDraw
             this.label14.Name = "label14";
             this.label14.TabIndex = 4;
             // 
-            // lJJjG64gKN
+            // cboPhotoSizeMode
             // 
-            this.lJJjG64gKN.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.lJJjG64gKN.FormattingEnabled = true;
-            this.lJJjG64gKN.Location = new System.Drawing.Point(90, 58);
-            this.lJJjG64gKN.Size = new System.Drawing.Size(150, 20);
-            this.lJJjG64gKN.Name = "lJJjG64gKN";
-            this.lJJjG64gKN.TabIndex = 5;
+            this.cboPhotoSizeMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboPhotoSizeMode.FormattingEnabled = true;
+            this.cboPhotoSizeMode.Location = new System.Drawing.Point(90, 58);
+            this.cboPhotoSizeMode.Size = new System.Drawing.Size(150, 20);
+            this.cboPhotoSizeMode.Name = "cboPhotoSizeMode";
+            this.cboPhotoSizeMode.TabIndex = 5;
             // 
-            // QMLjnYypZd
+            // chkPhotoEnable
             // 
-            this.QMLjnYypZd.AutoSize = true;
-            this.QMLjnYypZd.Location = new System.Drawing.Point(275, 58);
-            this.QMLjnYypZd.Text = "启用";
-            this.QMLjnYypZd.UseVisualStyleBackColor = true;
-            this.QMLjnYypZd.Name = "QMLjnYypZd";
-            this.QMLjnYypZd.TabIndex = 6;
+            this.chkPhotoEnable.AutoSize = true;
+            this.chkPhotoEnable.Location = new System.Drawing.Point(275, 58);
+            this.chkPhotoEnable.Text = "启用";
+            this.chkPhotoEnable.UseVisualStyleBackColor = true;
+            this.chkPhotoEnable.Name = "chkPhotoEnable";
+            this.chkPhotoEnable.TabIndex = 6;
             // 
             // label15
             // 
@@ -939,33 +939,33 @@ namespace LuckyDraw
             this.label15.Name = "label15";
             this.label15.TabIndex = 7;
             // 
-            // Mc6jofdWn0
+            // nudPhotoDrawTime
             // 
-            this.Mc6jofdWn0.Location = new System.Drawing.Point(90, 91);
-            this.Mc6jofdWn0.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
-            this.Mc6jofdWn0.Size = new System.Drawing.Size(80, 21);
-            this.Mc6jofdWn0.DecimalPlaces = 1;
-            this.Mc6jofdWn0.Name = "Mc6jofdWn0";
-            this.Mc6jofdWn0.TabIndex = 8;
+            this.nudPhotoDrawTime.Location = new System.Drawing.Point(90, 91);
+            this.nudPhotoDrawTime.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.nudPhotoDrawTime.Size = new System.Drawing.Size(80, 21);
+            this.nudPhotoDrawTime.DecimalPlaces = 1;
+            this.nudPhotoDrawTime.Name = "nudPhotoDrawTime";
+            this.nudPhotoDrawTime.TabIndex = 8;
             // 
-            // Lb7jQ4HOHl
+            // chkPhotoMinWidth
             // 
-            this.Lb7jQ4HOHl.AutoSize = true;
-            this.Lb7jQ4HOHl.Location = new System.Drawing.Point(15, 126);
-            this.Lb7jQ4HOHl.Text = "最小宽度";
-            this.Lb7jQ4HOHl.UseVisualStyleBackColor = true;
-            this.Lb7jQ4HOHl.CheckedChanged += new System.EventHandler(this.chkNumber_CheckedChanged);
-            this.Lb7jQ4HOHl.Name = "Lb7jQ4HOHl";
-            this.Lb7jQ4HOHl.TabIndex = 9;
+            this.chkPhotoMinWidth.AutoSize = true;
+            this.chkPhotoMinWidth.Location = new System.Drawing.Point(15, 126);
+            this.chkPhotoMinWidth.Text = "最小宽度";
+            this.chkPhotoMinWidth.UseVisualStyleBackColor = true;
+            this.chkPhotoMinWidth.CheckedChanged += new System.EventHandler(this.chkNumber_CheckedChanged);
+            this.chkPhotoMinWidth.Name = "chkPhotoMinWidth";
+            this.chkPhotoMinWidth.TabIndex = 9;
             // 
-            // amAjbCZZE4
+            // nudPhotoMinWidth
             // 
-            this.amAjbCZZE4.Location = new System.Drawing.Point(110, 124);
-            this.amAjbCZZE4.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
-            this.amAjbCZZE4.Size = new System.Drawing.Size(80, 21);
-            this.amAjbCZZE4.Value = new decimal(new int[] { 60, 0, 0, 0 });
-            this.amAjbCZZE4.Name = "amAjbCZZE4";
-            this.amAjbCZZE4.TabIndex = 10;
+            this.nudPhotoMinWidth.Location = new System.Drawing.Point(110, 124);
+            this.nudPhotoMinWidth.Maximum = new decimal(new int[] { 2000, 0, 0, 0 });
+            this.nudPhotoMinWidth.Size = new System.Drawing.Size(80, 21);
+            this.nudPhotoMinWidth.Value = new decimal(new int[] { 60, 0, 0, 0 });
+            this.nudPhotoMinWidth.Name = "nudPhotoMinWidth";
+            this.nudPhotoMinWidth.TabIndex = 10;
             // 
             // label16
             // 
@@ -975,15 +975,15 @@ namespace LuckyDraw
             this.label16.Name = "label16";
             this.label16.TabIndex = 0;
             // 
-            // ySc0ocj2iD
+            // cboImage1
             // 
-            this.ySc0ocj2iD.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ySc0ocj2iD.FormattingEnabled = true;
-            this.ySc0ocj2iD.Location = new System.Drawing.Point(90, 15);
-            this.ySc0ocj2iD.Size = new System.Drawing.Size(250, 20);
-            this.ySc0ocj2iD.SelectedIndexChanged += new System.EventHandler(this.FirstListSelection_Changed);
-            this.ySc0ocj2iD.Name = "ySc0ocj2iD";
-            this.ySc0ocj2iD.TabIndex = 1;
+            this.cboImage1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboImage1.FormattingEnabled = true;
+            this.cboImage1.Location = new System.Drawing.Point(90, 15);
+            this.cboImage1.Size = new System.Drawing.Size(250, 20);
+            this.cboImage1.SelectedIndexChanged += new System.EventHandler(this.FirstListSelection_Changed);
+            this.cboImage1.Name = "cboImage1";
+            this.cboImage1.TabIndex = 1;
             // 
             // btnAddImage1
             // 
@@ -1003,15 +1003,15 @@ namespace LuckyDraw
             this.label17.Name = "label17";
             this.label17.TabIndex = 3;
             // 
-            // KWs0EGvcff
+            // cboImage2
             // 
-            this.KWs0EGvcff.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.KWs0EGvcff.FormattingEnabled = true;
-            this.KWs0EGvcff.Location = new System.Drawing.Point(90, 43);
-            this.KWs0EGvcff.Size = new System.Drawing.Size(250, 20);
-            this.KWs0EGvcff.SelectedIndexChanged += new System.EventHandler(this.SecondListSelection_Changed);
-            this.KWs0EGvcff.Name = "KWs0EGvcff";
-            this.KWs0EGvcff.TabIndex = 4;
+            this.cboImage2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboImage2.FormattingEnabled = true;
+            this.cboImage2.Location = new System.Drawing.Point(90, 43);
+            this.cboImage2.Size = new System.Drawing.Size(250, 20);
+            this.cboImage2.SelectedIndexChanged += new System.EventHandler(this.SecondListSelection_Changed);
+            this.cboImage2.Name = "cboImage2";
+            this.cboImage2.TabIndex = 4;
             // 
             // btnAddImage2
             // 
@@ -1031,15 +1031,15 @@ namespace LuckyDraw
             this.label18.Name = "label18";
             this.label18.TabIndex = 6;
             // 
-            // JCQIAXCxMb
+            // cboBackgroundMusic
             // 
-            this.JCQIAXCxMb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.JCQIAXCxMb.FormattingEnabled = true;
-            this.JCQIAXCxMb.Location = new System.Drawing.Point(90, 71);
-            this.JCQIAXCxMb.Size = new System.Drawing.Size(250, 20);
-            this.JCQIAXCxMb.SelectedIndexChanged += new System.EventHandler(this.BackgroundMusicSelection_Changed);
-            this.JCQIAXCxMb.Name = "JCQIAXCxMb";
-            this.JCQIAXCxMb.TabIndex = 7;
+            this.cboBackgroundMusic.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboBackgroundMusic.FormattingEnabled = true;
+            this.cboBackgroundMusic.Location = new System.Drawing.Point(90, 71);
+            this.cboBackgroundMusic.Size = new System.Drawing.Size(250, 20);
+            this.cboBackgroundMusic.SelectedIndexChanged += new System.EventHandler(this.BackgroundMusicSelection_Changed);
+            this.cboBackgroundMusic.Name = "cboBackgroundMusic";
+            this.cboBackgroundMusic.TabIndex = 7;
             // 
             // btnAddMusic
             // 
@@ -1059,14 +1059,14 @@ namespace LuckyDraw
             this.label19.Name = "label19";
             this.label19.TabIndex = 9;
             // 
-            // C120G4hhSf
+            // cboSound1
             // 
-            this.C120G4hhSf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.C120G4hhSf.FormattingEnabled = true;
-            this.C120G4hhSf.Location = new System.Drawing.Point(90, 99);
-            this.C120G4hhSf.Size = new System.Drawing.Size(250, 20);
-            this.C120G4hhSf.Name = "C120G4hhSf";
-            this.C120G4hhSf.TabIndex = 10;
+            this.cboSound1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSound1.FormattingEnabled = true;
+            this.cboSound1.Location = new System.Drawing.Point(90, 99);
+            this.cboSound1.Size = new System.Drawing.Size(250, 20);
+            this.cboSound1.Name = "cboSound1";
+            this.cboSound1.TabIndex = 10;
             // 
             // btnAddSound1
             // 
@@ -1086,14 +1086,14 @@ namespace LuckyDraw
             this.label20.Name = "label20";
             this.label20.TabIndex = 12;
             // 
-            // JIZIXAyoVE
+            // cboSound2
             // 
-            this.JIZIXAyoVE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.JIZIXAyoVE.FormattingEnabled = true;
-            this.JIZIXAyoVE.Location = new System.Drawing.Point(90, 127);
-            this.JIZIXAyoVE.Size = new System.Drawing.Size(250, 20);
-            this.JIZIXAyoVE.Name = "JIZIXAyoVE";
-            this.JIZIXAyoVE.TabIndex = 13;
+            this.cboSound2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSound2.FormattingEnabled = true;
+            this.cboSound2.Location = new System.Drawing.Point(90, 127);
+            this.cboSound2.Size = new System.Drawing.Size(250, 20);
+            this.cboSound2.Name = "cboSound2";
+            this.cboSound2.TabIndex = 13;
             // 
             // btnAddSound2
             // 
@@ -1105,16 +1105,16 @@ namespace LuckyDraw
             this.btnAddSound2.Name = "btnAddSound2";
             this.btnAddSound2.TabIndex = 14;
             // 
-            // CVR088WrUi
+            // btnStop
             // 
-            this.CVR088WrUi.Location = new System.Drawing.Point(435, 14);
-            this.CVR088WrUi.Size = new System.Drawing.Size(75, 23);
-            this.CVR088WrUi.Text = "停止";
-            this.CVR088WrUi.UseVisualStyleBackColor = true;
-            this.CVR088WrUi.Enabled = false;
-            this.CVR088WrUi.Click += new System.EventHandler(this.StopButton_Click);
-            this.CVR088WrUi.Name = "CVR088WrUi";
-            this.CVR088WrUi.TabIndex = 15;
+            this.btnStop.Location = new System.Drawing.Point(435, 14);
+            this.btnStop.Size = new System.Drawing.Size(75, 23);
+            this.btnStop.Text = "停止";
+            this.btnStop.UseVisualStyleBackColor = true;
+            this.btnStop.Enabled = false;
+            this.btnStop.Click += new System.EventHandler(this.StopButton_Click);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.TabIndex = 15;
             // 
             // label21
             // 
@@ -1124,13 +1124,13 @@ namespace LuckyDraw
             this.label21.Name = "label21";
             this.label21.TabIndex = 16;
             // 
-            // lxmI18TcPN
+            // lblColor
             // 
-            this.lxmI18TcPN.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lxmI18TcPN.Location = new System.Drawing.Point(90, 160);
-            this.lxmI18TcPN.Size = new System.Drawing.Size(60, 21);
-            this.lxmI18TcPN.Name = "lxmI18TcPN";
-            this.lxmI18TcPN.TabIndex = 17;
+            this.lblColor.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblColor.Location = new System.Drawing.Point(90, 160);
+            this.lblColor.Size = new System.Drawing.Size(60, 21);
+            this.lblColor.Name = "lblColor";
+            this.lblColor.TabIndex = 17;
             // 
             // btnColor
             // 
@@ -1150,13 +1150,13 @@ namespace LuckyDraw
             this.label22.Name = "label22";
             this.label22.TabIndex = 19;
             // 
-            // JhQjy0CuRi
+            // lblFont
             // 
-            this.JhQjy0CuRi.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.JhQjy0CuRi.Location = new System.Drawing.Point(90, 190);
-            this.JhQjy0CuRi.Size = new System.Drawing.Size(250, 21);
-            this.JhQjy0CuRi.Name = "JhQjy0CuRi";
-            this.JhQjy0CuRi.TabIndex = 20;
+            this.lblFont.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblFont.Location = new System.Drawing.Point(90, 190);
+            this.lblFont.Size = new System.Drawing.Size(250, 21);
+            this.lblFont.Name = "lblFont";
+            this.lblFont.TabIndex = 20;
             // 
             // btnFont
             // 
@@ -1195,14 +1195,14 @@ namespace LuckyDraw
             this.browseButton.Name = "browseButton";
             this.browseButton.TabIndex = 24;
             // 
-            // JWCjZpa3Yq
+            // chkOtherOption
             // 
-            this.JWCjZpa3Yq.AutoSize = true;
-            this.JWCjZpa3Yq.Location = new System.Drawing.Point(15, 258);
-            this.JWCjZpa3Yq.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262);
-            this.JWCjZpa3Yq.UseVisualStyleBackColor = true;
-            this.JWCjZpa3Yq.Name = "JWCjZpa3Yq";
-            this.JWCjZpa3Yq.TabIndex = 25;
+            this.chkOtherOption.AutoSize = true;
+            this.chkOtherOption.Location = new System.Drawing.Point(15, 258);
+            this.chkOtherOption.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262);
+            this.chkOtherOption.UseVisualStyleBackColor = true;
+            this.chkOtherOption.Name = "chkOtherOption";
+            this.chkOtherOption.TabIndex = 25;
             // 
             // label23
             // 
@@ -1212,12 +1212,12 @@ namespace LuckyDraw
             this.label23.Name = "label23";
             this.label23.TabIndex = 26;
             // 
-            // xCijhQZynK
+            // txtOtherOption
             // 
-            this.xCijhQZynK.Location = new System.Drawing.Point(90, 284);
-            this.xCijhQZynK.Size = new System.Drawing.Size(250, 21);
-            this.xCijhQZynK.Name = "xCijhQZynK";
-            this.xCijhQZynK.TabIndex = 27;
+            this.txtOtherOption.Location = new System.Drawing.Point(90, 284);
+            this.txtOtherOption.Size = new System.Drawing.Size(250, 21);
+            this.txtOtherOption.Name = "txtOtherOption";
+            this.txtOtherOption.TabIndex = 27;
             // 
             // label24
             // 
@@ -1227,14 +1227,14 @@ namespace LuckyDraw
             this.label24.Name = "label24";
             this.label24.TabIndex = 0;
             // 
-            // ND8IWmySFr
+            // cboStartDrawKey
             // 
-            this.ND8IWmySFr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.ND8IWmySFr.FormattingEnabled = true;
-            this.ND8IWmySFr.Location = new System.Drawing.Point(125, 15);
-            this.ND8IWmySFr.Size = new System.Drawing.Size(150, 20);
-            this.ND8IWmySFr.Name = "ND8IWmySFr";
-            this.ND8IWmySFr.TabIndex = 1;
+            this.cboStartDrawKey.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboStartDrawKey.FormattingEnabled = true;
+            this.cboStartDrawKey.Location = new System.Drawing.Point(125, 15);
+            this.cboStartDrawKey.Size = new System.Drawing.Size(150, 20);
+            this.cboStartDrawKey.Name = "cboStartDrawKey";
+            this.cboStartDrawKey.TabIndex = 1;
             // 
             // label25
             // 
@@ -1244,14 +1244,14 @@ namespace LuckyDraw
             this.label25.Name = "label25";
             this.label25.TabIndex = 2;
             // 
-            // efKIwlT1Qu
+            // cboStopDrawKey
             // 
-            this.efKIwlT1Qu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.efKIwlT1Qu.FormattingEnabled = true;
-            this.efKIwlT1Qu.Location = new System.Drawing.Point(415, 15);
-            this.efKIwlT1Qu.Size = new System.Drawing.Size(150, 20);
-            this.efKIwlT1Qu.Name = "efKIwlT1Qu";
-            this.efKIwlT1Qu.TabIndex = 3;
+            this.cboStopDrawKey.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboStopDrawKey.FormattingEnabled = true;
+            this.cboStopDrawKey.Location = new System.Drawing.Point(415, 15);
+            this.cboStopDrawKey.Size = new System.Drawing.Size(150, 20);
+            this.cboStopDrawKey.Name = "cboStopDrawKey";
+            this.cboStopDrawKey.TabIndex = 3;
             // 
             // label26
             // 
@@ -1261,14 +1261,14 @@ namespace LuckyDraw
             this.label26.Name = "label26";
             this.label26.TabIndex = 4;
             // 
-            // VNJIbDuVky
+            // cboShortKey1
             // 
-            this.VNJIbDuVky.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.VNJIbDuVky.FormattingEnabled = true;
-            this.VNJIbDuVky.Location = new System.Drawing.Point(125, 45);
-            this.VNJIbDuVky.Size = new System.Drawing.Size(150, 20);
-            this.VNJIbDuVky.Name = "VNJIbDuVky";
-            this.VNJIbDuVky.TabIndex = 5;
+            this.cboShortKey1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey1.FormattingEnabled = true;
+            this.cboShortKey1.Location = new System.Drawing.Point(125, 45);
+            this.cboShortKey1.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey1.Name = "cboShortKey1";
+            this.cboShortKey1.TabIndex = 5;
             // 
             // label27
             // 
@@ -1278,14 +1278,14 @@ namespace LuckyDraw
             this.label27.Name = "label27";
             this.label27.TabIndex = 6;
             // 
-            // HbkInQaxdH
+            // cboShortKey2
             // 
-            this.HbkInQaxdH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.HbkInQaxdH.FormattingEnabled = true;
-            this.HbkInQaxdH.Location = new System.Drawing.Point(415, 45);
-            this.HbkInQaxdH.Size = new System.Drawing.Size(150, 20);
-            this.HbkInQaxdH.Name = "HbkInQaxdH";
-            this.HbkInQaxdH.TabIndex = 7;
+            this.cboShortKey2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey2.FormattingEnabled = true;
+            this.cboShortKey2.Location = new System.Drawing.Point(415, 45);
+            this.cboShortKey2.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey2.Name = "cboShortKey2";
+            this.cboShortKey2.TabIndex = 7;
             // 
             // label28
             // 
@@ -1295,14 +1295,14 @@ namespace LuckyDraw
             this.label28.Name = "label28";
             this.label28.TabIndex = 8;
             // 
-            // klfIJ5uPDa
+            // cboShortKey3
             // 
-            this.klfIJ5uPDa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.klfIJ5uPDa.FormattingEnabled = true;
-            this.klfIJ5uPDa.Location = new System.Drawing.Point(125, 75);
-            this.klfIJ5uPDa.Size = new System.Drawing.Size(150, 20);
-            this.klfIJ5uPDa.Name = "klfIJ5uPDa";
-            this.klfIJ5uPDa.TabIndex = 9;
+            this.cboShortKey3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey3.FormattingEnabled = true;
+            this.cboShortKey3.Location = new System.Drawing.Point(125, 75);
+            this.cboShortKey3.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey3.Name = "cboShortKey3";
+            this.cboShortKey3.TabIndex = 9;
             // 
             // label29
             // 
@@ -1312,14 +1312,14 @@ namespace LuckyDraw
             this.label29.Name = "label29";
             this.label29.TabIndex = 10;
             // 
-            // AjYITUqUWY
+            // cboShortKey4
             // 
-            this.AjYITUqUWY.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.AjYITUqUWY.FormattingEnabled = true;
-            this.AjYITUqUWY.Location = new System.Drawing.Point(415, 75);
-            this.AjYITUqUWY.Size = new System.Drawing.Size(150, 20);
-            this.AjYITUqUWY.Name = "AjYITUqUWY";
-            this.AjYITUqUWY.TabIndex = 11;
+            this.cboShortKey4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey4.FormattingEnabled = true;
+            this.cboShortKey4.Location = new System.Drawing.Point(415, 75);
+            this.cboShortKey4.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey4.Name = "cboShortKey4";
+            this.cboShortKey4.TabIndex = 11;
             // 
             // label30
             // 
@@ -1329,14 +1329,14 @@ namespace LuckyDraw
             this.label30.Name = "label30";
             this.label30.TabIndex = 12;
             // 
-            // OtSIffaECt
+            // cboShortKey5
             // 
-            this.OtSIffaECt.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.OtSIffaECt.FormattingEnabled = true;
-            this.OtSIffaECt.Location = new System.Drawing.Point(125, 105);
-            this.OtSIffaECt.Size = new System.Drawing.Size(150, 20);
-            this.OtSIffaECt.Name = "OtSIffaECt";
-            this.OtSIffaECt.TabIndex = 13;
+            this.cboShortKey5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey5.FormattingEnabled = true;
+            this.cboShortKey5.Location = new System.Drawing.Point(125, 105);
+            this.cboShortKey5.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey5.Name = "cboShortKey5";
+            this.cboShortKey5.TabIndex = 13;
             // 
             // label31
             // 
@@ -1346,14 +1346,14 @@ namespace LuckyDraw
             this.label31.Name = "label31";
             this.label31.TabIndex = 14;
             // 
-            // xkujeJsOWH
+            // cboShortKey6
             // 
-            this.xkujeJsOWH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.xkujeJsOWH.FormattingEnabled = true;
-            this.xkujeJsOWH.Location = new System.Drawing.Point(415, 105);
-            this.xkujeJsOWH.Size = new System.Drawing.Size(150, 20);
-            this.xkujeJsOWH.Name = "xkujeJsOWH";
-            this.xkujeJsOWH.TabIndex = 15;
+            this.cboShortKey6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey6.FormattingEnabled = true;
+            this.cboShortKey6.Location = new System.Drawing.Point(415, 105);
+            this.cboShortKey6.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey6.Name = "cboShortKey6";
+            this.cboShortKey6.TabIndex = 15;
             // 
             // label32
             // 
@@ -1363,14 +1363,14 @@ namespace LuckyDraw
             this.label32.Name = "label32";
             this.label32.TabIndex = 16;
             // 
-            // YntjpDiOG4
+            // cboShortKey7
             // 
-            this.YntjpDiOG4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.YntjpDiOG4.FormattingEnabled = true;
-            this.YntjpDiOG4.Location = new System.Drawing.Point(125, 135);
-            this.YntjpDiOG4.Size = new System.Drawing.Size(150, 20);
-            this.YntjpDiOG4.Name = "YntjpDiOG4";
-            this.YntjpDiOG4.TabIndex = 17;
+            this.cboShortKey7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey7.FormattingEnabled = true;
+            this.cboShortKey7.Location = new System.Drawing.Point(125, 135);
+            this.cboShortKey7.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey7.Name = "cboShortKey7";
+            this.cboShortKey7.TabIndex = 17;
             // 
             // label33
             // 
@@ -1380,14 +1380,14 @@ namespace LuckyDraw
             this.label33.Name = "label33";
             this.label33.TabIndex = 18;
             // 
-            // eDsjrcouYx
+            // cboShortKey8
             // 
-            this.eDsjrcouYx.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.eDsjrcouYx.FormattingEnabled = true;
-            this.eDsjrcouYx.Location = new System.Drawing.Point(415, 135);
-            this.eDsjrcouYx.Size = new System.Drawing.Size(150, 20);
-            this.eDsjrcouYx.Name = "eDsjrcouYx";
-            this.eDsjrcouYx.TabIndex = 19;
+            this.cboShortKey8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey8.FormattingEnabled = true;
+            this.cboShortKey8.Location = new System.Drawing.Point(415, 135);
+            this.cboShortKey8.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey8.Name = "cboShortKey8";
+            this.cboShortKey8.TabIndex = 19;
             // 
             // label34
             // 
@@ -1397,14 +1397,14 @@ namespace LuckyDraw
             this.label34.Name = "label34";
             this.label34.TabIndex = 20;
             // 
-            // fixjSVuq1P
+            // cboShortKey9
             // 
-            this.fixjSVuq1P.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fixjSVuq1P.FormattingEnabled = true;
-            this.fixjSVuq1P.Location = new System.Drawing.Point(125, 165);
-            this.fixjSVuq1P.Size = new System.Drawing.Size(150, 20);
-            this.fixjSVuq1P.Name = "fixjSVuq1P";
-            this.fixjSVuq1P.TabIndex = 21;
+            this.cboShortKey9.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey9.FormattingEnabled = true;
+            this.cboShortKey9.Location = new System.Drawing.Point(125, 165);
+            this.cboShortKey9.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey9.Name = "cboShortKey9";
+            this.cboShortKey9.TabIndex = 21;
             // 
             // label35
             // 
@@ -1414,14 +1414,14 @@ namespace LuckyDraw
             this.label35.Name = "label35";
             this.label35.TabIndex = 22;
             // 
-            // z5YjzUynlV
+            // cboShortKey10
             // 
-            this.z5YjzUynlV.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.z5YjzUynlV.FormattingEnabled = true;
-            this.z5YjzUynlV.Location = new System.Drawing.Point(415, 165);
-            this.z5YjzUynlV.Size = new System.Drawing.Size(150, 20);
-            this.z5YjzUynlV.Name = "z5YjzUynlV";
-            this.z5YjzUynlV.TabIndex = 23;
+            this.cboShortKey10.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboShortKey10.FormattingEnabled = true;
+            this.cboShortKey10.Location = new System.Drawing.Point(415, 165);
+            this.cboShortKey10.Size = new System.Drawing.Size(150, 20);
+            this.cboShortKey10.Name = "cboShortKey10";
+            this.cboShortKey10.TabIndex = 23;
             // 
             // label36
             // 
@@ -1523,10 +1523,10 @@ namespace LuckyDraw
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.kAEjE08ZLc)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.caRjkhtUTQ)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.Mc6jofdWn0)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.amAjbCZZE4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoWidth)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoHeight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoDrawTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPhotoMinWidth)).EndInit();
             this.optionTabs.ResumeLayout(false);
             this.generalTab.ResumeLayout(false);
             this.generalTab.PerformLayout();
@@ -1540,8 +1540,8 @@ namespace LuckyDraw
             this.advancedTab.PerformLayout();
             this.aboutTab.ResumeLayout(false);
             this.aboutTab.PerformLayout();
-            this.hEPjsVuEHL.ResumeLayout(false);
-            this.hEPjsVuEHL.PerformLayout();
+            this.grpPhotoSettings.ResumeLayout(false);
+            this.grpPhotoSettings.PerformLayout();
             this.ResumeLayout(false);
         }
     }

@@ -188,18 +188,18 @@ namespace LuckyDraw
             // LoadControlValues checks for it before any XML lookup.
             this.configDocument = LuckyDraw.Bll.MainConfigs.XmlDoc;
             this.LoadFileLists();
-            this.kAf0pspEh2();
-            this.aqK0c0P2qS();
+            this.LoadImageModeLists();
+            this.LoadShortKeyLists();
             this.LoadUserInfo();
             this.LoadControlValues();
-            this.oWj04eWWG5();
-            this.ObS0rfkQoo();
+            this.LoadDrawAndOtherOptions();
+            this.LoadShortKeys();
             this.UpdateControlStates();
             // isReady starts true and stays true through every loading step. It is cleared only
-            // after all of them run. SQ70m2X04u is then called directly with null sender and
-            // event args, after the flag is cleared.
+            // after all of them run. chkDisplayText4Enabled_CheckedChanged is then called directly
+            // with null sender and event args, after the flag is cleared.
             this.isReady = false;
-            this.SQ70m2X04u(null, null);
+            this.chkDisplayText4Enabled_CheckedChanged(null, null);
         }
 
         /// <summary>
@@ -409,45 +409,45 @@ namespace LuckyDraw
         }
 
         /// <summary>
-        /// Writes back what oWj04eWWG5 shows: its node's values under the names it reads, the
-        /// privacy and photo settings into MainConfigs.Config and the PrivacySet and Photo nodes
-        /// that MainConfigs reads.
+        /// Writes back what LoadDrawAndOtherOptions shows: its node's values under the names it
+        /// reads, the privacy and photo settings into MainConfigs.Config and the PrivacySet and
+        /// Photo nodes that MainConfigs reads.
         /// </summary>
         private bool SaveDrawOptions()
         {
             try
             {
                 XmlNode node = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1568));
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168), this.cKXIqtltjP.Text);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1612), this.jd7IHO9E4j.Text);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1638), this.J6XILp4GD0.Text);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29186), this.EqbIyrIlZf.Text);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29206), this.ExXIrciqZJ.Text);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458), this.tCLINPRoaT.Text);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226), this.VOtI6J3o6m.Checked);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168), this.txtDisplayText1.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1612), this.txtDisplayNumber1.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1638), this.txtDisplayNumber2.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29186), this.txtDisplayText2.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29206), this.txtDisplayText3.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(28458), this.txtDisplayInterval.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29226), this.chkDisplayOption.Checked);
 
-                MainConfigs.Config.PrivacySet.Enabled = this.hdOj68dbvI.Checked;
-                MainConfigs.Config.PrivacySet.StartPosition = int.Parse(this.UgYjdO2BAp.Text);
-                MainConfigs.Config.PrivacySet.Counts = int.Parse(this.GqWjasWtTb.Text);
-                MainConfigs.Config.PrivacySet.PrivacyChar = this.MwLjPOoX0V.Text.Length > 0 ? this.MwLjPOoX0V.Text[0] : '*';
+                MainConfigs.Config.PrivacySet.Enabled = this.chkPrivacy.Checked;
+                MainConfigs.Config.PrivacySet.StartPosition = int.Parse(this.txtPrivacyStartPosition.Text);
+                MainConfigs.Config.PrivacySet.Counts = int.Parse(this.txtPrivacyCounts.Text);
+                MainConfigs.Config.PrivacySet.PrivacyChar = this.txtPrivacyChar.Text.Length > 0 ? this.txtPrivacyChar.Text[0] : '*';
                 node = XmlHelper.GetOrAddNode("PrivacySet");
                 XmlHelper.SetAttribute(node, "Enbaled", MainConfigs.Config.PrivacySet.Enabled);
                 XmlHelper.SetAttribute(node, "Position", MainConfigs.Config.PrivacySet.StartPosition);
                 XmlHelper.SetAttribute(node, "Counts", MainConfigs.Config.PrivacySet.Counts);
                 XmlHelper.SetAttribute(node, "Char", MainConfigs.Config.PrivacySet.PrivacyChar);
 
-                MainConfigs.Config.IsPhotoDraw = this.TXFjxZmaTE.Checked;
-                MainConfigs.Config.PhotoInfo.Width = (int)this.kAEjE08ZLc.Value;
-                MainConfigs.Config.PhotoInfo.Height = (int)this.caRjkhtUTQ.Value;
-                MainConfigs.Config.PhotoInfo.PhotoDrawToolTime = (double)this.Mc6jofdWn0.Value;
-                MainConfigs.Config.PhotoInfo.Enable = this.QMLjnYypZd.Checked;
-                // The list has no selection when oWj04eWWG5 found no node to load from.
-                if (this.lJJjG64gKN.SelectedItem != null)
+                MainConfigs.Config.IsPhotoDraw = this.chkPhotoDraw.Checked;
+                MainConfigs.Config.PhotoInfo.Width = (int)this.nudPhotoWidth.Value;
+                MainConfigs.Config.PhotoInfo.Height = (int)this.nudPhotoHeight.Value;
+                MainConfigs.Config.PhotoInfo.PhotoDrawToolTime = (double)this.nudPhotoDrawTime.Value;
+                MainConfigs.Config.PhotoInfo.Enable = this.chkPhotoEnable.Checked;
+                // The list has no selection when LoadDrawAndOtherOptions found no node to load from.
+                if (this.cboPhotoSizeMode.SelectedItem != null)
                 {
-                    MainConfigs.Config.PhotoInfo.SizeMode = (ImageSizeMode)int.Parse(((ListItem)this.lJJjG64gKN.SelectedItem).Value);
+                    MainConfigs.Config.PhotoInfo.SizeMode = (ImageSizeMode)int.Parse(((ListItem)this.cboPhotoSizeMode.SelectedItem).Value);
                 }
-                MainConfigs.Config.PhotoInfo.MinWidthEnable = this.Lb7jQ4HOHl.Checked;
-                MainConfigs.Config.PhotoInfo.MinWidth = (int)this.amAjbCZZE4.Value;
+                MainConfigs.Config.PhotoInfo.MinWidthEnable = this.chkPhotoMinWidth.Checked;
+                MainConfigs.Config.PhotoInfo.MinWidth = (int)this.nudPhotoMinWidth.Value;
                 XmlHelper.SetAttribute(XmlHelper.GetOrAddNode("Photo"), "SizeMode", (int)MainConfigs.Config.PhotoInfo.SizeMode);
                 MainConfigs.SavePhotoInfo();
                 return true;
@@ -460,8 +460,8 @@ namespace LuckyDraw
         }
 
         /// <summary>
-        /// Writes back the two nodes that oWj04eWWG5 reads after its first one, under the same
-        /// names. The font box shows the two values joined by the same separator.
+        /// Writes back the two nodes that LoadDrawAndOtherOptions reads after its first one, under
+        /// the same names. The font box shows the two values joined by the same separator.
         /// </summary>
         private bool SaveOtherOptions()
         {
@@ -471,14 +471,14 @@ namespace LuckyDraw
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.autoUpdateCheckBox.Checked);
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168), this.folderPathBox.Text);
                 string separator = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218);
-                string font = this.JhQjy0CuRi.Text;
+                string font = this.lblFont.Text;
                 int index = font.IndexOf(separator);
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130), index < 0 ? font : font.Substring(0, index));
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1150), index < 0 ? string.Empty : font.Substring(index + separator.Length));
 
                 node = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29288));
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.JWCjZpa3Yq.Checked);
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310), this.xCijhQZynK.Text);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.chkOtherOption.Checked);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29310), this.txtOtherOption.Text);
                 return true;
             }
             catch (Exception exception)
