@@ -28,9 +28,9 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadUserInfo()
 		{
-			copyrightTextBox.Text = LuckyDraw.Bll.Users.UserInfo.AdminPwd;
-			aboutTextBox.Text = LuckyDraw.Bll.Users.UserInfo.UserPwd;
-			aboutCheckBox.Checked = LuckyDraw.Bll.Users.UserInfo.UserPwdEnabled;
+			txtAdminPwd.Text = LuckyDraw.Bll.Users.UserInfo.AdminPwd;
+			txtUserPwd.Text = LuckyDraw.Bll.Users.UserInfo.UserPwd;
+			chkUserPwdEnabled.Checked = LuckyDraw.Bll.Users.UserInfo.UserPwdEnabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -38,7 +38,7 @@ namespace LuckyDraw
 		{
 			try
 			{
-				return new Users().SaveLoginPassword(copyrightTextBox.Text, aboutCheckBox.Checked, aboutTextBox.Text);
+				return new Users().SaveLoginPassword(txtAdminPwd.Text, chkUserPwdEnabled.Checked, txtUserPwd.Text);
 			}
 			catch (Exception exception)
 			{
@@ -48,58 +48,58 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnClearPwdClick(object sender, EventArgs e)
+		private void OnAdminPwdLeave(object sender, EventArgs e)
 		{
 			// The flag is set only by typing while the box has focus, so filling it from code does
 			// not ask for confirmation.
-			if (copyrightTextBox.Text.Length > 0 && isBusy)
+			if (txtAdminPwd.Text.Length > 0 && isAdminPwdTyped)
 			{
-				if (new frmSysOptionConfirmPwd(copyrightTextBox.Text).ShowDialog(this) != DialogResult.OK)
+				if (new frmSysOptionConfirmPwd(txtAdminPwd.Text).ShowDialog(this) != DialogResult.OK)
 				{
-					copyrightTextBox.Text = string.Empty;
+					txtAdminPwd.Text = string.Empty;
 				}
 				// The flag is cleared after the text is blanked, so the blanking itself cannot ask
 				// again.
-				isBusy = false;
+				isAdminPwdTyped = false;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnPasswordBoxLeave(object sender, EventArgs e)
+		private void OnUserPwdLeave(object sender, EventArgs e)
 		{
-			if (aboutTextBox.Text.Length > 0 && isLoading)
+			if (txtUserPwd.Text.Length > 0 && isUserPwdTyped)
 			{
-				if (new frmSysOptionConfirmPwd(aboutTextBox.Text).ShowDialog(this) != DialogResult.OK)
+				if (new frmSysOptionConfirmPwd(txtUserPwd.Text).ShowDialog(this) != DialogResult.OK)
 				{
-					aboutTextBox.Text = string.Empty;
+					txtUserPwd.Text = string.Empty;
 				}
-				// Cleared last for the same reason as the user name flag.
-				isLoading = false;
+				// Cleared last for the same reason as the admin password flag.
+				isUserPwdTyped = false;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnCopyrightTextChanged(object sender, EventArgs e)
+		private void OnAdminPwdTextChanged(object sender, EventArgs e)
 		{
-			if (copyrightTextBox.Focused)
+			if (txtAdminPwd.Focused)
 			{
-				isBusy = true;
+				isAdminPwdTyped = true;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnPasswordBoxTextChanged(object sender, EventArgs e)
+		private void OnUserPwdTextChanged(object sender, EventArgs e)
 		{
-			if (aboutTextBox.Focused)
+			if (txtUserPwd.Focused)
 			{
-				isLoading = true;
+				isUserPwdTyped = true;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnRememberPwdChanged(object sender, EventArgs e)
+		private void OnUserPwdEnabledChanged(object sender, EventArgs e)
 		{
-			aboutTextBox.Enabled = aboutCheckBox.Checked;
+			txtUserPwd.Enabled = chkUserPwdEnabled.Checked;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -200,7 +200,7 @@ namespace LuckyDraw
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnSaveButtonClick(object sender, EventArgs e)
 		{
-			resetButton.Enabled = false;
+			btnOK.Enabled = false;
 			applyButton.Enabled = false;
 			// The sections save in this order and stop at the first failure. Buttons are disabled
 			// during the save so it cannot run twice.
@@ -225,7 +225,7 @@ namespace LuckyDraw
 				}
 			}
 			applyButton.Enabled = true;
-			resetButton.Enabled = true;
+			btnOK.Enabled = true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -103,7 +103,7 @@ namespace LuckyDraw
             this.photoTab = new System.Windows.Forms.TabPage();
             this.audioTab = new System.Windows.Forms.TabPage();
             this.advancedTab = new System.Windows.Forms.TabPage();
-            this.aboutTab = new System.Windows.Forms.TabPage();
+            this.passwordTab = new System.Windows.Forms.TabPage();
             this.fullScreenCheckBox = new System.Windows.Forms.CheckBox();
             this.showCursorCheckBox = new System.Windows.Forms.CheckBox();
             this.rightMenuCheckBox = new System.Windows.Forms.CheckBox();
@@ -220,11 +220,11 @@ namespace LuckyDraw
             this.label35 = new System.Windows.Forms.Label();
             this.cboShortKey10 = new System.Windows.Forms.ComboBox();
             this.label36 = new System.Windows.Forms.Label();
-            this.copyrightTextBox = new System.Windows.Forms.TextBox();
-            this.aboutCheckBox = new System.Windows.Forms.CheckBox();
+            this.txtAdminPwd = new System.Windows.Forms.TextBox();
+            this.chkUserPwdEnabled = new System.Windows.Forms.CheckBox();
             this.label37 = new System.Windows.Forms.Label();
-            this.aboutTextBox = new System.Windows.Forms.TextBox();
-            this.resetButton = new System.Windows.Forms.Button();
+            this.txtUserPwd = new System.Windows.Forms.TextBox();
+            this.btnOK = new System.Windows.Forms.Button();
             this.applyButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.optionTabs.SuspendLayout();
@@ -233,7 +233,7 @@ namespace LuckyDraw
             this.photoTab.SuspendLayout();
             this.audioTab.SuspendLayout();
             this.advancedTab.SuspendLayout();
-            this.aboutTab.SuspendLayout();
+            this.passwordTab.SuspendLayout();
             this.grpPhotoSettings.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudPhotoWidth)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudPhotoHeight)).BeginInit();
@@ -248,7 +248,7 @@ namespace LuckyDraw
             this.optionTabs.Controls.Add(this.photoTab);
             this.optionTabs.Controls.Add(this.audioTab);
             this.optionTabs.Controls.Add(this.advancedTab);
-            this.optionTabs.Controls.Add(this.aboutTab);
+            this.optionTabs.Controls.Add(this.passwordTab);
             this.optionTabs.SelectedIndex = 0;
             this.optionTabs.Location = new System.Drawing.Point(8, 8);
             this.optionTabs.Size = new System.Drawing.Size(604, 400);
@@ -409,20 +409,20 @@ namespace LuckyDraw
             this.advancedTab.Name = "advancedTab";
             this.advancedTab.TabIndex = 4;
             // 
-            // aboutTab
+            // passwordTab
             // 
-            this.aboutTab.Controls.Add(this.label36);
-            this.aboutTab.Controls.Add(this.copyrightTextBox);
-            this.aboutTab.Controls.Add(this.aboutCheckBox);
-            this.aboutTab.Controls.Add(this.label37);
-            this.aboutTab.Controls.Add(this.aboutTextBox);
-            this.aboutTab.Location = new System.Drawing.Point(4, 22);
-            this.aboutTab.Padding = new System.Windows.Forms.Padding(3);
-            this.aboutTab.Size = new System.Drawing.Size(596, 374);
-            this.aboutTab.Text = "密码";
-            this.aboutTab.UseVisualStyleBackColor = true;
-            this.aboutTab.Name = "aboutTab";
-            this.aboutTab.TabIndex = 5;
+            this.passwordTab.Controls.Add(this.label36);
+            this.passwordTab.Controls.Add(this.txtAdminPwd);
+            this.passwordTab.Controls.Add(this.chkUserPwdEnabled);
+            this.passwordTab.Controls.Add(this.label37);
+            this.passwordTab.Controls.Add(this.txtUserPwd);
+            this.passwordTab.Location = new System.Drawing.Point(4, 22);
+            this.passwordTab.Padding = new System.Windows.Forms.Padding(3);
+            this.passwordTab.Size = new System.Drawing.Size(596, 374);
+            this.passwordTab.Text = "密码";
+            this.passwordTab.UseVisualStyleBackColor = true;
+            this.passwordTab.Name = "passwordTab";
+            this.passwordTab.TabIndex = 5;
             // 
             // fullScreenCheckBox
             // 
@@ -1431,26 +1431,26 @@ namespace LuckyDraw
             this.label36.Name = "label36";
             this.label36.TabIndex = 0;
             // 
-            // copyrightTextBox
+            // txtAdminPwd
             // 
-            this.copyrightTextBox.Location = new System.Drawing.Point(130, 20);
-            this.copyrightTextBox.Size = new System.Drawing.Size(180, 21);
-            this.copyrightTextBox.MaxLength = 25;
-            this.copyrightTextBox.PasswordChar = '*';
-            this.copyrightTextBox.TextChanged += new System.EventHandler(this.OnCopyrightTextChanged);
-            this.copyrightTextBox.Leave += new System.EventHandler(this.OnClearPwdClick);
-            this.copyrightTextBox.Name = "copyrightTextBox";
-            this.copyrightTextBox.TabIndex = 1;
+            this.txtAdminPwd.Location = new System.Drawing.Point(130, 20);
+            this.txtAdminPwd.Size = new System.Drawing.Size(180, 21);
+            this.txtAdminPwd.MaxLength = 25;
+            this.txtAdminPwd.PasswordChar = '*';
+            this.txtAdminPwd.TextChanged += new System.EventHandler(this.OnAdminPwdTextChanged);
+            this.txtAdminPwd.Leave += new System.EventHandler(this.OnAdminPwdLeave);
+            this.txtAdminPwd.Name = "txtAdminPwd";
+            this.txtAdminPwd.TabIndex = 1;
             // 
-            // aboutCheckBox
+            // chkUserPwdEnabled
             // 
-            this.aboutCheckBox.AutoSize = true;
-            this.aboutCheckBox.Location = new System.Drawing.Point(15, 55);
-            this.aboutCheckBox.Text = "启用普通用户密码";
-            this.aboutCheckBox.UseVisualStyleBackColor = true;
-            this.aboutCheckBox.CheckedChanged += new System.EventHandler(this.OnRememberPwdChanged);
-            this.aboutCheckBox.Name = "aboutCheckBox";
-            this.aboutCheckBox.TabIndex = 2;
+            this.chkUserPwdEnabled.AutoSize = true;
+            this.chkUserPwdEnabled.Location = new System.Drawing.Point(15, 55);
+            this.chkUserPwdEnabled.Text = "启用普通用户密码";
+            this.chkUserPwdEnabled.UseVisualStyleBackColor = true;
+            this.chkUserPwdEnabled.CheckedChanged += new System.EventHandler(this.OnUserPwdEnabledChanged);
+            this.chkUserPwdEnabled.Name = "chkUserPwdEnabled";
+            this.chkUserPwdEnabled.TabIndex = 2;
             // 
             // label37
             // 
@@ -1460,26 +1460,26 @@ namespace LuckyDraw
             this.label37.Name = "label37";
             this.label37.TabIndex = 3;
             // 
-            // aboutTextBox
+            // txtUserPwd
             // 
-            this.aboutTextBox.Location = new System.Drawing.Point(130, 85);
-            this.aboutTextBox.Size = new System.Drawing.Size(180, 21);
-            this.aboutTextBox.MaxLength = 25;
-            this.aboutTextBox.PasswordChar = '*';
-            this.aboutTextBox.TextChanged += new System.EventHandler(this.OnPasswordBoxTextChanged);
-            this.aboutTextBox.Leave += new System.EventHandler(this.OnPasswordBoxLeave);
-            this.aboutTextBox.Name = "aboutTextBox";
-            this.aboutTextBox.TabIndex = 4;
+            this.txtUserPwd.Location = new System.Drawing.Point(130, 85);
+            this.txtUserPwd.Size = new System.Drawing.Size(180, 21);
+            this.txtUserPwd.MaxLength = 25;
+            this.txtUserPwd.PasswordChar = '*';
+            this.txtUserPwd.TextChanged += new System.EventHandler(this.OnUserPwdTextChanged);
+            this.txtUserPwd.Leave += new System.EventHandler(this.OnUserPwdLeave);
+            this.txtUserPwd.Name = "txtUserPwd";
+            this.txtUserPwd.TabIndex = 4;
             // 
-            // resetButton
+            // btnOK
             // 
-            this.resetButton.Location = new System.Drawing.Point(356, 418);
-            this.resetButton.Size = new System.Drawing.Size(75, 23);
-            this.resetButton.Text = "确定";
-            this.resetButton.UseVisualStyleBackColor = true;
-            this.resetButton.Click += new System.EventHandler(this.OnSaveButtonClick);
-            this.resetButton.Name = "resetButton";
-            this.resetButton.TabIndex = 1;
+            this.btnOK.Location = new System.Drawing.Point(356, 418);
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.Text = "确定";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.OnSaveButtonClick);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.TabIndex = 1;
             // 
             // applyButton
             // 
@@ -1503,14 +1503,14 @@ namespace LuckyDraw
             // 
             // frmSysOption
             // 
-            this.AcceptButton = this.resetButton;
+            this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(620, 450);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.applyButton);
-            this.Controls.Add(this.resetButton);
+            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.optionTabs);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.KeyPreview = true;
@@ -1538,8 +1538,8 @@ namespace LuckyDraw
             this.audioTab.PerformLayout();
             this.advancedTab.ResumeLayout(false);
             this.advancedTab.PerformLayout();
-            this.aboutTab.ResumeLayout(false);
-            this.aboutTab.PerformLayout();
+            this.passwordTab.ResumeLayout(false);
+            this.passwordTab.PerformLayout();
             this.grpPhotoSettings.ResumeLayout(false);
             this.grpPhotoSettings.PerformLayout();
             this.ResumeLayout(false);

@@ -13,8 +13,8 @@ namespace LuckyDraw
     {
         private XmlDocument configDocument;
         private bool isReady = true;
-        private bool isBusy;
-        private bool isLoading;
+        private bool isAdminPwdTyped;
+        private bool isUserPwdTyped;
         private System.ComponentModel.IContainer components;
         private Button saveButton;
         private Button cancelButton;
@@ -22,7 +22,7 @@ namespace LuckyDraw
         private Label pathLabel;
         private Label timeLabel;
         private Button browseButton2;
-        private Button resetButton;
+        private Button btnOK;
         private TextBox mainPathTextBox;
         private TextBox extraPathTextBox;
         private ComboBox themeComboBox;
@@ -124,13 +124,13 @@ namespace LuckyDraw
         private CheckBox showBorderCheckBox;
         private CheckBox showGridCheckBox;
         private ToolTip helpTip;
-        private TabPage aboutTab;
+        private TabPage passwordTab;
         private GroupBox aboutGroup;
         private Label aboutLabel;
-        private TextBox aboutTextBox;
-        private TextBox copyrightTextBox;
+        private TextBox txtUserPwd;
+        private TextBox txtAdminPwd;
         private Label copyrightLabel;
-        private CheckBox aboutCheckBox;
+        private CheckBox chkUserPwdEnabled;
         private Button applyButton;
         private CheckBox showTipCheckBox;
         private CheckBox showHintCheckBox;
@@ -350,7 +350,7 @@ namespace LuckyDraw
             this.chkExtraFields_CheckedChanged(null, null);
             this.chkGroup_CheckedChanged(null, null);
             this.chkNumber_CheckedChanged(null, null);
-            this.OnRememberPwdChanged(null, null);
+            this.OnUserPwdEnabledChanged(null, null);
             this.OnBrowseCheckChanged(null, null);
         }
 
