@@ -24,7 +24,7 @@ namespace LuckyDraw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OptionCheckBox_CheckedChanged(object sender, EventArgs e)
+        private void chkDisplayText5Enabled_CheckedChanged(object sender, EventArgs e)
         {
             // Runs on every tick change, updating the related option from the checkbox's current
             // state.

@@ -19,7 +19,7 @@ namespace LuckyDraw
                 this.cboImage1.Items.Clear();
                 // Raised before any SelectedIndex is set below, so the selection-changed handlers
                 // return at once instead of playing files while the lists are being filled.
-                this.isReady = true;
+                this.isLoadingOptions = true;
                 DirectoryInfo directoryInfo = new DirectoryInfo(Application.StartupPath + "str28706");
                 FileInfo[] files;
                 if (directoryInfo.Exists)
@@ -213,7 +213,7 @@ namespace LuckyDraw
         private void FirstListSelection_Changed(object b, EventArgs e)
         {
             // Set while the lists are being filled, so that loading does not start playback.
-            if (this.isReady)
+            if (this.isLoadingOptions)
             {
                 return;
             }
@@ -238,7 +238,7 @@ namespace LuckyDraw
         }
         private void SecondListSelection_Changed(object b, EventArgs e)
         {
-            if (this.isReady)
+            if (this.isLoadingOptions)
             {
                 return;
             }
@@ -257,7 +257,7 @@ namespace LuckyDraw
         }
         private void BackgroundMusicSelection_Changed(object b, EventArgs e)
         {
-            if (this.isReady)
+            if (this.isLoadingOptions)
             {
                 return;
             }

@@ -90,7 +90,7 @@ namespace LuckyDraw
                 if (node != null)
                 {
                     value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262));
-                    this.autoUpdateCheckBox.Checked = value == null ? this.autoUpdateCheckBox.Checked : bool.Parse(value);
+                    this.chkFolderPathEnabled.Checked = value == null ? this.chkFolderPathEnabled.Checked : bool.Parse(value);
                     value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168));
                     this.folderPathBox.Text = value ?? this.folderPathBox.Text;
                     value = this.ReadNodeValue(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(1130));

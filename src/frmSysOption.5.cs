@@ -26,17 +26,17 @@ namespace LuckyDraw
 			// back above.
 			this.lblFont.Text = fontDialog.Font.FontFamily.Name + "," + (int)fontDialog.Font.Size;
 		}
-		private void chkExtraFields_CheckedChanged(object b, EventArgs e)
+		private void chkPrivacy_CheckedChanged(object b, EventArgs e)
 		{
 			this.txtPrivacyStartPosition.Enabled = this.chkPrivacy.Checked;
 			this.txtPrivacyCounts.Enabled = this.chkPrivacy.Checked;
 			this.txtPrivacyChar.Enabled = this.chkPrivacy.Checked;
 		}
-		private void chkGroup_CheckedChanged(object b, EventArgs e)
+		private void chkPhotoDraw_CheckedChanged(object b, EventArgs e)
 		{
 			this.grpPhotoSettings.Enabled = this.chkPhotoDraw.Checked;
 		}
-		private void chkNumber_CheckedChanged(object b, EventArgs e)
+		private void chkPhotoMinWidth_CheckedChanged(object b, EventArgs e)
 		{
 			this.nudPhotoMinWidth.Enabled = this.chkPhotoMinWidth.Checked;
 		}

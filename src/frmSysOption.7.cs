@@ -113,10 +113,10 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnBrowseCheckChanged(object sender, EventArgs e)
+		private void OnFolderPathEnabledChanged(object sender, EventArgs e)
 		{
-			folderPathBox.Enabled = autoUpdateCheckBox.Checked;
-			browseButton.Enabled = autoUpdateCheckBox.Checked;
+			folderPathBox.Enabled = chkFolderPathEnabled.Checked;
+			browseButton.Enabled = chkFolderPathEnabled.Checked;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -2,7 +2,7 @@ namespace LuckyDraw
 {
     partial class frmSysOption
     {
-        private System.Windows.Forms.TabPage photoTab;
+        private System.Windows.Forms.TabPage photoPrivacyTab;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtDisplayText1;
@@ -100,9 +100,9 @@ namespace LuckyDraw
             this.optionTabs = new System.Windows.Forms.TabControl();
             this.generalTab = new System.Windows.Forms.TabPage();
             this.displayTab = new System.Windows.Forms.TabPage();
-            this.photoTab = new System.Windows.Forms.TabPage();
-            this.audioTab = new System.Windows.Forms.TabPage();
-            this.advancedTab = new System.Windows.Forms.TabPage();
+            this.photoPrivacyTab = new System.Windows.Forms.TabPage();
+            this.pictureSoundTab = new System.Windows.Forms.TabPage();
+            this.shortKeyTab = new System.Windows.Forms.TabPage();
             this.passwordTab = new System.Windows.Forms.TabPage();
             this.fullScreenCheckBox = new System.Windows.Forms.CheckBox();
             this.showCursorCheckBox = new System.Windows.Forms.CheckBox();
@@ -189,7 +189,7 @@ namespace LuckyDraw
             this.label22 = new System.Windows.Forms.Label();
             this.lblFont = new System.Windows.Forms.Label();
             this.btnFont = new System.Windows.Forms.Button();
-            this.autoUpdateCheckBox = new System.Windows.Forms.CheckBox();
+            this.chkFolderPathEnabled = new System.Windows.Forms.CheckBox();
             this.folderPathBox = new System.Windows.Forms.TextBox();
             this.browseButton = new System.Windows.Forms.Button();
             this.chkOtherOption = new System.Windows.Forms.CheckBox();
@@ -230,9 +230,9 @@ namespace LuckyDraw
             this.optionTabs.SuspendLayout();
             this.generalTab.SuspendLayout();
             this.displayTab.SuspendLayout();
-            this.photoTab.SuspendLayout();
-            this.audioTab.SuspendLayout();
-            this.advancedTab.SuspendLayout();
+            this.photoPrivacyTab.SuspendLayout();
+            this.pictureSoundTab.SuspendLayout();
+            this.shortKeyTab.SuspendLayout();
             this.passwordTab.SuspendLayout();
             this.grpPhotoSettings.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudPhotoWidth)).BeginInit();
@@ -245,9 +245,9 @@ namespace LuckyDraw
             // 
             this.optionTabs.Controls.Add(this.generalTab);
             this.optionTabs.Controls.Add(this.displayTab);
-            this.optionTabs.Controls.Add(this.photoTab);
-            this.optionTabs.Controls.Add(this.audioTab);
-            this.optionTabs.Controls.Add(this.advancedTab);
+            this.optionTabs.Controls.Add(this.photoPrivacyTab);
+            this.optionTabs.Controls.Add(this.pictureSoundTab);
+            this.optionTabs.Controls.Add(this.shortKeyTab);
             this.optionTabs.Controls.Add(this.passwordTab);
             this.optionTabs.SelectedIndex = 0;
             this.optionTabs.Location = new System.Drawing.Point(8, 8);
@@ -318,96 +318,96 @@ namespace LuckyDraw
             this.displayTab.Name = "displayTab";
             this.displayTab.TabIndex = 1;
             // 
-            // photoTab
+            // photoPrivacyTab
             // 
-            this.photoTab.Controls.Add(this.chkPrivacy);
-            this.photoTab.Controls.Add(this.label9);
-            this.photoTab.Controls.Add(this.txtPrivacyStartPosition);
-            this.photoTab.Controls.Add(this.label10);
-            this.photoTab.Controls.Add(this.txtPrivacyCounts);
-            this.photoTab.Controls.Add(this.label11);
-            this.photoTab.Controls.Add(this.txtPrivacyChar);
-            this.photoTab.Controls.Add(this.chkPhotoDraw);
-            this.photoTab.Controls.Add(this.grpPhotoSettings);
-            this.photoTab.Location = new System.Drawing.Point(4, 22);
-            this.photoTab.Padding = new System.Windows.Forms.Padding(3);
-            this.photoTab.Size = new System.Drawing.Size(596, 374);
-            this.photoTab.Text = "照片与隐私";
-            this.photoTab.UseVisualStyleBackColor = true;
-            this.photoTab.Name = "photoTab";
-            this.photoTab.TabIndex = 2;
+            this.photoPrivacyTab.Controls.Add(this.chkPrivacy);
+            this.photoPrivacyTab.Controls.Add(this.label9);
+            this.photoPrivacyTab.Controls.Add(this.txtPrivacyStartPosition);
+            this.photoPrivacyTab.Controls.Add(this.label10);
+            this.photoPrivacyTab.Controls.Add(this.txtPrivacyCounts);
+            this.photoPrivacyTab.Controls.Add(this.label11);
+            this.photoPrivacyTab.Controls.Add(this.txtPrivacyChar);
+            this.photoPrivacyTab.Controls.Add(this.chkPhotoDraw);
+            this.photoPrivacyTab.Controls.Add(this.grpPhotoSettings);
+            this.photoPrivacyTab.Location = new System.Drawing.Point(4, 22);
+            this.photoPrivacyTab.Padding = new System.Windows.Forms.Padding(3);
+            this.photoPrivacyTab.Size = new System.Drawing.Size(596, 374);
+            this.photoPrivacyTab.Text = "照片与隐私";
+            this.photoPrivacyTab.UseVisualStyleBackColor = true;
+            this.photoPrivacyTab.Name = "photoPrivacyTab";
+            this.photoPrivacyTab.TabIndex = 2;
             // 
-            // audioTab
+            // pictureSoundTab
             // 
-            this.audioTab.Controls.Add(this.label16);
-            this.audioTab.Controls.Add(this.cboImage1);
-            this.audioTab.Controls.Add(this.btnAddImage1);
-            this.audioTab.Controls.Add(this.label17);
-            this.audioTab.Controls.Add(this.cboImage2);
-            this.audioTab.Controls.Add(this.btnAddImage2);
-            this.audioTab.Controls.Add(this.label18);
-            this.audioTab.Controls.Add(this.cboBackgroundMusic);
-            this.audioTab.Controls.Add(this.btnAddMusic);
-            this.audioTab.Controls.Add(this.label19);
-            this.audioTab.Controls.Add(this.cboSound1);
-            this.audioTab.Controls.Add(this.btnAddSound1);
-            this.audioTab.Controls.Add(this.label20);
-            this.audioTab.Controls.Add(this.cboSound2);
-            this.audioTab.Controls.Add(this.btnAddSound2);
-            this.audioTab.Controls.Add(this.btnStop);
-            this.audioTab.Controls.Add(this.label21);
-            this.audioTab.Controls.Add(this.lblColor);
-            this.audioTab.Controls.Add(this.btnColor);
-            this.audioTab.Controls.Add(this.label22);
-            this.audioTab.Controls.Add(this.lblFont);
-            this.audioTab.Controls.Add(this.btnFont);
-            this.audioTab.Controls.Add(this.autoUpdateCheckBox);
-            this.audioTab.Controls.Add(this.folderPathBox);
-            this.audioTab.Controls.Add(this.browseButton);
-            this.audioTab.Controls.Add(this.chkOtherOption);
-            this.audioTab.Controls.Add(this.label23);
-            this.audioTab.Controls.Add(this.txtOtherOption);
-            this.audioTab.Location = new System.Drawing.Point(4, 22);
-            this.audioTab.Padding = new System.Windows.Forms.Padding(3);
-            this.audioTab.Size = new System.Drawing.Size(596, 374);
-            this.audioTab.Text = "图片与声音";
-            this.audioTab.UseVisualStyleBackColor = true;
-            this.audioTab.Name = "audioTab";
-            this.audioTab.TabIndex = 3;
+            this.pictureSoundTab.Controls.Add(this.label16);
+            this.pictureSoundTab.Controls.Add(this.cboImage1);
+            this.pictureSoundTab.Controls.Add(this.btnAddImage1);
+            this.pictureSoundTab.Controls.Add(this.label17);
+            this.pictureSoundTab.Controls.Add(this.cboImage2);
+            this.pictureSoundTab.Controls.Add(this.btnAddImage2);
+            this.pictureSoundTab.Controls.Add(this.label18);
+            this.pictureSoundTab.Controls.Add(this.cboBackgroundMusic);
+            this.pictureSoundTab.Controls.Add(this.btnAddMusic);
+            this.pictureSoundTab.Controls.Add(this.label19);
+            this.pictureSoundTab.Controls.Add(this.cboSound1);
+            this.pictureSoundTab.Controls.Add(this.btnAddSound1);
+            this.pictureSoundTab.Controls.Add(this.label20);
+            this.pictureSoundTab.Controls.Add(this.cboSound2);
+            this.pictureSoundTab.Controls.Add(this.btnAddSound2);
+            this.pictureSoundTab.Controls.Add(this.btnStop);
+            this.pictureSoundTab.Controls.Add(this.label21);
+            this.pictureSoundTab.Controls.Add(this.lblColor);
+            this.pictureSoundTab.Controls.Add(this.btnColor);
+            this.pictureSoundTab.Controls.Add(this.label22);
+            this.pictureSoundTab.Controls.Add(this.lblFont);
+            this.pictureSoundTab.Controls.Add(this.btnFont);
+            this.pictureSoundTab.Controls.Add(this.chkFolderPathEnabled);
+            this.pictureSoundTab.Controls.Add(this.folderPathBox);
+            this.pictureSoundTab.Controls.Add(this.browseButton);
+            this.pictureSoundTab.Controls.Add(this.chkOtherOption);
+            this.pictureSoundTab.Controls.Add(this.label23);
+            this.pictureSoundTab.Controls.Add(this.txtOtherOption);
+            this.pictureSoundTab.Location = new System.Drawing.Point(4, 22);
+            this.pictureSoundTab.Padding = new System.Windows.Forms.Padding(3);
+            this.pictureSoundTab.Size = new System.Drawing.Size(596, 374);
+            this.pictureSoundTab.Text = "图片与声音";
+            this.pictureSoundTab.UseVisualStyleBackColor = true;
+            this.pictureSoundTab.Name = "pictureSoundTab";
+            this.pictureSoundTab.TabIndex = 3;
             // 
-            // advancedTab
+            // shortKeyTab
             // 
-            this.advancedTab.Controls.Add(this.label24);
-            this.advancedTab.Controls.Add(this.cboStartDrawKey);
-            this.advancedTab.Controls.Add(this.label25);
-            this.advancedTab.Controls.Add(this.cboStopDrawKey);
-            this.advancedTab.Controls.Add(this.label26);
-            this.advancedTab.Controls.Add(this.cboShortKey1);
-            this.advancedTab.Controls.Add(this.label27);
-            this.advancedTab.Controls.Add(this.cboShortKey2);
-            this.advancedTab.Controls.Add(this.label28);
-            this.advancedTab.Controls.Add(this.cboShortKey3);
-            this.advancedTab.Controls.Add(this.label29);
-            this.advancedTab.Controls.Add(this.cboShortKey4);
-            this.advancedTab.Controls.Add(this.label30);
-            this.advancedTab.Controls.Add(this.cboShortKey5);
-            this.advancedTab.Controls.Add(this.label31);
-            this.advancedTab.Controls.Add(this.cboShortKey6);
-            this.advancedTab.Controls.Add(this.label32);
-            this.advancedTab.Controls.Add(this.cboShortKey7);
-            this.advancedTab.Controls.Add(this.label33);
-            this.advancedTab.Controls.Add(this.cboShortKey8);
-            this.advancedTab.Controls.Add(this.label34);
-            this.advancedTab.Controls.Add(this.cboShortKey9);
-            this.advancedTab.Controls.Add(this.label35);
-            this.advancedTab.Controls.Add(this.cboShortKey10);
-            this.advancedTab.Location = new System.Drawing.Point(4, 22);
-            this.advancedTab.Padding = new System.Windows.Forms.Padding(3);
-            this.advancedTab.Size = new System.Drawing.Size(596, 374);
-            this.advancedTab.Text = "快捷键";
-            this.advancedTab.UseVisualStyleBackColor = true;
-            this.advancedTab.Name = "advancedTab";
-            this.advancedTab.TabIndex = 4;
+            this.shortKeyTab.Controls.Add(this.label24);
+            this.shortKeyTab.Controls.Add(this.cboStartDrawKey);
+            this.shortKeyTab.Controls.Add(this.label25);
+            this.shortKeyTab.Controls.Add(this.cboStopDrawKey);
+            this.shortKeyTab.Controls.Add(this.label26);
+            this.shortKeyTab.Controls.Add(this.cboShortKey1);
+            this.shortKeyTab.Controls.Add(this.label27);
+            this.shortKeyTab.Controls.Add(this.cboShortKey2);
+            this.shortKeyTab.Controls.Add(this.label28);
+            this.shortKeyTab.Controls.Add(this.cboShortKey3);
+            this.shortKeyTab.Controls.Add(this.label29);
+            this.shortKeyTab.Controls.Add(this.cboShortKey4);
+            this.shortKeyTab.Controls.Add(this.label30);
+            this.shortKeyTab.Controls.Add(this.cboShortKey5);
+            this.shortKeyTab.Controls.Add(this.label31);
+            this.shortKeyTab.Controls.Add(this.cboShortKey6);
+            this.shortKeyTab.Controls.Add(this.label32);
+            this.shortKeyTab.Controls.Add(this.cboShortKey7);
+            this.shortKeyTab.Controls.Add(this.label33);
+            this.shortKeyTab.Controls.Add(this.cboShortKey8);
+            this.shortKeyTab.Controls.Add(this.label34);
+            this.shortKeyTab.Controls.Add(this.cboShortKey9);
+            this.shortKeyTab.Controls.Add(this.label35);
+            this.shortKeyTab.Controls.Add(this.cboShortKey10);
+            this.shortKeyTab.Location = new System.Drawing.Point(4, 22);
+            this.shortKeyTab.Padding = new System.Windows.Forms.Padding(3);
+            this.shortKeyTab.Size = new System.Drawing.Size(596, 374);
+            this.shortKeyTab.Text = "快捷键";
+            this.shortKeyTab.UseVisualStyleBackColor = true;
+            this.shortKeyTab.Name = "shortKeyTab";
+            this.shortKeyTab.TabIndex = 4;
             // 
             // passwordTab
             // 
@@ -770,7 +770,7 @@ namespace LuckyDraw
             this.chkDisplayText5Enabled.Location = new System.Drawing.Point(15, 280);
             this.chkDisplayText5Enabled.Text = "启用";
             this.chkDisplayText5Enabled.UseVisualStyleBackColor = true;
-            this.chkDisplayText5Enabled.CheckedChanged += new System.EventHandler(this.OptionCheckBox_CheckedChanged);
+            this.chkDisplayText5Enabled.CheckedChanged += new System.EventHandler(this.chkDisplayText5Enabled_CheckedChanged);
             this.chkDisplayText5Enabled.Name = "chkDisplayText5Enabled";
             this.chkDisplayText5Enabled.TabIndex = 17;
             // 
@@ -787,7 +787,7 @@ namespace LuckyDraw
             this.chkPrivacy.Location = new System.Drawing.Point(15, 15);
             this.chkPrivacy.Text = "隐私保护";
             this.chkPrivacy.UseVisualStyleBackColor = true;
-            this.chkPrivacy.CheckedChanged += new System.EventHandler(this.chkExtraFields_CheckedChanged);
+            this.chkPrivacy.CheckedChanged += new System.EventHandler(this.chkPrivacy_CheckedChanged);
             this.chkPrivacy.Name = "chkPrivacy";
             this.chkPrivacy.TabIndex = 0;
             // 
@@ -848,7 +848,7 @@ namespace LuckyDraw
             this.chkPhotoDraw.Location = new System.Drawing.Point(15, 85);
             this.chkPhotoDraw.Text = "照片抽奖";
             this.chkPhotoDraw.UseVisualStyleBackColor = true;
-            this.chkPhotoDraw.CheckedChanged += new System.EventHandler(this.chkGroup_CheckedChanged);
+            this.chkPhotoDraw.CheckedChanged += new System.EventHandler(this.chkPhotoDraw_CheckedChanged);
             this.chkPhotoDraw.Name = "chkPhotoDraw";
             this.chkPhotoDraw.TabIndex = 7;
             // 
@@ -954,7 +954,7 @@ namespace LuckyDraw
             this.chkPhotoMinWidth.Location = new System.Drawing.Point(15, 126);
             this.chkPhotoMinWidth.Text = "最小宽度";
             this.chkPhotoMinWidth.UseVisualStyleBackColor = true;
-            this.chkPhotoMinWidth.CheckedChanged += new System.EventHandler(this.chkNumber_CheckedChanged);
+            this.chkPhotoMinWidth.CheckedChanged += new System.EventHandler(this.chkPhotoMinWidth_CheckedChanged);
             this.chkPhotoMinWidth.Name = "chkPhotoMinWidth";
             this.chkPhotoMinWidth.TabIndex = 9;
             // 
@@ -1168,15 +1168,15 @@ namespace LuckyDraw
             this.btnFont.Name = "btnFont";
             this.btnFont.TabIndex = 21;
             // 
-            // autoUpdateCheckBox
+            // chkFolderPathEnabled
             // 
-            this.autoUpdateCheckBox.AutoSize = true;
-            this.autoUpdateCheckBox.Location = new System.Drawing.Point(15, 225);
-            this.autoUpdateCheckBox.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262);
-            this.autoUpdateCheckBox.UseVisualStyleBackColor = true;
-            this.autoUpdateCheckBox.CheckedChanged += new System.EventHandler(this.OnBrowseCheckChanged);
-            this.autoUpdateCheckBox.Name = "autoUpdateCheckBox";
-            this.autoUpdateCheckBox.TabIndex = 22;
+            this.chkFolderPathEnabled.AutoSize = true;
+            this.chkFolderPathEnabled.Location = new System.Drawing.Point(15, 225);
+            this.chkFolderPathEnabled.Text = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262);
+            this.chkFolderPathEnabled.UseVisualStyleBackColor = true;
+            this.chkFolderPathEnabled.CheckedChanged += new System.EventHandler(this.OnFolderPathEnabledChanged);
+            this.chkFolderPathEnabled.Name = "chkFolderPathEnabled";
+            this.chkFolderPathEnabled.TabIndex = 22;
             // 
             // folderPathBox
             // 
@@ -1532,12 +1532,12 @@ namespace LuckyDraw
             this.generalTab.PerformLayout();
             this.displayTab.ResumeLayout(false);
             this.displayTab.PerformLayout();
-            this.photoTab.ResumeLayout(false);
-            this.photoTab.PerformLayout();
-            this.audioTab.ResumeLayout(false);
-            this.audioTab.PerformLayout();
-            this.advancedTab.ResumeLayout(false);
-            this.advancedTab.PerformLayout();
+            this.photoPrivacyTab.ResumeLayout(false);
+            this.photoPrivacyTab.PerformLayout();
+            this.pictureSoundTab.ResumeLayout(false);
+            this.pictureSoundTab.PerformLayout();
+            this.shortKeyTab.ResumeLayout(false);
+            this.shortKeyTab.PerformLayout();
             this.passwordTab.ResumeLayout(false);
             this.passwordTab.PerformLayout();
             this.grpPhotoSettings.ResumeLayout(false);

@@ -12,7 +12,7 @@ namespace LuckyDraw
     public partial class frmSysOption : Form
     {
         private XmlDocument configDocument;
-        private bool isReady = true;
+        private bool isLoadingOptions = true;
         private bool isAdminPwdTyped;
         private bool isUserPwdTyped;
         private System.ComponentModel.IContainer components;
@@ -36,7 +36,7 @@ namespace LuckyDraw
         private TabControl optionTabs;
         private TabPage generalTab;
         private TabPage displayTab;
-        private TabPage audioTab;
+        private TabPage pictureSoundTab;
         private CheckBox showTimerCheckBox;
         private CheckBox showNamesCheckBox;
         private CheckBox autoPlayCheckBox;
@@ -78,7 +78,7 @@ namespace LuckyDraw
         private Label delayLabel;
         private Button playButton;
         private ComboBox soundComboBox;
-        private TabPage advancedTab;
+        private TabPage shortKeyTab;
         private Label fontNameLabel;
         private ComboBox fontComboBox;
         private Label modeLabel;
@@ -136,7 +136,7 @@ namespace LuckyDraw
         private CheckBox showHintCheckBox;
         private ComboBox aboutComboBox;
         private Label aboutVersionLabel;
-        private CheckBox autoUpdateCheckBox;
+        private CheckBox chkFolderPathEnabled;
         private GroupBox securityGroup;
         private Label passwordLabel;
         private Button browseButton;
@@ -195,10 +195,10 @@ namespace LuckyDraw
             this.LoadDrawAndOtherOptions();
             this.LoadShortKeys();
             this.UpdateControlStates();
-            // isReady starts true and stays true through every loading step. It is cleared only
-            // after all of them run. chkDisplayText4Enabled_CheckedChanged is then called directly
-            // with null sender and event args, after the flag is cleared.
-            this.isReady = false;
+            // isLoadingOptions starts true and stays true through every loading step. It is cleared
+            // only after all of them run. chkDisplayText4Enabled_CheckedChanged is then called
+            // directly with null sender and event args, after the flag is cleared.
+            this.isLoadingOptions = false;
             this.chkDisplayText4Enabled_CheckedChanged(null, null);
         }
 
@@ -346,12 +346,12 @@ namespace LuckyDraw
         /// </summary>
         private void UpdateControlStates()
         {
-            this.OptionCheckBox_CheckedChanged(null, null);
-            this.chkExtraFields_CheckedChanged(null, null);
-            this.chkGroup_CheckedChanged(null, null);
-            this.chkNumber_CheckedChanged(null, null);
+            this.chkDisplayText5Enabled_CheckedChanged(null, null);
+            this.chkPrivacy_CheckedChanged(null, null);
+            this.chkPhotoDraw_CheckedChanged(null, null);
+            this.chkPhotoMinWidth_CheckedChanged(null, null);
             this.OnUserPwdEnabledChanged(null, null);
-            this.OnBrowseCheckChanged(null, null);
+            this.OnFolderPathEnabledChanged(null, null);
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace LuckyDraw
             try
             {
                 XmlNode node = XmlHelper.GetOrAddNode(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29242));
-                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.autoUpdateCheckBox.Checked);
+                XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29262), this.chkFolderPathEnabled.Checked);
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(29168), this.folderPathBox.Text);
                 string separator = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(218);
                 string font = this.lblFont.Text;
