@@ -172,8 +172,8 @@ namespace LuckyDraw
             }
             try
             {
-                string text = LuckyDraw.Bll.FilePro.CopyFile(openFileDialog.FileName, "str28762");
-                this.cboBackgroundMusic.Items.Add(text);
+                string fileName = LuckyDraw.Bll.FilePro.CopyFile(openFileDialog.FileName, "str28762");
+                this.cboBackgroundMusic.Items.Add(fileName);
                 this.cboBackgroundMusic.SelectedIndex = this.cboBackgroundMusic.Items.Count - 1;
             }
             catch (Exception ex)
@@ -186,22 +186,22 @@ namespace LuckyDraw
             try
             {
                 // A null result means no file was chosen, so nothing is copied.
-                string text = PublicFun.OpenFilePath();
-                if (text == null)
+                string sourceFile = PublicFun.OpenFilePath();
+                if (sourceFile == null)
                 {
                     return;
                 }
                 // Both sound lists share one folder, so the file is copied there before the button
                 // name decides which list shows it.
-                string text2 = LuckyDraw.Bll.FilePro.CopyFile(text, "str1844");
+                string fileName = LuckyDraw.Bll.FilePro.CopyFile(sourceFile, "str1844");
                 if (((Button)b).Name == "str29068")
                 {
-                    this.cboSound1.Items.Add(text2);
+                    this.cboSound1.Items.Add(fileName);
                     this.cboSound1.SelectedIndex = this.cboSound1.Items.Count - 1;
                 }
                 else
                 {
-                    this.cboSound2.Items.Add(text2);
+                    this.cboSound2.Items.Add(fileName);
                     this.cboSound2.SelectedIndex = this.cboSound2.Items.Count - 1;
                 }
             }
@@ -220,18 +220,17 @@ namespace LuckyDraw
             // Stops any earlier playback first, so only one file plays at a time and the stop
             // control is reset.
             this.StopButton_Click(null, null);
-            int num2 = this.cboImage1.SelectedIndex;
             // Index 0 is the placeholder entry, which has no file to play.
-            if (num2.Equals(0))
+            if (this.cboImage1.SelectedIndex.Equals(0))
             {
                 return;
             }
             // Combines the folder name with the listed file name. This has to name the same folder
             // that LoadFileLists scanned and that CopyFile copied into.
-            string text = AppDomain.CurrentDomain.BaseDirectory + "str28706" + this.cboImage1.SelectedItem;
-            if (File.Exists(text))
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "str28706" + this.cboImage1.SelectedItem;
+            if (File.Exists(filePath))
             {
-                PlayHelper.Play(text);
+                PlayHelper.Play(filePath);
                 // The stop control is enabled only while something is playing.
                 this.btnStop.Enabled = true;
             }
@@ -243,15 +242,14 @@ namespace LuckyDraw
                 return;
             }
             this.StopButton_Click(null, null);
-            int num2 = this.cboImage2.SelectedIndex;
-            if (num2.Equals(0))
+            if (this.cboImage2.SelectedIndex.Equals(0))
             {
                 return;
             }
-            string text = AppDomain.CurrentDomain.BaseDirectory + "str28736" + (string)this.cboImage2.SelectedItem;
-            if (File.Exists(text))
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "str28736" + (string)this.cboImage2.SelectedItem;
+            if (File.Exists(filePath))
             {
-                PlayHelper.Play(text);
+                PlayHelper.Play(filePath);
                 this.btnStop.Enabled = true;
             }
         }
@@ -262,15 +260,14 @@ namespace LuckyDraw
                 return;
             }
             this.StopButton_Click(null, null);
-            int num2 = this.cboBackgroundMusic.SelectedIndex;
-            if (num2.Equals(0))
+            if (this.cboBackgroundMusic.SelectedIndex.Equals(0))
             {
                 return;
             }
-            string text = AppDomain.CurrentDomain.BaseDirectory + "str28762" + this.cboBackgroundMusic.SelectedItem;
-            if (File.Exists(text))
+            string filePath = AppDomain.CurrentDomain.BaseDirectory + "str28762" + this.cboBackgroundMusic.SelectedItem;
+            if (File.Exists(filePath))
             {
-                PlayHelper.Play(text);
+                PlayHelper.Play(filePath);
                 this.btnStop.Enabled = true;
             }
         }

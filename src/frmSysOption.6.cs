@@ -173,7 +173,7 @@ namespace LuckyDraw
                 }
             }
 
-            bool flag;
+            bool saved;
             try
             {
                 // If the node is not found, one is created below so the values always have a place
@@ -198,14 +198,14 @@ namespace LuckyDraw
                 XmlHelper.SetAttribute(node, jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30742), ((ListItem)this.cboShortKey10.SelectedItem).Value);
                 // Returns true only when every value was written. Any exception shows a message
                 // and returns false.
-                flag = true;
+                saved = true;
             }
             catch (Exception exception)
             {
                 MessageBox.Show(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(30814) + exception.Message);
-                flag = false;
+                saved = false;
             }
-            return flag;
+            return saved;
         }
     }
 }
