@@ -25,9 +25,9 @@ namespace LuckyDraw
 		/// InvalidCastException.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlStyle (object b, ControlStyles e, bool g)
+		internal static void SetControlStyle (object control, ControlStyles style, bool value)
 		{
-			((frmPerson) b).SetStyle(e, g);
+			((frmPerson) control).SetStyle(style, value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -43,264 +43,264 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetIsPhotoDraw (object b)
+		internal static bool GetIsPhotoDraw (object config)
 		{
-			return ((ConfigInfo) b).IsPhotoDraw;
+			return ((ConfigInfo) config).IsPhotoDraw;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetRadioChecked (object b, bool e)
+		internal static void SetRadioChecked (object radioButton, bool isChecked)
 		{
-			((RadioButton) b).Checked = e;
+			((RadioButton) radioButton).Checked = isChecked;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetBandVisible (object b, bool e)
+		internal static void SetBandVisible (object band, bool visible)
 		{
-			((DataGridViewBand) b).Visible = e;
+			((DataGridViewBand) band).Visible = visible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlEnabled (object b, bool e)
+		internal static void SetControlEnabled (object control, bool enabled)
 		{
-			((Control) b).Enabled = e;
+			((Control) control).Enabled = enabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetDownloadEnabled (object b)
+		internal static bool GetDownloadEnabled (object info)
 		{
-			return ((DownloadPersonInfo) b).Enabled;
+			return ((DownloadPersonInfo) info).Enabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlVisible (object b, bool e)
+		internal static void SetControlVisible (object control, bool visible)
 		{
-			((Control) b).Visible = e;
+			((Control) control).Visible = visible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetRadioChecked (object b)
+		internal static bool GetRadioChecked (object radioButton)
 		{
-			return ((RadioButton) b).Checked;
+			return ((RadioButton) radioButton).Checked;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetColumnWidth (object b)
+		internal static int GetColumnWidth (object column)
 		{
-			return ((DataGridViewColumn) b).Width;
+			return ((DataGridViewColumn) column).Width;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetColumnWidth (object b, int e)
+		internal static void SetColumnWidth (object column, int width)
 		{
-			((DataGridViewColumn) b).Width = e;
+			((DataGridViewColumn) column).Width = width;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetGridColumns (object b)
+		internal static object GetGridColumns (object grid)
 		{
-			return ((DataGridView) b).Columns;
+			return ((DataGridView) grid).Columns;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetBandTag (object b, object e)
+		internal static void SetBandTag (object band, object tag)
 		{
-			((DataGridViewBand) b).Tag = e;
+			((DataGridViewBand) band).Tag = tag;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetColumnAt (object b, int e)
+		internal static object GetColumnAt (object columns, int index)
 		{
 			// Throws ArgumentOutOfRangeException for an index outside 0 to Count - 1.
-			return ((DataGridViewColumnCollection) b)[e];
+			return ((DataGridViewColumnCollection) columns)[index];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool FocusControl (object b)
+		internal static bool FocusControl (object control)
 		{
-			return ((Control) b).Focus();
+			return ((Control) control).Focus();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetControlWidth (object b)
+		internal static int GetControlWidth (object control)
 		{
-			return ((Control) b).Width;
+			return ((Control) control).Width;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object TrimString (object b)
+		internal static object TrimString (object text)
 		{
 			// Throws on a null string. Trim removes only leading and trailing white space, never
 			// inner spaces.
-			return ((string) b).Trim();
+			return ((string) text).Trim();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetPersonTotal (object b)
+		internal static int GetPersonTotal (object persons)
 		{
-			return ((Persons) b).GetPersonTotal();
+			return ((Persons) persons).GetPersonTotal();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetControlVisible (object b)
+		internal static bool GetControlVisible (object control)
 		{
-			return ((Control) b).Visible;
+			return ((Control) control).Visible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetControlText (object b)
+		internal static object GetControlText (object control)
 		{
-			return ((Control) b).Text;
+			return ((Control) control).Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool StringNotEquals (object b, object e)
+		internal static bool StringNotEquals (object first, object second)
 		{
 			// The string != operator compares by value and accepts nulls. Two nulls count as
 			// equal, and null against "" counts as different.
-			return (string) b != (string) e;
+			return (string) first != (string) second;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static decimal IntToDecimal (int b)
+		internal static decimal IntToDecimal (int value)
 		{
-			return b;
+			return value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static decimal DivideDecimal (decimal b, decimal e)
+		internal static decimal DivideDecimal (decimal dividend, decimal divisor)
 		{
-			// Decimal division throws DivideByZeroException when e is 0, so callers must rule out
-			// a zero divisor first. For example, 25m / 10m gives 2.5m, and CeilingDecimal turns
+			// Decimal division throws DivideByZeroException when divisor is 0, so callers must rule
+			// out a zero divisor first. For example, 25m / 10m gives 2.5m, and CeilingDecimal turns
 			// that into 3.
-			return b / e;
+			return dividend / divisor;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static decimal CeilingDecimal (decimal b)
+		internal static decimal CeilingDecimal (decimal value)
 		{
 			// Math.Ceiling rounds toward positive infinity. 2.5 becomes 3 and 2.0 stays 2, but
 			// -2.5 becomes -2, not -3.
-			return System.Math.Ceiling(b);
+			return System.Math.Ceiling(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int ParseInt (object b)
+		internal static int ParseInt (object text)
 		{
 			// int.Parse throws ArgumentNullException on null, FormatException on non-numeric text,
 			// and OverflowException outside Int32 range. Any text typed by the user must be
 			// checked or caught before it gets here.
-			return int.Parse((string) b);
+			return int.Parse((string) text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object Concat4 (object b, object e, object g, object m)
+		internal static object Concat4 (object first, object second, object third, object fourth)
 		{
 			// string.Concat treats a null argument as empty, so a missing piece drops out silently
 			// instead of throwing.
-			return string.Concat((string) b, (string) e, (string) g, (string) m);
+			return string.Concat((string) first, (string) second, (string) third, (string) fourth);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool StringEquals (object b, object e)
+		internal static bool StringEquals (object first, object second)
 		{
-			// This instance Equals throws NullReferenceException when b is null, unlike
+			// This instance Equals throws NullReferenceException when first is null, unlike
 			// StringEqualsOperator. Only pass a non-null first argument.
-			return ((string) b).Equals((string) e);
+			return ((string) first).Equals((string) second);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int IndexOfChar (object b, char e)
+		internal static int IndexOfChar (object text, char value)
 		{
 			// Returns -1 when the character does not occur, so check for that before using the
 			// result as an index.
-			return ((string) b).IndexOf(e);
+			return ((string) text).IndexOf(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReplaceString (object b, object e, object g)
+		internal static object ReplaceString (object text, object oldValue, object newValue)
 		{
-			return ((string) b).Replace((string) e, (string) g);
+			return ((string) text).Replace((string) oldValue, (string) newValue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetStringLength (object b)
+		internal static int GetStringLength (object text)
 		{
-			return ((string) b).Length;
+			return ((string) text).Length;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object Concat3 (object b, object e, object g)
+		internal static object Concat3 (object first, object second, object third)
 		{
-			return string.Concat((string) b, (string) e, (string) g);
+			return string.Concat((string) first, (string) second, (string) third);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object Concat2 (object b, object e)
+		internal static object Concat2 (object first, object second)
 		{
-			return string.Concat((string) b, (string) e);
+			return string.Concat((string) first, (string) second);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetTable (object b)
+		internal static object GetTable (object sql)
 		{
-			return DB.GetTable((string) b);
+			return DB.GetTable((string) sql);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReplaceChar (object b, char e, char g)
+		internal static object ReplaceChar (object text, char oldChar, char newChar)
 		{
-			return ((string) b).Replace(e, g);
+			return ((string) text).Replace(oldChar, newChar);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetTableWithArgs (object b, object e, object g)
+		internal static object GetTableWithArgs (object sql, object paramName, object value)
 		{
-			return DB.GetTable((string) b, (string) e, (string) g);
+			return DB.GetTable((string) sql, (string) paramName, (string) value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetDataSource (object b, object e)
+		internal static void SetDataSource (object grid, object dataSource)
 		{
-			((DataGridView) b).DataSource = e;
+			((DataGridView) grid).DataSource = dataSource;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatString (object b, object e)
+		internal static object FormatString (object format, object arg)
 		{
-			// Passes e as a single format argument, so only {0} may appear in the format. A higher
-			// placeholder throws FormatException.
-			return string.Format((string) b, e);
+			// Passes arg as a single format argument, so only {0} may appear in the format. A
+			// higher placeholder throws FormatException.
+			return string.Format((string) format, arg);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetTableRows (object b)
+		internal static object GetTableRows (object table)
 		{
-			return ((DataTable) b).Rows;
+			return ((DataTable) table).Rows;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetDataCollectionCount (object b)
+		internal static int GetDataCollectionCount (object collection)
 		{
-			return ((InternalDataCollectionBase) b).Count;
+			return ((InternalDataCollectionBase) collection).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetExceptionMessage (object b)
+		internal static object GetExceptionMessage (object exception)
 		{
-			return ((Exception) b).Message;
+			return ((Exception) exception).Message;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DialogResult ShowMessage (object b)
+		internal static DialogResult ShowMessage (object text)
 		{
-			return MessageBox.Show((string) b);
+			return MessageBox.Show((string) text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetTableColumns (object b)
+		internal static object GetTableColumns (object table)
 		{
-			return ((DataTable) b).Columns;
+			return ((DataTable) table).Columns;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -310,31 +310,31 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object AddDataColumn (object b, object e, Type g)
+		internal static object AddDataColumn (object columns, object columnName, Type type)
 		{
-			return ((DataColumnCollection) b).Add((string) e, g);
+			return ((DataColumnCollection) columns).Add((string) columnName, type);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDataCollectionEnumerator (object b)
+		internal static object GetDataCollectionEnumerator (object collection)
 		{
 			// This enumerator becomes invalid if rows are added or removed while it is in use, so
 			// collect the changes and apply them after the loop.
-			return ((InternalDataCollectionBase) b).GetEnumerator();
+			return ((InternalDataCollectionBase) collection).GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetEnumeratorCurrent (object b)
+		internal static object GetEnumeratorCurrent (object enumerator)
 		{
-			return ((IEnumerator) b).Current;
+			return ((IEnumerator) enumerator).Current;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRowValue (object b, object e)
+		internal static object GetRowValue (object row, object columnName)
 		{
 			// Throws ArgumentException when the column name is not in the table. A database null
 			// comes back as DBNull.Value, not null, so a cast on the result can fail.
-			return ((DataRow) b)[(string) e];
+			return ((DataRow) row)[(string) columnName];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -344,80 +344,80 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetRowValue (object b, int e, object g)
+		internal static void SetRowValue (object row, int index, object value)
 		{
-			((DataRow) b)[e] = g;
+			((DataRow) row)[index] = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeObject (object b)
+		internal static void DisposeObject (object disposable)
 		{
-			((IDisposable) b).Dispose();
+			((IDisposable) disposable).Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Rectangle GetRowBounds (object b)
+		internal static Rectangle GetRowBounds (object args)
 		{
 			// RowBounds spans the whole row in grid coordinates. Together with RowHeadersWidth it
 			// gives the area of the row header.
-			return ((DataGridViewRowPostPaintEventArgs) b).RowBounds;
+			return ((DataGridViewRowPostPaintEventArgs) args).RowBounds;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetRowHeadersWidth (object b)
+		internal static int GetRowHeadersWidth (object grid)
 		{
-			return ((DataGridView) b).RowHeadersWidth;
+			return ((DataGridView) grid).RowHeadersWidth;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPaintGraphics (object b)
+		internal static object GetPaintGraphics (object args)
 		{
-			return ((DataGridViewRowPostPaintEventArgs) b).Graphics;
+			return ((DataGridViewRowPostPaintEventArgs) args).Graphics;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetPaintRowIndex (object b)
+		internal static int GetPaintRowIndex (object args)
 		{
-			return ((DataGridViewRowPostPaintEventArgs) b).RowIndex;
+			return ((DataGridViewRowPostPaintEventArgs) args).RowIndex;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRowHeadersStyle (object b)
+		internal static object GetRowHeadersStyle (object grid)
 		{
-			return ((DataGridView) b).RowHeadersDefaultCellStyle;
+			return ((DataGridView) grid).RowHeadersDefaultCellStyle;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetStyleFont (object b)
+		internal static object GetStyleFont (object style)
 		{
-			return ((DataGridViewCellStyle) b).Font;
+			return ((DataGridViewCellStyle) style).Font;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Color GetStyleForeColor (object b)
+		internal static Color GetStyleForeColor (object style)
 		{
-			return ((DataGridViewCellStyle) b).ForeColor;
+			return ((DataGridViewCellStyle) style).ForeColor;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DrawText (object b, object e, object g, Rectangle m, Color o, TextFormatFlags p)
+		internal static void DrawText (object deviceContext, object text, object font, Rectangle bounds, Color foreColor, TextFormatFlags flags)
 		{
 			// TextRenderer draws with GDI, so the text is measured and rendered the same way as
 			// standard Windows Forms controls.
-			TextRenderer.DrawText((IDeviceContext) b, (string) e, (Font) g, m, o, p);
+			TextRenderer.DrawText((IDeviceContext) deviceContext, (string) text, (Font) font, bounds, foreColor, flags);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object AppConfigGet (object b, object e)
+		internal static object AppConfigGet (object appConfig, object keyName)
 		{
-			return ((AppConfigPro) b).AppConfigGet((string) e);
+			return ((AppConfigPro) appConfig).AppConfigGet((string) keyName);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool StringEqualsOperator (object b, object e)
+		internal static bool StringEqualsOperator (object first, object second)
 		{
 			// The == operator compares by value and tolerates null on either side.
-			return (string) b == (string) e;
+			return (string) first == (string) second;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -427,182 +427,183 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsNullOrEmpty (object b)
+		internal static bool IsNullOrEmpty (object text)
 		{
-			return string.IsNullOrEmpty((string) b);
+			return string.IsNullOrEmpty((string) text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatStringArgs (object b, object e)
+		internal static object FormatStringArgs (object format, object args)
 		{
 			// The object[] is spread across the placeholders, so {n} needs at least n + 1
 			// elements.
-			return string.Format((string) b, (object[]) e);
+			return string.Format((string) format, (object[]) args);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetToolStripItemText (object b, object e)
+		internal static void SetToolStripItemText (object item, object text)
 		{
-			((ToolStripItem) b).Text = (string) e;
+			((ToolStripItem) item).Text = (string) text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DialogResult ShowDialogWithOwner (object b, object e)
+		internal static DialogResult ShowDialogWithOwner (object form, object owner)
 		{
 			// Passing the owner keeps the dialog modal to that window and above it.
-			return ((Form) b).ShowDialog((IWin32Window) e);
+			return ((Form) form).ShowDialog((IWin32Window) owner);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AppConfigSet (object b, object e, object g)
+		internal static void AppConfigSet (object appConfig, object keyName, object keyValue)
 		{
-			((AppConfigPro) b).AppConfigSet((string) e, (string) g);
+			((AppConfigPro) appConfig).AppConfigSet((string) keyName, (string) keyValue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object Substring (object b, int e, int g)
+		internal static object Substring (object text, int startIndex, int length)
 		{
-			// Throws ArgumentOutOfRangeException unless e >= 0, g >= 0 and e + g <= Length. For
-			// example, on a 5-character string, (3, 2) is valid but (3, 3) throws.
-			return ((string) b).Substring(e, g);
+			// Throws ArgumentOutOfRangeException unless startIndex >= 0, length >= 0 and
+			// startIndex + length <= Length. For example, on a 5-character string, (3, 2) is valid
+			// but (3, 3) throws.
+			return ((string) text).Substring(startIndex, length);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetBuildNumberChanged (object b)
+		internal static bool GetBuildNumberChanged (object form)
 		{
-			return ((frmPersonBuidNumber) b).IsChanged;
+			return ((frmPersonBuidNumber) form).IsChanged;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetCellRowIndex (object b)
+		internal static int GetCellRowIndex (object args)
 		{
-			return ((DataGridViewCellEventArgs) b).RowIndex;
+			return ((DataGridViewCellEventArgs) args).RowIndex;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSelectedRows (object b)
+		internal static object GetSelectedRows (object grid)
 		{
-			return ((DataGridView) b).SelectedRows;
+			return ((DataGridView) grid).SelectedRows;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetBaseCollectionEnumerator (object b)
+		internal static object GetBaseCollectionEnumerator (object collection)
 		{
-			return ((BaseCollection) b).GetEnumerator();
+			return ((BaseCollection) collection).GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRowViewValue (object b, object e)
+		internal static object GetRowViewValue (object rowView, object columnName)
 		{
 			// As with DataRow, an unknown column name throws, and a null cell yields DBNull.Value.
-			return ((DataRowView) b)[(string) e];
+			return ((DataRowView) rowView)[(string) columnName];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool MoveNext (object b)
+		internal static bool MoveNext (object enumerator)
 		{
 			// Current is only valid after MoveNext has returned true.
-			return ((IEnumerator) b).MoveNext();
+			return ((IEnumerator) enumerator).MoveNext();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetListCount (object b)
+		internal static int GetListCount (object list)
 		{
 			// The argument must be a List<int> exactly. Any other list type throws
 			// InvalidCastException.
-			return ((List<int>) b).Count;
+			return ((List<int>) list).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DialogResult ShowFormDialog (object b)
+		internal static DialogResult ShowFormDialog (object form)
 		{
-			return ((Form) b).ShowDialog();
+			return ((Form) form).ShowDialog();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetControlFocused (object b)
+		internal static bool GetControlFocused (object control)
 		{
-			return ((Control) b).Focused;
+			return ((Control) control).Focused;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Keys GetKeyCode (object b)
+		internal static Keys GetKeyCode (object args)
 		{
-			return ((KeyEventArgs) b).KeyCode;
+			return ((KeyEventArgs) args).KeyCode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetBaseCollectionCount (object b)
+		internal static int GetBaseCollectionCount (object collection)
 		{
-			return ((BaseCollection) b).Count;
+			return ((BaseCollection) collection).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DialogResult ShowMessageBox (object b, object e, MessageBoxButtons g, MessageBoxIcon m)
+		internal static DialogResult ShowMessageBox (object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
-			return MessageBox.Show((string) b, (string) e, g, m);
+			return MessageBox.Show((string) text, (string) caption, buttons, icon);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DeletePersons (object b)
+		internal static void DeletePersons (object persons)
 		{
-			((Persons) b).Delete();
+			((Persons) persons).Delete();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetGridRows (object b)
+		internal static object GetGridRows (object grid)
 		{
-			return ((DataGridView) b).Rows;
+			return ((DataGridView) grid).Rows;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDataBoundItem (object b)
+		internal static object GetDataBoundItem (object row)
 		{
-			return ((DataGridViewRow) b).DataBoundItem;
+			return ((DataGridViewRow) row).DataBoundItem;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DeleteFile (object b)
+		internal static void DeleteFile (object path)
 		{
 			// File.Delete does not throw when the file is already absent. It does throw when the
 			// directory part of the path does not exist.
-			File.Delete((string) b);
+			File.Delete((string) path);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void WriteLog (object b)
+		internal static void WriteLog (object message)
 		{
-			LogFile.WriteLog((string) b);
+			LogFile.WriteLog((string) message);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void CloseForm (object b)
+		internal static void CloseForm (object form)
 		{
-			((Form) b).Close();
+			((Form) form).Close();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetKeyControl (object b)
+		internal static bool GetKeyControl (object args)
 		{
-			return ((KeyEventArgs) b).Control;
+			return ((KeyEventArgs) args).Control;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetKeyShift (object b)
+		internal static bool GetKeyShift (object args)
 		{
-			return ((KeyEventArgs) b).Shift;
+			return ((KeyEventArgs) args).Shift;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetKeyAlt (object b)
+		internal static bool GetKeyAlt (object args)
 		{
-			return ((KeyEventArgs) b).Alt;
+			return ((KeyEventArgs) args).Alt;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetShortKey (object b)
+		internal static object GetShortKey (object config)
 		{
-			return ((ConfigInfo) b).ShortKey;
+			return ((ConfigInfo) config).ShortKey;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -612,9 +613,9 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetControlEnabled (object b)
+		internal static bool GetControlEnabled (object control)
 		{
-			return ((Control) b).Enabled;
+			return ((Control) control).Enabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -624,23 +625,23 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object StartProcess (object b, object e)
+		internal static object StartProcess (object fileName, object arguments)
 		{
 			// Process.Start can return null when no new process is started, so do not assume a
 			// Process object comes back.
-			return Process.Start((string) b, (string) e);
+			return Process.Start((string) fileName, (string) arguments);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DialogResult ShowMessageWithCaption (object b, object e)
+		internal static DialogResult ShowMessageWithCaption (object text, object caption)
 		{
-			return MessageBox.Show((string) b, (string) e);
+			return MessageBox.Show((string) text, (string) caption);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetIsPhotoDraw (object b, bool value)
+		internal static void SetIsPhotoDraw (object config, bool value)
 		{
-			((ConfigInfo) b).IsPhotoDraw = value;
+			((ConfigInfo) config).IsPhotoDraw = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -656,39 +657,39 @@ namespace LuckyDraw
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ClearMainScreen (object b, bool reloadPorson, bool reloadPrize)
+		internal static void ClearMainScreen (object mainForm, bool reloadPorson, bool reloadPrize)
 		{
-			((frmMain) b).ClearScreen(reloadPorson, reloadPrize);
+			((frmMain) mainForm).ClearScreen(reloadPorson, reloadPrize);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetBandVisible (object b)
+		internal static bool GetBandVisible (object band)
 		{
-			return ((DataGridViewBand) b).Visible;
+			return ((DataGridViewBand) band).Visible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetColumnHeadersHeightSizeMode (object b, DataGridViewColumnHeadersHeightSizeMode e)
+		internal static void SetColumnHeadersHeightSizeMode (object grid, DataGridViewColumnHeadersHeightSizeMode mode)
 		{
-			((DataGridView) b).ColumnHeadersHeightSizeMode = e;
+			((DataGridView) grid).ColumnHeadersHeightSizeMode = mode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRowTemplate (object b)
+		internal static object GetRowTemplate (object grid)
 		{
-			return ((DataGridView) b).RowTemplate;
+			return ((DataGridView) grid).RowTemplate;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetRowHeight (object b, int e)
+		internal static void SetRowHeight (object row, int height)
 		{
-			((DataGridViewRow) b).Height = e;
+			((DataGridViewRow) row).Height = height;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDownloadPersonInfo (object b)
+		internal static object GetDownloadPersonInfo (object config)
 		{
-			return ((ConfigInfo) b).DownloadPersonInfo;
+			return ((ConfigInfo) config).DownloadPersonInfo;
 		}
 
 		/// <summary>
@@ -696,9 +697,9 @@ namespace LuckyDraw
 		/// InvalidOperationException.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetWorkerReportsProgress (object b, bool e)
+		internal static void SetWorkerReportsProgress (object worker, bool reportsProgress)
 		{
-			((BackgroundWorker) b).WorkerReportsProgress = e;
+			((BackgroundWorker) worker).WorkerReportsProgress = reportsProgress;
 		}
 
 		/// <summary>
@@ -706,21 +707,21 @@ namespace LuckyDraw
 		/// StartWorker. Otherwise the worker runs without them.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddRunWorkerCompleted (object b, object e)
+		internal static void AddRunWorkerCompleted (object worker, object handler)
 		{
-			((BackgroundWorker) b).RunWorkerCompleted += (RunWorkerCompletedEventHandler) e;
+			((BackgroundWorker) worker).RunWorkerCompleted += (RunWorkerCompletedEventHandler) handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddProgressChanged (object b, object e)
+		internal static void AddProgressChanged (object worker, object handler)
 		{
-			((BackgroundWorker) b).ProgressChanged += (ProgressChangedEventHandler) e;
+			((BackgroundWorker) worker).ProgressChanged += (ProgressChangedEventHandler) handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddDoWork (object b, object e)
+		internal static void AddDoWork (object worker, object handler)
 		{
-			((BackgroundWorker) b).DoWork += (DoWorkEventHandler) e;
+			((BackgroundWorker) worker).DoWork += (DoWorkEventHandler) handler;
 		}
 
 		/// <summary>
@@ -728,9 +729,9 @@ namespace LuckyDraw
 		/// start the same worker twice while it runs.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void StartWorker (object b)
+		internal static void StartWorker (object worker)
 		{
-			((BackgroundWorker) b).RunWorkerAsync();
+			((BackgroundWorker) worker).RunWorkerAsync();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -743,15 +744,15 @@ namespace LuckyDraw
 		/// Set the encoding before any download call so the returned text is decoded as UTF-8.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetWebClientEncoding (object b, object e)
+		internal static void SetWebClientEncoding (object webClient, object encoding)
 		{
-			((WebClient) b).Encoding = (Encoding) e;
+			((WebClient) webClient).Encoding = (Encoding) encoding;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDownloadUrl (object b)
+		internal static object GetDownloadUrl (object info)
 		{
-			return ((DownloadPersonInfo) b).Url;
+			return ((DownloadPersonInfo) info).Url;
 		}
 	}
 }

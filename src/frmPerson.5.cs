@@ -19,20 +19,20 @@ namespace LuckyDraw
         /// the profiler.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object WebClientDownloadString(object b, object e)
+        internal static object WebClientDownloadString(object webClient, object address)
         {
             // This blocks the calling thread until the whole response arrives, so call it from a
             // worker, not the UI thread. A network or HTTP failure surfaces as a WebException, and
-            // e must already be a Uri, not a string.
-            return ((WebClient)b).DownloadString((Uri)e);
+            // address must already be a Uri, not a string.
+            return ((WebClient)webClient).DownloadString((Uri)address);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int WxUserListCount(object b)
+        internal static int WxUserListCount(object users)
         {
             // A null list throws here rather than reading as zero, so callers must create the list
             // even when nothing was fetched.
-            return ((List<WxUser>)b).Count;
+            return ((List<WxUser>)users).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -44,33 +44,33 @@ namespace LuckyDraw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool PersonsIsExistByPhoto(object b, object e)
+        internal static bool PersonsIsExistByPhoto(object persons, object photo)
         {
             // A null photo value casts to a null string without error, and the lookup then decides
             // what null means.
-            return ((Persons)b).IsExistByPhoto((string)e);
+            return ((Persons)persons).IsExistByPhoto((string)photo);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object WxUserGetPhoto(object b)
+        internal static object WxUserGetPhoto(object user)
         {
             // Photo, NickName and OpenId are read one at a time through separate helpers, so a
             // null user fails on the first read.
-            return ((WxUser)b).Photo;
+            return ((WxUser)user).Photo;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object WxUserGetNickName(object b)
+        internal static object WxUserGetNickName(object user)
         {
-            return ((WxUser)b).NickName;
+            return ((WxUser)user).NickName;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object PersonsAddPhoto(object b, object e, object g)
+        internal static object PersonsAddPhoto(object persons, object personNo, object photo)
         {
-            // The two strings are passed on in the order received (e then g), so swapping them at
-            // the call site silently swaps the stored fields.
-            return ((Persons)b).AddPhotoForDraraTix((string)e, (string)g);
+            // The two strings are passed on in the order received (personNo then photo), so
+            // swapping them at the call site silently swaps the stored fields.
+            return ((Persons)persons).AddPhotoForDraraTix((string)personNo, (string)photo);
         }
 
         /// <summary>
@@ -79,15 +79,15 @@ namespace LuckyDraw
         /// keeps it in the percentage range the handler expects.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void WorkerReportProgress(object b, int e)
+        internal static void WorkerReportProgress(object worker, int percentProgress)
         {
-            ((BackgroundWorker)b).ReportProgress(e);
+            ((BackgroundWorker)worker).ReportProgress(percentProgress);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object WxUserGetOpenId(object b)
+        internal static object WxUserGetOpenId(object user)
         {
-            return ((WxUser)b).OpenId;
+            return ((WxUser)user).OpenId;
         }
 
         /// <summary>
@@ -95,24 +95,24 @@ namespace LuckyDraw
         /// window's downloads paused after this window closes.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void MainDownloadTimerStop(object b)
+        internal static void MainDownloadTimerStop(object mainForm)
         {
-            ((frmMain)b).DownloadTimerStop();
+            ((frmMain)mainForm).DownloadTimerStop();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static DialogResult FormShowDialog(object b, object e)
+        internal static DialogResult FormShowDialog(object form, object owner)
         {
-            // The call does not return until the dialog closes, and e becomes the owner window,
+            // The call does not return until the dialog closes, and owner becomes the owner window,
             // which keeps the dialog above it. Any timer stopped before this call has to be
             // restarted after it returns, on every path.
-            return ((Form)b).ShowDialog((IWin32Window)e);
+            return ((Form)form).ShowDialog((IWin32Window)owner);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void MainDownloadTimerRun(object b)
+        internal static void MainDownloadTimerRun(object mainForm)
         {
-            ((frmMain)b).DownloadTimerRun();
+            ((frmMain)mainForm).DownloadTimerRun();
         }
 
         /// <summary>
@@ -120,9 +120,9 @@ namespace LuckyDraw
         /// Passing true also releases managed components, and it must happen once per form.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormDispose(object b, bool e)
+        internal static void FormDispose(object form, bool disposing)
         {
-            ((frmPerson)b).Dispose(e);
+            ((frmPerson)form).Dispose(disposing);
         }
 
         /// <summary>
@@ -130,9 +130,9 @@ namespace LuckyDraw
         /// frozen for the control.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSuspendLayout(object b)
+        internal static void ControlSuspendLayout(object control)
         {
-            ((Control)b).SuspendLayout();
+            ((Control)control).SuspendLayout();
         }
 
         /// <summary>
@@ -140,39 +140,39 @@ namespace LuckyDraw
         /// reads separately from its children's.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormSuspendLayout(object b)
+        internal static void FormSuspendLayout(object form)
         {
-            ((Control)b).SuspendLayout();
+            ((Control)form).SuspendLayout();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetAnchor(object b, AnchorStyles e)
+        internal static void ControlSetAnchor(object control, AnchorStyles anchor)
         {
-            ((Control)b).Anchor = e;
+            ((Control)control).Anchor = anchor;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetLocation(object b, Point e)
+        internal static void ControlSetLocation(object control, Point location)
         {
-            ((Control)b).Location = e;
+            ((Control)control).Location = location;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetTabIndex(object b, int e)
+        internal static void ControlSetTabIndex(object control, int tabIndex)
         {
-            ((Control)b).TabIndex = e;
+            ((Control)control).TabIndex = tabIndex;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetText(object b, object e)
+        internal static void ControlSetText(object control, object text)
         {
-            ((Control)b).Text = (string)e;
+            ((Control)control).Text = (string)text;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ButtonSetUseVisualStyleBackColor(object b, bool e)
+        internal static void ButtonSetUseVisualStyleBackColor(object button, bool value)
         {
-            ((ButtonBase)b).UseVisualStyleBackColor = e;
+            ((ButtonBase)button).UseVisualStyleBackColor = value;
         }
 
         /// <summary>
@@ -180,9 +180,9 @@ namespace LuckyDraw
         /// handler fire twice per event.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlAddClick(object b, object e)
+        internal static void ControlAddClick(object control, object handler)
         {
-            ((Control)b).Click += (EventHandler)e;
+            ((Control)control).Click += (EventHandler)handler;
         }
 
         /// <summary>
@@ -190,21 +190,21 @@ namespace LuckyDraw
         /// matches the bound data.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridSetAllowUserToAddRows(object b, bool e)
+        internal static void GridSetAllowUserToAddRows(object grid, bool value)
         {
-            ((DataGridView)b).AllowUserToAddRows = e;
+            ((DataGridView)grid).AllowUserToAddRows = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridSetAllowUserToDeleteRows(object b, bool e)
+        internal static void GridSetAllowUserToDeleteRows(object grid, bool value)
         {
-            ((DataGridView)b).AllowUserToDeleteRows = e;
+            ((DataGridView)grid).AllowUserToDeleteRows = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridSetAllowUserToResizeRows(object b, bool e)
+        internal static void GridSetAllowUserToResizeRows(object grid, bool value)
         {
-            ((DataGridView)b).AllowUserToResizeRows = e;
+            ((DataGridView)grid).AllowUserToResizeRows = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -214,9 +214,9 @@ namespace LuckyDraw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CellStyleSetBackColor(object b, Color e)
+        internal static void CellStyleSetBackColor(object style, Color color)
         {
-            ((DataGridViewCellStyle)b).BackColor = e;
+            ((DataGridViewCellStyle)style).BackColor = color;
         }
 
         /// <summary>
@@ -224,9 +224,9 @@ namespace LuckyDraw
         /// change alternate rows.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridSetAlternatingRowsDefaultCellStyle(object b, object e)
+        internal static void GridSetAlternatingRowsDefaultCellStyle(object grid, object style)
         {
-            ((DataGridView)b).AlternatingRowsDefaultCellStyle = (DataGridViewCellStyle)e;
+            ((DataGridView)grid).AlternatingRowsDefaultCellStyle = (DataGridViewCellStyle)style;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -236,9 +236,9 @@ namespace LuckyDraw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridSetBackgroundColor(object b, Color e)
+        internal static void GridSetBackgroundColor(object grid, Color color)
         {
-            ((DataGridView)b).BackgroundColor = e;
+            ((DataGridView)grid).BackgroundColor = color;
         }
 
         /// <summary>
@@ -246,21 +246,21 @@ namespace LuckyDraw
         /// grid.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridColumnsAddRange(object b, object e)
+        internal static void GridColumnsAddRange(object columns, object newColumns)
         {
-            ((DataGridViewColumnCollection)b).AddRange((DataGridViewColumn[])e);
+            ((DataGridViewColumnCollection)columns).AddRange((DataGridViewColumn[])newColumns);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetName(object b, object e)
+        internal static void ControlSetName(object control, object name)
         {
-            ((Control)b).Name = (string)e;
+            ((Control)control).Name = (string)name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridSetReadOnly(object b, bool e)
+        internal static void GridSetReadOnly(object grid, bool readOnly)
         {
-            ((DataGridView)b).ReadOnly = e;
+            ((DataGridView)grid).ReadOnly = readOnly;
         }
 
         /// <summary>
@@ -268,9 +268,9 @@ namespace LuckyDraw
         /// as blank or error cells.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CellStyleSetNullValue(object b, object e)
+        internal static void CellStyleSetNullValue(object style, object nullValue)
         {
-            ((DataGridViewCellStyle)b).NullValue = e;
+            ((DataGridViewCellStyle)style).NullValue = nullValue;
         }
 
         /// <summary>
@@ -278,15 +278,15 @@ namespace LuckyDraw
         /// reject columns whose sort mode is automatic.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridSetSelectionMode(object b, DataGridViewSelectionMode e)
+        internal static void GridSetSelectionMode(object grid, DataGridViewSelectionMode mode)
         {
-            ((DataGridView)b).SelectionMode = e;
+            ((DataGridView)grid).SelectionMode = mode;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetSize(object b, Size e)
+        internal static void ControlSetSize(object control, Size size)
         {
-            ((Control)b).Size = e;
+            ((Control)control).Size = size;
         }
 
         /// <summary>
@@ -294,33 +294,33 @@ namespace LuckyDraw
         /// directly affects scrolling speed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridAddRowPostPaint(object b, object e)
+        internal static void GridAddRowPostPaint(object grid, object handler)
         {
-            ((DataGridView)b).RowPostPaint += (DataGridViewRowPostPaintEventHandler)e;
+            ((DataGridView)grid).RowPostPaint += (DataGridViewRowPostPaintEventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GridAddSelectionChanged(object b, object e)
+        internal static void GridAddSelectionChanged(object grid, object handler)
         {
-            ((DataGridView)b).SelectionChanged += (EventHandler)e;
+            ((DataGridView)grid).SelectionChanged += (EventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlAddKeyDown(object b, object e)
+        internal static void ControlAddKeyDown(object control, object handler)
         {
-            ((Control)b).KeyDown += (KeyEventHandler)e;
+            ((Control)control).KeyDown += (KeyEventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ToolStripItemsAddRange(object b, object e)
+        internal static void ToolStripItemsAddRange(object items, object newItems)
         {
-            ((ToolStripItemCollection)b).AddRange((ToolStripItem[])e);
+            ((ToolStripItemCollection)items).AddRange((ToolStripItem[])newItems);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ToolStripItemSetSize(object b, Size e)
+        internal static void ToolStripItemSetSize(object item, Size size)
         {
-            ((ToolStripItem)b).Size = e;
+            ((ToolStripItem)item).Size = size;
         }
 
         /// <summary>
@@ -328,45 +328,45 @@ namespace LuckyDraw
         /// control.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ToolTipSetToolTip(object b, object e, object g)
+        internal static void ToolTipSetToolTip(object toolTip, object control, object caption)
         {
-            ((ToolTip)b).SetToolTip((Control)e, (string)g);
+            ((ToolTip)toolTip).SetToolTip((Control)control, (string)caption);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlAddTextChanged(object b, object e)
+        internal static void ControlAddTextChanged(object control, object handler)
         {
-            ((Control)b).TextChanged += (EventHandler)e;
+            ((Control)control).TextChanged += (EventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetBackColor(object b, Color e)
+        internal static void ControlSetBackColor(object control, Color color)
         {
-            ((Control)b).BackColor = e;
+            ((Control)control).BackColor = color;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetFont(object b, object e)
+        internal static void ControlSetFont(object control, object font)
         {
-            ((Control)b).Font = (Font)e;
+            ((Control)control).Font = (Font)font;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlAddDoubleClick(object b, object e)
+        internal static void ControlAddDoubleClick(object control, object handler)
         {
-            ((Control)b).DoubleClick += (EventHandler)e;
+            ((Control)control).DoubleClick += (EventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ButtonSetFlatStyle(object b, FlatStyle e)
+        internal static void ButtonSetFlatStyle(object button, FlatStyle style)
         {
-            ((ButtonBase)b).FlatStyle = e;
+            ((ButtonBase)button).FlatStyle = style;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetAutoSize(object b, bool e)
+        internal static void ControlSetAutoSize(object control, bool autoSize)
         {
-            ((Control)b).AutoSize = e;
+            ((Control)control).AutoSize = autoSize;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -376,39 +376,39 @@ namespace LuckyDraw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LinkLabelSetLinkColor(object b, Color e)
+        internal static void LinkLabelSetLinkColor(object linkLabel, Color color)
         {
-            ((LinkLabel)b).LinkColor = e;
+            ((LinkLabel)linkLabel).LinkColor = color;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LinkLabelSetTabStop(object b, bool e)
+        internal static void LinkLabelSetTabStop(object linkLabel, bool tabStop)
         {
-            ((LinkLabel)b).TabStop = e;
+            ((LinkLabel)linkLabel).TabStop = tabStop;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LinkLabelAddLinkClicked(object b, object e)
+        internal static void LinkLabelAddLinkClicked(object linkLabel, object handler)
         {
-            ((LinkLabel)b).LinkClicked += (LinkLabelLinkClickedEventHandler)e;
+            ((LinkLabel)linkLabel).LinkClicked += (LinkLabelLinkClickedEventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ToolStripItemSetName(object b, object e)
+        internal static void ToolStripItemSetName(object item, object name)
         {
-            ((ToolStripItem)b).Name = (string)e;
+            ((ToolStripItem)item).Name = (string)name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ToolStripItemAddClick(object b, object e)
+        internal static void ToolStripItemAddClick(object item, object handler)
         {
-            ((ToolStripItem)b).Click += (EventHandler)e;
+            ((ToolStripItem)item).Click += (EventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RadioButtonAddCheckedChanged(object b, object e)
+        internal static void RadioButtonAddCheckedChanged(object radioButton, object handler)
         {
-            ((RadioButton)b).CheckedChanged += (EventHandler)e;
+            ((RadioButton)radioButton).CheckedChanged += (EventHandler)handler;
         }
 
         /// <summary>
@@ -416,21 +416,21 @@ namespace LuckyDraw
         /// reparents the control right away.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ControlGetControls(object b)
+        internal static object ControlGetControls(object control)
         {
-            return ((Control)b).Controls;
+            return ((Control)control).Controls;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlsAdd(object b, object e)
+        internal static void ControlsAdd(object controls, object control)
         {
-            ((Control.ControlCollection)b).Add((Control)e);
+            ((Control.ControlCollection)controls).Add((Control)control);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToolStripGetItems(object b)
+        internal static object ToolStripGetItems(object toolStrip)
         {
-            return ((ToolStrip)b).Items;
+            return ((ToolStrip)toolStrip).Items;
         }
 
         /// <summary>
@@ -438,33 +438,33 @@ namespace LuckyDraw
         /// match an entry in the image source the button uses.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SplitButtonSetClickedImage(object b, object e)
+        internal static void SplitButtonSetClickedImage(object button, object imageKey)
         {
-            ((Dv.WinForm.SplitButton.SplitButton)b).ClickedImage = (string)e;
+            ((Dv.WinForm.SplitButton.SplitButton)button).ClickedImage = (string)imageKey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlSetContextMenuStrip(object b, object e)
+        internal static void ControlSetContextMenuStrip(object control, object menu)
         {
-            ((Control)b).ContextMenuStrip = (ContextMenuStrip)e;
+            ((Control)control).ContextMenuStrip = (ContextMenuStrip)menu;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SplitButtonSetDisabledImage(object b, object e)
+        internal static void SplitButtonSetDisabledImage(object button, object imageKey)
         {
-            ((Dv.WinForm.SplitButton.SplitButton)b).DisabledImage = (string)e;
+            ((Dv.WinForm.SplitButton.SplitButton)button).DisabledImage = (string)imageKey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SplitButtonSetHoverImage(object b, object e)
+        internal static void SplitButtonSetHoverImage(object button, object imageKey)
         {
-            ((Dv.WinForm.SplitButton.SplitButton)b).HoverImage = (string)e;
+            ((Dv.WinForm.SplitButton.SplitButton)button).HoverImage = (string)imageKey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ButtonSetImageAlign(object b, ContentAlignment e)
+        internal static void ButtonSetImageAlign(object button, ContentAlignment align)
         {
-            ((ButtonBase)b).ImageAlign = e;
+            ((ButtonBase)button).ImageAlign = align;
         }
 
         /// <summary>
@@ -472,39 +472,39 @@ namespace LuckyDraw
         /// image rather than raising an error.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ButtonSetImageKey(object b, object e)
+        internal static void ButtonSetImageKey(object button, object imageKey)
         {
-            ((ButtonBase)b).ImageKey = (string)e;
+            ((ButtonBase)button).ImageKey = (string)imageKey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SplitButtonSetNormalImage(object b, object e)
+        internal static void SplitButtonSetNormalImage(object button, object imageKey)
         {
-            ((Dv.WinForm.SplitButton.SplitButton)b).NormalImage = (string)e;
+            ((Dv.WinForm.SplitButton.SplitButton)button).NormalImage = (string)imageKey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ButtonSetTextImageRelation(object b, TextImageRelation e)
+        internal static void ButtonSetTextImageRelation(object button, TextImageRelation relation)
         {
-            ((ButtonBase)b).TextImageRelation = e;
+            ((ButtonBase)button).TextImageRelation = relation;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SplitButtonAddButtonClick(object b, object e)
+        internal static void SplitButtonAddButtonClick(object button, object handler)
         {
-            ((Dv.WinForm.SplitButton.SplitButton)b).ButtonClick += (EventHandler)e;
+            ((Dv.WinForm.SplitButton.SplitButton)button).ButtonClick += (EventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SplitButtonSetFocusedImage(object b, object e)
+        internal static void SplitButtonSetFocusedImage(object button, object imageKey)
         {
-            ((Dv.WinForm.SplitButton.SplitButton)b).FocusedImage = (string)e;
+            ((Dv.WinForm.SplitButton.SplitButton)button).FocusedImage = (string)imageKey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ColumnSetDataPropertyName(object b, object e)
+        internal static void ColumnSetDataPropertyName(object column, object propertyName)
         {
-            ((DataGridViewColumn)b).DataPropertyName = (string)e;
+            ((DataGridViewColumn)column).DataPropertyName = (string)propertyName;
         }
 
         /// <summary>
@@ -512,33 +512,33 @@ namespace LuckyDraw
         /// binding are not truncated.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void TextBoxColumnSetMaxInputLength(object b, int e)
+        internal static void TextBoxColumnSetMaxInputLength(object column, int maxLength)
         {
-            ((DataGridViewTextBoxColumn)b).MaxInputLength = e;
+            ((DataGridViewTextBoxColumn)column).MaxInputLength = maxLength;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ColumnSetMinimumWidth(object b, int e)
+        internal static void ColumnSetMinimumWidth(object column, int width)
         {
-            ((DataGridViewColumn)b).MinimumWidth = e;
+            ((DataGridViewColumn)column).MinimumWidth = width;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ColumnSetName(object b, object e)
+        internal static void ColumnSetName(object column, object name)
         {
-            ((DataGridViewColumn)b).Name = (string)e;
+            ((DataGridViewColumn)column).Name = (string)name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ColumnSetAutoSizeMode(object b, DataGridViewAutoSizeColumnMode e)
+        internal static void ColumnSetAutoSizeMode(object column, DataGridViewAutoSizeColumnMode mode)
         {
-            ((DataGridViewColumn)b).AutoSizeMode = e;
+            ((DataGridViewColumn)column).AutoSizeMode = mode;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ColumnSetHeaderText(object b, object e)
+        internal static void ColumnSetHeaderText(object column, object text)
         {
-            ((DataGridViewColumn)b).HeaderText = (string)e;
+            ((DataGridViewColumn)column).HeaderText = (string)text;
         }
 
         /// <summary>
@@ -546,9 +546,9 @@ namespace LuckyDraw
         /// edits.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BandSetReadOnly(object b, bool e)
+        internal static void BandSetReadOnly(object band, bool readOnly)
         {
-            ((DataGridViewBand)b).ReadOnly = e;
+            ((DataGridViewBand)band).ReadOnly = readOnly;
         }
 
         /// <summary>
@@ -556,21 +556,21 @@ namespace LuckyDraw
         /// that is stored.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ContainerSetAutoScaleMode(object b, AutoScaleMode e)
+        internal static void ContainerSetAutoScaleMode(object container, AutoScaleMode mode)
         {
-            ((ContainerControl)b).AutoScaleMode = e;
+            ((ContainerControl)container).AutoScaleMode = mode;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormSetClientSize(object b, Size e)
+        internal static void FormSetClientSize(object form, Size size)
         {
-            ((Form)b).ClientSize = e;
+            ((Form)form).ClientSize = size;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object FormGetControls(object b)
+        internal static object FormGetControls(object form)
         {
-            return ((Control)b).Controls;
+            return ((Control)form).Controls;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -582,9 +582,9 @@ namespace LuckyDraw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormSetIcon(object b, object e)
+        internal static void FormSetIcon(object form, object icon)
         {
-            ((Form)b).Icon = (Icon)e;
+            ((Form)form).Icon = (Icon)icon;
         }
 
         /// <summary>
@@ -592,54 +592,54 @@ namespace LuckyDraw
         /// focused control.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormSetKeyPreview(object b, bool e)
+        internal static void FormSetKeyPreview(object form, bool keyPreview)
         {
-            ((Form)b).KeyPreview = e;
+            ((Form)form).KeyPreview = keyPreview;
         }
 
         /// <summary>
         /// Only the minimize button is hidden here, and the window can still be closed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormSetMinimizeBox(object b, bool e)
+        internal static void FormSetMinimizeBox(object form, bool minimizeBox)
         {
-            ((Form)b).MinimizeBox = e;
+            ((Form)form).MinimizeBox = minimizeBox;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormSetName(object b, object e)
+        internal static void FormSetName(object form, object name)
         {
-            ((Control)b).Name = (string)e;
+            ((Control)form).Name = (string)name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormSetShowIcon(object b, bool e)
+        internal static void FormSetShowIcon(object form, bool showIcon)
         {
-            ((Form)b).ShowIcon = e;
+            ((Form)form).ShowIcon = showIcon;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormSetStartPosition(object b, FormStartPosition e)
+        internal static void FormSetStartPosition(object form, FormStartPosition position)
         {
-            ((Form)b).StartPosition = e;
+            ((Form)form).StartPosition = position;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormAddLoad(object b, object e)
+        internal static void FormAddLoad(object form, object handler)
         {
-            ((Form)b).Load += (EventHandler)e;
+            ((Form)form).Load += (EventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlAddKeyUp(object b, object e)
+        internal static void ControlAddKeyUp(object control, object handler)
         {
-            ((Control)b).KeyUp += (KeyEventHandler)e;
+            ((Control)control).KeyUp += (KeyEventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void EndInit(object b)
+        internal static void EndInit(object component)
         {
-            ((System.ComponentModel.ISupportInitialize)b).EndInit();
+            ((System.ComponentModel.ISupportInitialize)component).EndInit();
         }
 
         /// <summary>
@@ -647,15 +647,15 @@ namespace LuckyDraw
         /// child settings are in place.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlResumeLayout(object b, bool e)
+        internal static void ControlResumeLayout(object control, bool performLayout)
         {
-            ((Control)b).ResumeLayout(e);
+            ((Control)control).ResumeLayout(performLayout);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ControlPerformLayout(object b)
+        internal static void ControlPerformLayout(object control)
         {
-            ((Control)b).PerformLayout();
+            ((Control)control).PerformLayout();
         }
 
         /// <summary>
@@ -663,15 +663,15 @@ namespace LuckyDraw
         /// lays out with the final child sizes.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormResumeLayout(object b, bool e)
+        internal static void FormResumeLayout(object form, bool performLayout)
         {
-            ((Control)b).ResumeLayout(e);
+            ((Control)form).ResumeLayout(performLayout);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FormPerformLayout(object b)
+        internal static void FormPerformLayout(object form)
         {
-            ((Control)b).PerformLayout();
+            ((Control)form).PerformLayout();
         }
 
         /// <summary>
