@@ -22,68 +22,68 @@ namespace LuckyDraw
 			return frmStart.GetInstance();
 		}
 
-		internal static void Show(Control b)
+		internal static void Show(Control control)
 		{
-			b.Show();
+			control.Show();
 		}
 
-		internal static void Activate(Form b)
+		internal static void Activate(Form form)
 		{
-			b.Activate();
+			form.Activate();
 		}
 
 		/// <summary>
 		/// Removing a handler that was never added does nothing, so unbinding before binding keeps
 		/// a handler from being attached twice.
 		/// </summary>
-		internal static void remove_MouseMove(Control b, MouseEventHandler e)
+		internal static void remove_MouseMove(Control control, MouseEventHandler handler)
 		{
-			b.MouseMove -= e;
+			control.MouseMove -= handler;
 		}
 
-		internal static void add_MouseMove(Control b, MouseEventHandler e)
+		internal static void add_MouseMove(Control control, MouseEventHandler handler)
 		{
-			b.MouseMove += e;
+			control.MouseMove += handler;
 		}
 
-		internal static void set_MainMenuAutoHide(ConfigInfo b, bool value)
+		internal static void set_MainMenuAutoHide(ConfigInfo config, bool value)
 		{
-			b.MainMenuAutoHide = value;
+			config.MainMenuAutoHide = value;
 		}
 
-		internal static int get_X(MouseEventArgs b)
+		internal static int get_X(MouseEventArgs args)
 		{
-			return b.X;
+			return args.X;
 		}
 
-		internal static int get_Width(Control b)
+		internal static int get_Width(Control control)
 		{
-			return b.Width;
+			return control.Width;
 		}
 
-		internal static int get_Y(MouseEventArgs b)
+		internal static int get_Y(MouseEventArgs args)
 		{
-			return b.Y;
+			return args.Y;
 		}
 
-		internal static int get_Height(Control b)
+		internal static int get_Height(Control control)
 		{
-			return b.Height;
+			return control.Height;
 		}
 
-		internal static DialogResult Show(string b, string e, MessageBoxButtons g, MessageBoxIcon m, MessageBoxDefaultButton o)
+		internal static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
 		{
-			return MessageBox.Show(b, e, g, m, o);
+			return MessageBox.Show(text, caption, buttons, icon, defaultButton);
 		}
 
-		internal static DialogResult Show(IWin32Window b, string e, string g, MessageBoxButtons m, MessageBoxIcon o, MessageBoxDefaultButton p)
+		internal static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
 		{
-			return MessageBox.Show(b, e, g, m, o, p);
+			return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
 		}
 
-		internal static void CancelWinners(Persons b)
+		internal static void CancelWinners(Persons persons)
 		{
-			b.CancelWinners();
+			persons.CancelWinners();
 		}
 
 		internal static bool DeleteTop()
@@ -91,9 +91,9 @@ namespace LuckyDraw
 			return WinLog.DeleteTop();
 		}
 
-		internal static object get_Items(ToolStrip b)
+		internal static object get_Items(ToolStrip toolStrip)
 		{
-			return b.Items;
+			return toolStrip.Items;
 		}
 
 		/// <summary>
@@ -101,34 +101,34 @@ namespace LuckyDraw
 		/// with MoveNext and Current, and releases it through the IDisposable forwarder below when
 		/// it implements that interface.
 		/// </summary>
-		internal static object GetEnumerator(System.Windows.Forms.Layout.ArrangedElementCollection b)
+		internal static object GetEnumerator(System.Windows.Forms.Layout.ArrangedElementCollection collection)
 		{
-			return b.GetEnumerator();
+			return collection.GetEnumerator();
 		}
 
-		internal static object get_Current(IEnumerator b)
+		internal static object get_Current(IEnumerator enumerator)
 		{
-			return b.Current;
+			return enumerator.Current;
 		}
 
-		internal static object get_Name(ToolStripItem b)
+		internal static object get_Name(ToolStripItem item)
 		{
-			return b.Name;
+			return item.Name;
 		}
 
-		internal static void set_Enabled(ToolStripItem b, bool e)
+		internal static void set_Enabled(ToolStripItem item, bool enabled)
 		{
-			b.Enabled = e;
+			item.Enabled = enabled;
 		}
 
-		internal static bool MoveNext(IEnumerator b)
+		internal static bool MoveNext(IEnumerator enumerator)
 		{
-			return b.MoveNext();
+			return enumerator.MoveNext();
 		}
 
-		internal static void Dispose(IDisposable b)
+		internal static void Dispose(IDisposable disposable)
 		{
-			b.Dispose();
+			disposable.Dispose();
 		}
 
 		internal static void IsContinuCheckZhuCeForMain()
@@ -141,92 +141,92 @@ namespace LuckyDraw
 		/// argument throws InvalidCastException at this point rather than inside the control.
 		/// BeginInvoke also needs the control's window handle to exist already.
 		/// </summary>
-		internal static object BeginInvoke(Control b, object e, object g)
+		internal static object BeginInvoke(Control control, object method, object args)
 		{
-			return b.BeginInvoke((Delegate)e, (object[])g);
+			return control.BeginInvoke((Delegate)method, (object[])args);
 		}
 
-		internal static void WriteLog(string b)
+		internal static void WriteLog(string message)
 		{
-			LogFile.WriteLog(b);
+			LogFile.WriteLog(message);
 		}
 
-		internal static object get_PrizeItem(PrizeInfo b)
+		internal static object get_PrizeItem(PrizeInfo prize)
 		{
-			return b.PrizeItem;
+			return prize.PrizeItem;
 		}
 
-		internal static object get_PrizeName(PrizeInfo b)
+		internal static object get_PrizeName(PrizeInfo prize)
 		{
-			return b.PrizeName;
+			return prize.PrizeName;
 		}
 
-		internal static object get_Tag(Control b)
+		internal static object get_Tag(Control control)
 		{
-			return b.Tag;
+			return control.Tag;
 		}
 
-		internal static int GetDrawedPrizeCount(PrizeInfo b)
+		internal static int GetDrawedPrizeCount(PrizeInfo prize)
 		{
-			return b.GetDrawedPrizeCount();
+			return prize.GetDrawedPrizeCount();
 		}
 
-		internal static object GetPrizeImage(PrizeInfo b)
+		internal static object GetPrizeImage(PrizeInfo prize)
 		{
-			return b.GetPrizeImage();
+			return prize.GetPrizeImage();
 		}
 
 		/// <summary>
 		/// Assigning a new image does not dispose the one it replaces, so the previous image stays
 		/// alive until disposed elsewhere.
 		/// </summary>
-		internal static void set_Image(PictureBox b, object e)
+		internal static void set_Image(PictureBox pictureBox, object image)
 		{
-			b.Image = (Image)e;
+			pictureBox.Image = (Image)image;
 		}
 
-		internal static void set_Visible(ToolStripDropDown b, bool e)
+		internal static void set_Visible(ToolStripDropDown dropDown, bool visible)
 		{
-			b.Visible = e;
+			dropDown.Visible = visible;
 		}
 
-		internal static void remove_Click(Control b, EventHandler e)
+		internal static void remove_Click(Control control, EventHandler handler)
 		{
-			b.Click -= e;
+			control.Click -= handler;
 		}
 
-		internal static void ContrlBindEvent(MainCtrlsLayout b, Form e)
+		internal static void ContrlBindEvent(MainCtrlsLayout layout, Form form)
 		{
-			b.ContrlBindEvent(e);
+			layout.ContrlBindEvent(form);
 		}
 
-		internal static void set_ShowScrollText(JumpPanel b, bool value)
+		internal static void set_ShowScrollText(JumpPanel panel, bool value)
 		{
-			b.ShowScrollText = value;
+			panel.ShowScrollText = value;
 		}
 
-		internal static void add_Click(Control b, EventHandler e)
+		internal static void add_Click(Control control, EventHandler handler)
 		{
-			b.Click += e;
+			control.Click += handler;
 		}
 
-		internal static void InitGraphics(JumpPanel b)
+		internal static void InitGraphics(JumpPanel panel)
 		{
-			b.InitGraphics();
+			panel.InitGraphics();
 		}
 
 		/// <summary>
 		/// Passes the screen bounds, window size, location, minimized flag and closing flag
 		/// straight through. The order of the two flags has to match the target method.
 		/// </summary>
-		internal static void SaveScreenResolution(MainCtrlsLayout b, Rectangle screenRect, Size frmSize, Point frmLocation, bool frmWindowStateMinimized, bool isWinClosing)
+		internal static void SaveScreenResolution(MainCtrlsLayout layout, Rectangle screenRect, Size frmSize, Point frmLocation, bool frmWindowStateMinimized, bool isWinClosing)
 		{
-			b.SaveScreenResolution(screenRect, frmSize, frmLocation, frmWindowStateMinimized, isWinClosing);
+			layout.SaveScreenResolution(screenRect, frmSize, frmLocation, frmWindowStateMinimized, isWinClosing);
 		}
 
-		internal static void SaveContrlConfig(MainCtrlsLayout b, Form e)
+		internal static void SaveContrlConfig(MainCtrlsLayout layout, Form form)
 		{
-			b.SaveContrlConfig(e);
+			layout.SaveContrlConfig(form);
 		}
 
 		internal static bool CheckRuntimeGuard()
@@ -234,66 +234,66 @@ namespace LuckyDraw
 			return RuntimeGuard.Check();
 		}
 
-		internal static int GetControlWidth(Control b)
+		internal static int GetControlWidth(Control control)
 		{
-			return b.Width;
+			return control.Width;
 		}
 
-		internal static int GetControlHeight(Control b)
+		internal static int GetControlHeight(Control control)
 		{
-			return b.Height;
+			return control.Height;
 		}
 
-		internal static void add_MouseDown(ToolStripItem b, MouseEventHandler e)
+		internal static void add_MouseDown(ToolStripItem item, MouseEventHandler handler)
 		{
-			b.MouseDown += e;
+			item.MouseDown += handler;
 		}
 
-		internal static void add_KeyPress(ToolStripControlHost b, KeyPressEventHandler e)
+		internal static void add_KeyPress(ToolStripControlHost host, KeyPressEventHandler handler)
 		{
-			b.KeyPress += e;
+			host.KeyPress += handler;
 		}
 
-		internal static void remove_MouseDown(ToolStripItem b, MouseEventHandler e)
+		internal static void remove_MouseDown(ToolStripItem item, MouseEventHandler handler)
 		{
-			b.MouseDown -= e;
+			item.MouseDown -= handler;
 		}
 
-		internal static void remove_KeyPress(ToolStripControlHost b, KeyPressEventHandler e)
+		internal static void remove_KeyPress(ToolStripControlHost host, KeyPressEventHandler handler)
 		{
-			b.KeyPress -= e;
+			host.KeyPress -= handler;
 		}
 
-		internal static void remove_Leave(ToolStripControlHost b, EventHandler e)
+		internal static void remove_Leave(ToolStripControlHost host, EventHandler handler)
 		{
-			b.Leave -= e;
+			host.Leave -= handler;
 		}
 
 		/// <summary>
 		/// The second argument is the regex pattern and the first is the input. Swapping them tests
 		/// the wrong string, and a null for either throws ArgumentNullException.
 		/// </summary>
-		internal static bool IsMatch(string b, string e)
+		internal static bool IsMatch(string input, string pattern)
 		{
-			return Regex.IsMatch(b, e);
+			return Regex.IsMatch(input, pattern);
 		}
 
 		/// <summary>
 		/// Returns a new trimmed string as object, and a null input throws NullReferenceException.
 		/// </summary>
-		internal static object Trim(string b)
+		internal static object Trim(string text)
 		{
-			return b.Trim();
+			return text.Trim();
 		}
 
-		internal static Size get_MinimumSize(Control b)
+		internal static Size get_MinimumSize(Control control)
 		{
-			return b.MinimumSize;
+			return control.MinimumSize;
 		}
 
-		internal static void set_Width(Control b, int e)
+		internal static void set_Width(Control control, int width)
 		{
-			b.Width = e;
+			control.Width = width;
 		}
 
 		/// <summary>
@@ -301,56 +301,56 @@ namespace LuckyDraw
 		/// outside the Int32 range. A leading or trailing space is accepted, but a decimal point is
 		/// not.
 		/// </summary>
-		internal static int Parse(string b)
+		internal static int Parse(string text)
 		{
-			return int.Parse(b);
+			return int.Parse(text);
 		}
 
-		internal static void set_Height(Control b, int e)
+		internal static void set_Height(Control control, int height)
 		{
-			b.Height = e;
+			control.Height = height;
 		}
 
-		internal static DialogResult Show(string b, string e)
+		internal static DialogResult Show(string text, string caption)
 		{
-			return MessageBox.Show(b, e);
+			return MessageBox.Show(text, caption);
 		}
 
-		internal static char get_KeyChar(KeyPressEventArgs b)
+		internal static char get_KeyChar(KeyPressEventArgs args)
 		{
-			return b.KeyChar;
+			return args.KeyChar;
 		}
 
 		/// <summary>
 		/// char.IsDigit accepts any Unicode decimal digit, not only '0' to '9'. Text let through a
 		/// key filter built on this can still fail a later parse.
 		/// </summary>
-		internal static bool IsDigit(char b)
+		internal static bool IsDigit(char character)
 		{
-			return char.IsDigit(b);
+			return char.IsDigit(character);
 		}
 
 		/// <summary>
 		/// Setting Handled to true drops the typed character, which is how a key filter rejects
 		/// input.
 		/// </summary>
-		internal static void set_Handled(KeyPressEventArgs b, bool e)
+		internal static void set_Handled(KeyPressEventArgs args, bool handled)
 		{
-			b.Handled = e;
+			args.Handled = handled;
 		}
 
-		internal static object FromImage(string b)
+		internal static object FromImage(string fileName)
 		{
-			return ImagePro.FromImage(b);
+			return ImagePro.FromImage(fileName);
 		}
 
 		/// <summary>
 		/// The object is cast to Image. Passing null clears the background, and any other non-image
 		/// type throws InvalidCastException.
 		/// </summary>
-		internal static void set_BackgroundImage(Control b, object e)
+		internal static void set_BackgroundImage(Control control, object image)
 		{
-			b.BackgroundImage = (Image)e;
+			control.BackgroundImage = (Image)image;
 		}
 
 		internal static Color get_White()
@@ -358,9 +358,9 @@ namespace LuckyDraw
 			return Color.White;
 		}
 
-		internal static Rectangle get_ClipRectangle(PaintEventArgs b)
+		internal static Rectangle get_ClipRectangle(PaintEventArgs args)
 		{
-			return b.ClipRectangle;
+			return args.ClipRectangle;
 		}
 
 		/// <summary>
@@ -368,24 +368,24 @@ namespace LuckyDraw
 		/// height + 1 pixels, so a border that fills a 100 by 50 clip rectangle is drawn with 99
 		/// and 49.
 		/// </summary>
-		internal static void DrawRectangle(Graphics b, object e, int g, int m, int o, int p)
+		internal static void DrawRectangle(Graphics graphics, object pen, int x, int y, int width, int height)
 		{
-			b.DrawRectangle((Pen)e, g, m, o, p);
+			graphics.DrawRectangle((Pen)pen, x, y, width, height);
 		}
 
-		internal static void set_TmrEnabled(JumpPanel b, bool value)
+		internal static void set_TmrEnabled(JumpPanel panel, bool value)
 		{
-			b.TmrEnabled = value;
+			panel.TmrEnabled = value;
 		}
 
-		internal static void Close(Form b)
+		internal static void Close(Form form)
 		{
-			b.Close();
+			form.Close();
 		}
 
-		internal static void SetButtonActiveState(frmStart b, bool mainFormIsActived)
+		internal static void SetButtonActiveState(frmStart startForm, bool mainFormIsActived)
 		{
-			b.SetButtonActiveState(mainFormIsActived);
+			startForm.SetButtonActiveState(mainFormIsActived);
 		}
 
 		internal static bool get_InstanceIsNotNull()
@@ -405,72 +405,72 @@ namespace LuckyDraw
 		/// <summary>
 		/// A default (empty) handle passed here yields null rather than a type.
 		/// </summary>
-		internal static Type GetTypeFromHandle(RuntimeTypeHandle b)
+		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
 		{
-			return Type.GetTypeFromHandle(b);
+			return Type.GetTypeFromHandle(handle);
 		}
 
-		internal static void SuspendLayout(Control b)
+		internal static void SuspendLayout(Control control)
 		{
-			b.SuspendLayout();
+			control.SuspendLayout();
 		}
 
-		internal static void BeginInit(ISupportInitialize b)
+		internal static void BeginInit(ISupportInitialize component)
 		{
-			b.BeginInit();
+			component.BeginInit();
 		}
 
-		internal static void SuspendControlLayout(Control b)
+		internal static void SuspendControlLayout(Control control)
 		{
-			b.SuspendLayout();
+			control.SuspendLayout();
 		}
 
-		internal static void add_Click(ToolStripItem b, EventHandler e)
+		internal static void add_Click(ToolStripItem item, EventHandler handler)
 		{
-			b.Click += e;
+			item.Click += handler;
 		}
 
 		/// <summary>
 		/// The array is cast from object. Items that already belong to another strip are moved into
 		/// this collection.
 		/// </summary>
-		internal static void AddRange(ToolStripItemCollection b, object e)
+		internal static void AddRange(ToolStripItemCollection items, object newItems)
 		{
-			b.AddRange((ToolStripItem[])e);
+			items.AddRange((ToolStripItem[])newItems);
 		}
 
-		internal static void set_Size(Control b, Size e)
+		internal static void set_Size(Control control, Size size)
 		{
-			b.Size = e;
+			control.Size = size;
 		}
 
-		internal static void set_CheckOnClick(ToolStripMenuItem b, bool e)
+		internal static void set_CheckOnClick(ToolStripMenuItem menuItem, bool checkOnClick)
 		{
-			b.CheckOnClick = e;
+			menuItem.CheckOnClick = checkOnClick;
 		}
 
-		internal static void set_CheckState(ToolStripMenuItem b, CheckState e)
+		internal static void set_CheckState(ToolStripMenuItem menuItem, CheckState state)
 		{
-			b.CheckState = e;
+			menuItem.CheckState = state;
 		}
 
 		/// <summary>
 		/// The name is cast from object, so a non-string value throws InvalidCastException. Lookups
 		/// of toolbar items by name rely on it.
 		/// </summary>
-		internal static void set_Name(ToolStripItem b, object e)
+		internal static void set_Name(ToolStripItem item, object name)
 		{
-			b.Name = (string)e;
+			item.Name = (string)name;
 		}
 
-		internal static void set_Size(ToolStripItem b, Size e)
+		internal static void set_Size(ToolStripItem item, Size size)
 		{
-			b.Size = e;
+			item.Size = size;
 		}
 
-		internal static void set_AutoSize(Control b, bool e)
+		internal static void set_AutoSize(Control control, bool autoSize)
 		{
-			b.AutoSize = e;
+			control.AutoSize = autoSize;
 		}
 
 		internal static Color get_Transparent()
@@ -478,32 +478,32 @@ namespace LuckyDraw
 			return Color.Transparent;
 		}
 
-		internal static void set_Font(Control b, object e)
+		internal static void set_Font(Control control, object font)
 		{
-			b.Font = (Font)e;
+			control.Font = (Font)font;
 		}
 
 		/// <summary>
 		/// Names set here are what get_Name comparisons and layout saving can match against.
 		/// </summary>
-		internal static void set_Name(Control b, object e)
+		internal static void set_Name(Control control, object name)
 		{
-			b.Name = (string)e;
+			control.Name = (string)name;
 		}
 
-		internal static void set_TabIndex(Control b, int e)
+		internal static void set_TabIndex(Control control, int tabIndex)
 		{
-			b.TabIndex = e;
+			control.TabIndex = tabIndex;
 		}
 
-		internal static void set_Tag(Control b, object e)
+		internal static void set_Tag(Control control, object tag)
 		{
-			b.Tag = e;
+			control.Tag = tag;
 		}
 
-		internal static void set_TextAlign(Label b, ContentAlignment e)
+		internal static void set_TextAlign(Label label, ContentAlignment align)
 		{
-			b.TextAlign = e;
+			label.TextAlign = align;
 		}
 
 		internal static Color get_Window()
@@ -511,9 +511,9 @@ namespace LuckyDraw
 			return SystemColors.Window;
 		}
 
-		internal static void set_ForeColor(Control b, Color e)
+		internal static void set_ForeColor(Control control, Color color)
 		{
-			b.ForeColor = e;
+			control.ForeColor = color;
 		}
 
 		internal static Color get_Yellow()
@@ -521,39 +521,39 @@ namespace LuckyDraw
 			return Color.Yellow;
 		}
 
-		internal static void set_Location(Control b, Point e)
+		internal static void set_Location(Control control, Point location)
 		{
-			b.Location = e;
+			control.Location = location;
 		}
 
-		internal static void set_BackgroundImageLayout(Control b, ImageLayout e)
+		internal static void set_BackgroundImageLayout(Control control, ImageLayout layout)
 		{
-			b.BackgroundImageLayout = e;
+			control.BackgroundImageLayout = layout;
 		}
 
-		internal static void set_TabStop(Control b, bool e)
+		internal static void set_TabStop(Control control, bool tabStop)
 		{
-			b.TabStop = e;
+			control.TabStop = tabStop;
 		}
 
-		internal static void set_UseVisualStyleBackColor(ButtonBase b, bool e)
+		internal static void set_UseVisualStyleBackColor(ButtonBase button, bool value)
 		{
-			b.UseVisualStyleBackColor = e;
+			button.UseVisualStyleBackColor = value;
 		}
 
-		internal static void set_Dock(Control b, DockStyle e)
+		internal static void set_Dock(Control control, DockStyle dock)
 		{
-			b.Dock = e;
+			control.Dock = dock;
 		}
 
-		internal static object get_DropDownItems(ToolStripDropDownItem b)
+		internal static object get_DropDownItems(ToolStripDropDownItem item)
 		{
-			return b.DropDownItems;
+			return item.DropDownItems;
 		}
 
-		internal static void add_DropDownClosed(ToolStripDropDownItem b, EventHandler e)
+		internal static void add_DropDownClosed(ToolStripDropDownItem item, EventHandler handler)
 		{
-			b.DropDownClosed += e;
+			item.DropDownClosed += handler;
 		}
 
 		internal static object log_main_32x25()
@@ -571,33 +571,33 @@ namespace LuckyDraw
 			return Resources.ToolbarImage;
 		}
 
-		internal static void set_Image(ToolStripItem b, object e)
+		internal static void set_Image(ToolStripItem item, object image)
 		{
-			b.Image = (Image)e;
+			item.Image = (Image)image;
 		}
 
-		internal static void set_Anchor(Control b, AnchorStyles e)
+		internal static void set_Anchor(Control control, AnchorStyles anchor)
 		{
-			b.Anchor = e;
+			control.Anchor = anchor;
 		}
 
-		internal static void set_DisplayStyle(ToolStripItem b, ToolStripItemDisplayStyle e)
+		internal static void set_DisplayStyle(ToolStripItem item, ToolStripItemDisplayStyle style)
 		{
-			b.DisplayStyle = e;
+			item.DisplayStyle = style;
 		}
 
 		/// <summary>
 		/// The key is cast to string, and a key missing from the resource set gives null rather
 		/// than throwing.
 		/// </summary>
-		internal static object GetObject(System.Resources.ResourceManager b, object e)
+		internal static object GetObject(System.Resources.ResourceManager resources, object name)
 		{
-			return b.GetObject((string)e);
+			return resources.GetObject((string)name);
 		}
 
-		internal static void set_ImageTransparentColor(ToolStripItem b, Color e)
+		internal static void set_ImageTransparentColor(ToolStripItem item, Color color)
 		{
-			b.ImageTransparentColor = e;
+			item.ImageTransparentColor = color;
 		}
 
 		internal static Color get_Magenta()
@@ -605,27 +605,27 @@ namespace LuckyDraw
 			return Color.Magenta;
 		}
 
-		internal static void set_ToolTipText(ToolStripItem b, object e)
+		internal static void set_ToolTipText(ToolStripItem item, object text)
 		{
-			b.ToolTipText = (string)e;
+			item.ToolTipText = (string)text;
 		}
 
 		/// <summary>
 		/// MaxLength caps only what is typed or pasted, not text set from code.
 		/// </summary>
-		internal static void set_MaxLength(ToolStripTextBox b, int e)
+		internal static void set_MaxLength(ToolStripTextBox textBox, int maxLength)
 		{
-			b.MaxLength = e;
+			textBox.MaxLength = maxLength;
 		}
 
-		internal static void set_SizeMode(PictureBox b, PictureBoxSizeMode e)
+		internal static void set_SizeMode(PictureBox pictureBox, PictureBoxSizeMode mode)
 		{
-			b.SizeMode = e;
+			pictureBox.SizeMode = mode;
 		}
 
-		internal static void set_TabIndex(PictureBox b, int e)
+		internal static void set_TabIndex(PictureBox pictureBox, int tabIndex)
 		{
-			b.TabIndex = e;
+			pictureBox.TabIndex = tabIndex;
 		}
 	}
 }
