@@ -16,7 +16,7 @@ namespace LuckyDraw
             PrepareForm(this);
             this.InitializeComponent();
         }
-        private void frmHelpCopyApp_Load(object b, EventArgs e)
+        private void frmHelpCopyApp_Load(object sender, EventArgs e)
         {
             this.txtPath.Text = Application.StartupPath;
             try
@@ -41,7 +41,7 @@ namespace LuckyDraw
                 LogFile.WriteLog(exception1);
             }
         }
-        private void frmHelpCopyApp_KeyUp(object b, KeyEventArgs e)
+        private void frmHelpCopyApp_KeyUp(object sender, KeyEventArgs e)
         {
             // This fires for keys pressed on any child control only because KeyPreview is set true
             // in InitializeComponent.
@@ -50,15 +50,15 @@ namespace LuckyDraw
                 this.Close();
             }
         }
-        private void btnClose_Click(object b, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
-        private void btnCreateShortcut_Click(object b, EventArgs e)
+        private void btnCreateShortcut_Click(object sender, EventArgs e)
         {
             LuckyShortcut.CreateShortcut();
         }
-        private void btnOpenPath_Click(object b, EventArgs e)
+        private void btnOpenPath_Click(object sender, EventArgs e)
         {
             PathPro.OpenAppPath();
         }

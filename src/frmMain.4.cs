@@ -3,7 +3,7 @@ namespace LuckyDraw
 	public partial class frmMain : global::System.Windows.Forms.Form
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void AdvanceMenuItem_Click(object b, global::System.EventArgs e)
+		private void AdvanceMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			this.HideMainMenu();
 			if (ValidPurview(LoginWay.Advance))
@@ -15,7 +15,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void ImportExportMenuItem_Click(object b, global::System.EventArgs e)
+		private void ImportExportMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			if (ValidPurview(LoginWay.Advance))
 			{
@@ -24,19 +24,19 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void MenuCommand_Click(object b, global::System.EventArgs e)
+		private void MenuCommand_Click(object sender, global::System.EventArgs e)
 		{
 			OpenAppPath();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void CreateShortcutMenuItem_Click(object b, global::System.EventArgs e)
+		private void CreateShortcutMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			global::LuckyDraw.Bll.LuckyShortcut.CreateShortcut();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void ShowMainMenuItem_Click(object b, global::System.EventArgs e)
+		private void ShowMainMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			// Showing the main menu turns off auto-hide and detaches the mouse handler so the menu
 			// is not hidden again on the next mouse move.
@@ -49,7 +49,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void AutoHideMenuItem_CheckedChanged(object b, global::System.EventArgs e)
+		private void AutoHideMenuItem_CheckedChanged(object sender, global::System.EventArgs e)
 		{
 			if (this.menuItem15.Checked)
 			{
@@ -70,7 +70,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void MainMenuAutoHide_Mouse(object b, global::System.Windows.Forms.MouseEventArgs e)
+		private void MainMenuAutoHide_Mouse(object sender, global::System.Windows.Forms.MouseEventArgs e)
 		{
 			// The menu shows only while the pointer is inside the menu strip's width and height
 			// measured from the form's origin. Reaching either bound hides it.
@@ -125,7 +125,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void CancelWinnerMenuItem_Click(object b, global::System.EventArgs e)
+		private void CancelWinnerMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			this.HideMainMenu();
 			// The prize and person lists are reloaded only when the dialog returns OK.
@@ -136,7 +136,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void DeleteHistoryMenuItem_Click(object b, global::System.EventArgs e)
+		private void DeleteHistoryMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			// Deleting history requires an Advance-level login; without it the handler returns
 			// before either confirmation is shown.
@@ -161,7 +161,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void FastAddPrizeMenuItem_Click(object b, global::System.EventArgs e)
+		private void FastAddPrizeMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			this.HideMainMenu();
 			if (new global::LuckyDraw.frmPrizeFastAdd().ShowDialog(this) == global::System.Windows.Forms.DialogResult.OK)
@@ -171,7 +171,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void AbstainPrizeMenuItem_Click(object b, global::System.EventArgs e)
+		private void AbstainPrizeMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			this.HideMainMenu();
 			this.AbstainPrize(this);
@@ -191,7 +191,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void RightMenu_Opening(object b, global::System.ComponentModel.CancelEventArgs e)
+		private void RightMenu_Opening(object sender, global::System.ComponentModel.CancelEventArgs e)
 		{
 			// While the jump timer runs, every context-menu item except the one whose value
 			// matches the fixed key is disabled. Only that item stays usable during a draw; all
@@ -217,7 +217,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void ReloadMenuItem_Click(object b, global::System.EventArgs e)
+		private void ReloadMenuItem_Click(object sender, global::System.EventArgs e)
 		{
 			this.LoadPrizeAndPersons();
 		}
@@ -337,7 +337,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void EnterDrawMode_Click(object b, global::System.EventArgs e)
+		private void EnterDrawMode_Click(object sender, global::System.EventArgs e)
 		{
 			// Draw mode can only be entered with an Advance-level login.
 			if (!ValidPurview(LoginWay.Advance))
@@ -368,7 +368,7 @@ namespace LuckyDraw
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void ExitDrawMode_Click(object b, global::System.EventArgs e)
+		private void ExitDrawMode_Click(object sender, global::System.EventArgs e)
 		{
 			// Restores the admin mode state in reverse of EnterDrawMode_Click. The config is
 			// reloaded before the timer state is reset.

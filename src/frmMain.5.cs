@@ -8,7 +8,7 @@ namespace LuckyDraw
 {
     public partial class frmMain : Form
     {
-        private void OnFullScreenClick(object b, EventArgs e)
+        private void OnFullScreenClick(object sender, EventArgs e)
         {
             // Stores the current bounds, size and location before maximizing, so the window
             // settings can be saved as they were.
@@ -20,7 +20,7 @@ namespace LuckyDraw
             this.OnConfigsChanged(null, null);
         }
 
-        private void OnResetButtonsClick(object b, EventArgs e)
+        private void OnResetButtonsClick(object sender, EventArgs e)
         {
             // "No" is the default button, so pressing Enter does not reset the button order.
             if (MessageBox.Show(this, "重置按钮状态可能会丢失您先前的设置（如按钮排序等）。\r\n继续重置按钮状态吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -64,9 +64,9 @@ namespace LuckyDraw
             this.toolStripTextBox2.Leave -= new EventHandler(this.OnSizeTextBoxLeave);
         }
 
-        private void OnSizeTextBoxLeave(object b, EventArgs e)
+        private void OnSizeTextBoxLeave(object sender, EventArgs e)
         {
-            ToolStripTextBox box = (ToolStripTextBox) b;
+            ToolStripTextBox box = (ToolStripTextBox) sender;
             string str = null;
             if (box.Text.Trim().Length > 0)
             {
@@ -109,13 +109,13 @@ namespace LuckyDraw
             }
         }
 
-        private void OnSizeTextBoxKeyPress(object b, KeyPressEventArgs e)
+        private void OnSizeTextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter runs the same check as leaving the box, so a value can be applied without
             // moving focus.
             if (e.KeyChar == '\r')
             {
-                this.OnSizeTextBoxLeave(b, null);
+                this.OnSizeTextBoxLeave(sender, null);
             }
             // Under a double-byte default code page, full-width digits also pass char.IsDigit but
             // encode to 2 bytes, so the byte count keeps only plain ASCII digits.
@@ -132,7 +132,7 @@ namespace LuckyDraw
             }
         }
 
-        private void OnDragButtonMouseDown(object b, MouseEventArgs e)
+        private void OnDragButtonMouseDown(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
             // Posts WM_SYSCOMMAND with SC_MOVE combined with the caption hit-test code, so Windows
@@ -141,7 +141,7 @@ namespace LuckyDraw
             SendMessage(base.Handle, 0x112, 0xf012, 0);
         }
 
-        private void OnFormSizeChanged(object b, EventArgs e)
+        private void OnFormSizeChanged(object sender, EventArgs e)
         {
             // The background is rescaled to the new form size on every resize, and the drawing
             // graphics are set up again for it.
@@ -161,20 +161,20 @@ namespace LuckyDraw
             this.jumpPanel.InitGraphics();
         }
 
-        private void OnFormPaint(object b, PaintEventArgs e)
+        private void OnFormPaint(object sender, PaintEventArgs e)
         {
             Pen pen = new Pen(Color.Gray);
             e.Graphics.DrawRectangle(pen, 0, 0, this.ClientSize.Width - 1, this.ClientSize.Height - 1);
         }
 
-        private void OnFormClosing(object b, FormClosingEventArgs e)
+        private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs before the settings are saved, while the form is still open.
             this.jumpPanel.FillBgColorToDrawImg(false);
             this.ctrlsLayout.SaveScreenResolution(Screen.FromControl(this).Bounds, this.Size, this.Location, this.WindowState == FormWindowState.Minimized, true);
         }
 
-        private void OnInitDataClick(object b, EventArgs e)
+        private void OnInitDataClick(object sender, EventArgs e)
         {
             string message = "您确定要初始化数据吗？";
             // The warning that old data cannot be recovered is only added when data exists.
@@ -188,12 +188,12 @@ namespace LuckyDraw
             }
         }
 
-        private void OnDrawingAreaChanged(object b, EventArgs e)
+        private void OnDrawingAreaChanged(object sender, EventArgs e)
         {
             this.jumpPanel.InitGraphics();
         }
 
-        private void OnShowStartForm(object b, EventArgs e)
+        private void OnShowStartForm(object sender, EventArgs e)
         {
             if (frmStart.InstanceIsNotNull)
             {
@@ -201,7 +201,7 @@ namespace LuckyDraw
             }
         }
 
-        private void OnDeactivateStartButtons(object b, EventArgs e)
+        private void OnDeactivateStartButtons(object sender, EventArgs e)
         {
             if (frmStart.InstanceIsNotNull)
             {

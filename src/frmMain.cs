@@ -172,10 +172,10 @@ public void DownloadTimerRun()
         /// <summary>
         /// 下载人员信息的定时器
         /// </summary>
-        /// <param name="b"></param>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-void DownloadTimerTick(object b, ElapsedEventArgs e)
+void DownloadTimerTick(object sender, ElapsedEventArgs e)
         {
             Bll.DownloadPhotoFromTxt.DownloadTxt();
         }
@@ -262,7 +262,7 @@ void UpdateShortKeyTexts()
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-void OnConfigsChanged(object b, EventArgs e)
+void OnConfigsChanged(object sender, EventArgs e)
         {
             // CheckRegister runs on its own thread, at the same time as the reload below, and the
             // code here does not wait for it to finish.
@@ -316,11 +316,11 @@ void RefreshLayout()
         /// <summary>
         /// 保存界面布局并退出界面设计
         /// </summary>
-        private void OnSaveLayoutClick(object b, EventArgs e)
+        private void OnSaveLayoutClick(object sender, EventArgs e)
         {
             this.ctrlsLayout.SaveContrlConfig(this);
             XmlHelper.Save();
-            this.ExitDrawMode_Click(b, e);
+            this.ExitDrawMode_Click(sender, e);
         }
 
         /// <summary>

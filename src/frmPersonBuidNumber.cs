@@ -57,7 +57,7 @@ namespace LuckyDraw
             }
         }
 
-        private void Btn_Click(object b, EventArgs e)
+        private void Btn_Click(object sender, EventArgs e)
         {
             if (this.nudMinValue.Value > this.nudMaxValue.Value)
             {
@@ -92,7 +92,7 @@ namespace LuckyDraw
             }
         }
 
-        private void bgWorker_DoWork(object b, DoWorkEventArgs e)
+        private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             SegmentInfo segmentInfo = (SegmentInfo)e.Argument;
             string text = this.txtPreStr.Text.Trim() + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(14730) + this.txtFormat.Text.Trim();
@@ -143,7 +143,7 @@ namespace LuckyDraw
                         // and shown as a message.
                         if (num % this.beiginNum == 0)
                         {
-                            ((BackgroundWorker)b).ReportProgress(num);
+                            ((BackgroundWorker)sender).ReportProgress(num);
                         }
                         num++;
                     }
@@ -164,14 +164,14 @@ namespace LuckyDraw
             }
         }
 
-        private void bgWorker_ProgressChanged(object b, ProgressChangedEventArgs e)
+        private void bgWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // The worker reports the person number itself rather than a percentage, which fits
             // because the bar's Minimum and Maximum are the start and end numbers.
             this.progressBar.Value = e.ProgressPercentage;
         }
 
-        private void bgWorker_RunWorkerCompleted(object b, RunWorkerCompletedEventArgs e)
+        private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // current indexes segments; reaching Count is folded to -1 so the same check below
             // ends both normal completion and a cancel or duplicate stop (-2 becomes -1).
@@ -191,7 +191,7 @@ namespace LuckyDraw
             this.DialogResult = DialogResult.OK;
         }
 
-        private void btnCancel_Click(object b, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             if (this.segments == null || this.segments.Count <= 0)
             {
@@ -206,7 +206,7 @@ namespace LuckyDraw
             this.DialogResult = DialogResult.OK;
         }
 
-        private void nudMinValue_ValueChanged(object b, EventArgs e)
+        private void nudMinValue_ValueChanged(object sender, EventArgs e)
         {
             decimal num = this.nudMinValue.Value;
             string text = num.ToString();

@@ -314,7 +314,7 @@ namespace LuckyDraw
             }
         }
 
-        private void cboCurrentPrize_SelectedIndexChanged(object b, EventArgs e)
+        private void cboCurrentPrize_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindBatch();
         }
@@ -322,19 +322,19 @@ namespace LuckyDraw
         /// <summary>
         /// 批次改变事件
         /// </summary>
-        /// <param name="b"></param>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void cboBatch_SelectedIndexChanged(object b, EventArgs e)
+        private void cboBatch_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindRound();
         }
 
-        private void cboCurrentRound_SelectedIndexChanged(object b, EventArgs e)
+        private void cboCurrentRound_SelectedIndexChanged(object sender, EventArgs e)
         {
             GetWinner();
         }
 
-        private void dgvDataBindToList_RowPostPaint(object b, DataGridViewRowPostPaintEventArgs e)
+        private void dgvDataBindToList_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             // The row number is drawn inside the row header, 4 pixels narrower than it so the text
             // does not touch the border; e.g. a header 41 wide gives a 37-wide area.
@@ -344,7 +344,7 @@ namespace LuckyDraw
             TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dgvWinner.RowHeadersDefaultCellStyle.Font, o, dgvWinner.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
         }
 
-        private void ExportWinner(object b, EventArgs e)
+        private void ExportWinner(object sender, EventArgs e)
         {
             try
             {
