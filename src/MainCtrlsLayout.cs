@@ -61,12 +61,12 @@ namespace LuckyDraw
         /// <summary>
         /// 读取主程序相关配置
         /// </summary>
-        private void ReadFormInfo(Form b)
+        private void ReadFormInfo(Form form)
         {
             (frmMain.Instance).ShowFormMenu(MainConfigs.Config.MainMenuAutoHide, MainConfigs.Config.RightMenu);
-            b.BackColor = MainConfigs.Config.BackColor;
-            b.Size = MainConfigs.Config.FormSize;
-            b.Location = MainConfigs.Config.FormLocation;
+            form.BackColor = MainConfigs.Config.BackColor;
+            form.Size = MainConfigs.Config.FormSize;
+            form.Location = MainConfigs.Config.FormLocation;
             // Location is assigned before this check, so the check only corrects a position that
             // was already applied.
             if (Screen.AllScreens.Length < 2)
@@ -76,19 +76,19 @@ namespace LuckyDraw
                 // With two or more screens the saved position is kept as it is.
                 if (MainConfigs.Config.FormLocation.X < 0 || MainConfigs.Config.FormLocation.X > Screen.PrimaryScreen.Bounds.Width)
                 {
-                    b.Location = new Point(0, (b.Location.Y >= 0 ? b.Location.Y : 0));
+                    form.Location = new Point(0, (form.Location.Y >= 0 ? form.Location.Y : 0));
                 }
             }
             // WindowState and border style are applied after Size and Location, so a maximized
             // window still has stored normal bounds to return to.
-            b.WindowState = (MainConfigs.Config.FullScreen ? FormWindowState.Maximized : FormWindowState.Normal);
-            b.FormBorderStyle = (MainConfigs.Config.FormBorder ? FormBorderStyle.Sizable : FormBorderStyle.None);
+            form.WindowState = (MainConfigs.Config.FullScreen ? FormWindowState.Maximized : FormWindowState.Normal);
+            form.FormBorderStyle = (MainConfigs.Config.FormBorder ? FormBorderStyle.Sizable : FormBorderStyle.None);
         }
 
         /// <summary>
         /// 读取label参数信息
         /// </summary>
-        private void ReadLabelInfo(Label b)
+        private void ReadLabelInfo(Label label)
         {
             // Any failure while reading one control is logged and skipped, so the other controls
             // still load.
@@ -96,31 +96,31 @@ namespace LuckyDraw
             {
                 // These two labels are never read from or saved to the layout, and they are
                 // excluded from drag editing as well.
-                if (b.Name == "GameSN" || b.Name == "labelCurTime")
+                if (label.Name == "GameSN" || label.Name == "labelCurTime")
                 {
                     return;
                 }
-                XmlNode xmlNode = MainConfigs.XmlDoc.DocumentElement.SelectSingleNode("Labels/" + b.Name);
+                XmlNode xmlNode = MainConfigs.XmlDoc.DocumentElement.SelectSingleNode("Labels/" + label.Name);
                 if (xmlNode != null)
                 {
-                    ControlElement controlElement = new ControlElement(xmlNode, b);
-                    b.Text = controlElement.Content;
-                    b.Location = new Point(controlElement.X, controlElement.Y);
-                    b.Width = controlElement.Width;
-                    b.Height = controlElement.Height;
-                    b.Font = controlElement.Font;
-                    b.ForeColor = controlElement.FontColor;
-                    b.BackColor = controlElement.BackColor;
-                    b.AutoSize = controlElement.AutoSize;
-                    b.Visible = controlElement.Visible;
-                    b.TextAlign = controlElement.TextAlign;
+                    ControlElement controlElement = new ControlElement(xmlNode, label);
+                    label.Text = controlElement.Content;
+                    label.Location = new Point(controlElement.X, controlElement.Y);
+                    label.Width = controlElement.Width;
+                    label.Height = controlElement.Height;
+                    label.Font = controlElement.Font;
+                    label.ForeColor = controlElement.FontColor;
+                    label.BackColor = controlElement.BackColor;
+                    label.AutoSize = controlElement.AutoSize;
+                    label.Visible = controlElement.Visible;
+                    label.TextAlign = controlElement.TextAlign;
                     // These three labels show text that is built at run time. The configured
                     // content moves into Tag as a template, and Text starts empty. An empty
                     // configured content leaves the old Tag in place.
-                    if (b.Name == "LabelAwardNum" || b.Name == "LabelAwardInfo" || b.Name == "LabelAwardTitle")
+                    if (label.Name == "LabelAwardNum" || label.Name == "LabelAwardInfo" || label.Name == "LabelAwardTitle")
                     {
-                        b.Tag = (string.IsNullOrEmpty(controlElement.Content) ? b.Tag : controlElement.Content);
-                        b.Text = "";
+                        label.Tag = (string.IsNullOrEmpty(controlElement.Content) ? label.Tag : controlElement.Content);
+                        label.Text = "";
                     }
                 }
             }
@@ -133,42 +133,42 @@ namespace LuckyDraw
         /// <summary>
         /// 读取按钮参数信息
         /// </summary>
-        /// <param name="b">按钮控件</param>
-        private void ReadButtonInfo(Button b)
+        /// <param name="button">按钮控件</param>
+        private void ReadButtonInfo(Button button)
         {
             try
             {
-                XmlNode xmlNode = MainConfigs.XmlDoc.DocumentElement.SelectSingleNode("Buttons/" + b.Name);
+                XmlNode xmlNode = MainConfigs.XmlDoc.DocumentElement.SelectSingleNode("Buttons/" + button.Name);
                 if (xmlNode != null)
                 {
-                    ControlElement controlElement = new ControlElement(xmlNode, b);
-                    b.Location = new Point(controlElement.X, controlElement.Y);
-                    b.Width = controlElement.Width;
-                    b.Height = controlElement.Height;
-                    b.Font = controlElement.Font;
-                    b.ForeColor = controlElement.FontColor;
-                    b.BackColor = controlElement.BackColor;
+                    ControlElement controlElement = new ControlElement(xmlNode, button);
+                    button.Location = new Point(controlElement.X, controlElement.Y);
+                    button.Width = controlElement.Width;
+                    button.Height = controlElement.Height;
+                    button.Font = controlElement.Font;
+                    button.ForeColor = controlElement.FontColor;
+                    button.BackColor = controlElement.BackColor;
                     if (!string.IsNullOrEmpty(controlElement.ImageFile))
                     {
-                        b.BackgroundImage = ImagePro.FromImage(controlElement.ImageFile);
+                        button.BackgroundImage = ImagePro.FromImage(controlElement.ImageFile);
                     }
                     // The flat style with no border is used only when an image is present. That
                     // includes an image the button already had when the XML gives no ImageFile.
-                    if (b.BackgroundImage != null)
+                    if (button.BackgroundImage != null)
                     {
-                        b.FlatAppearance.BorderSize = 0;
-                        b.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+                        button.FlatAppearance.BorderSize = 0;
+                        button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                         // The file path is stored on the image Tag, because the save methods read
                         // it from there to write ImageFile back.
-                        b.BackgroundImage.Tag = controlElement.ImageFile;
+                        button.BackgroundImage.Tag = controlElement.ImageFile;
                     }
                     else
                     {
-                        b.FlatAppearance.BorderSize = 1;
-                        b.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+                        button.FlatAppearance.BorderSize = 1;
+                        button.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
                     }
-                    b.TextAlign = controlElement.TextAlign;
-                    b.Visible = controlElement.Visible;
+                    button.TextAlign = controlElement.TextAlign;
+                    button.Visible = controlElement.Visible;
                 }
             }
             catch (Exception exc)
@@ -180,23 +180,23 @@ namespace LuckyDraw
         /// <summary>
         /// 读取图片框参数信息
         /// </summary>
-        /// <param name="b">图片框控件</param>
-        private void ReadPictureBoxInfo(PictureBox b)
+        /// <param name="pictureBox">图片框控件</param>
+        private void ReadPictureBoxInfo(PictureBox pictureBox)
         {
             try
             {
-                XmlNode xmlNode = MainConfigs.XmlDoc.DocumentElement.SelectSingleNode("Pictures/" + b.Name);
+                XmlNode xmlNode = MainConfigs.XmlDoc.DocumentElement.SelectSingleNode("Pictures/" + pictureBox.Name);
                 if (xmlNode != null)
                 {
-                    ControlElement controlElement = new ControlElement(xmlNode, b);
-                    b.Location = new Point(controlElement.X, controlElement.Y);
-                    b.Width = controlElement.Width;
-                    b.Height = controlElement.Height;
-                    b.BackColor = controlElement.BackColor;
-                    b.Visible = controlElement.Visible;
+                    ControlElement controlElement = new ControlElement(xmlNode, pictureBox);
+                    pictureBox.Location = new Point(controlElement.X, controlElement.Y);
+                    pictureBox.Width = controlElement.Width;
+                    pictureBox.Height = controlElement.Height;
+                    pictureBox.BackColor = controlElement.BackColor;
+                    pictureBox.Visible = controlElement.Visible;
                     if (!string.IsNullOrEmpty(controlElement.ImageFile))
                     {
-                        b.BackgroundImage = ImagePro.FromImage(controlElement.ImageFile);
+                        pictureBox.BackgroundImage = ImagePro.FromImage(controlElement.ImageFile);
                     }
                 }
             }
@@ -261,12 +261,12 @@ namespace LuckyDraw
         /// <summary>
         /// 保存label参数信息
         /// </summary>
-        private void SaveLabelInfo(Label b)
+        private void SaveLabelInfo(Label label)
         {
             // A failure on one control is logged, and the save continues with the next control.
             try
             {
-                if (b.Name == "GameSN" || b.Name == "labelCurTime")
+                if (label.Name == "GameSN" || label.Name == "labelCurTime")
                 {
                     return;
                 }
@@ -279,32 +279,32 @@ namespace LuckyDraw
                 }
                 // Each control's node is found by its Name, so two controls with the same name
                 // share one node and the last one saved wins.
-                XmlNode xmlNode = parentNode.SelectSingleNode(b.Name);
+                XmlNode xmlNode = parentNode.SelectSingleNode(label.Name);
                 if (xmlNode == null)
                 {
-                    xmlNode = XmlHelper.GetOrAddNode(parentNode, b.Name);
+                    xmlNode = XmlHelper.GetOrAddNode(parentNode, label.Name);
                 }
-                XmlHelper.SetAttribute(xmlNode, "X", b.Location.X);
-                XmlHelper.SetAttribute(xmlNode, "Y", b.Location.Y);
-                XmlHelper.SetAttribute(xmlNode, "Width", b.Width);
-                XmlHelper.SetAttribute(xmlNode, "Height", b.Height);
-                XmlHelper.SetAttribute(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(xmlNode, "X", label.Location.X);
+                XmlHelper.SetAttribute(xmlNode, "Y", label.Location.Y);
+                XmlHelper.SetAttribute(xmlNode, "Width", label.Width);
+                XmlHelper.SetAttribute(xmlNode, "Height", label.Height);
+                XmlHelper.SetAttribute(xmlNode, "FontAttr", label.Font.FontFamily.GetName(16));
                 // The label font size is saved rounded to a whole number with banker's rounding,
                 // e.g. 12.5 becomes 12 and 13.5 becomes 14. Buttons keep the fractional size.
-                XmlHelper.SetAttribute(xmlNode, "FontSize", Convert.ToInt32(b.Font.Size));
-                XmlHelper.SetAttribute(xmlNode, "FontColor", ColorTranslator.ToHtml(b.ForeColor));
-                XmlHelper.SetAttribute(xmlNode, "Bold", b.Font.Bold);
-                XmlHelper.SetAttribute(xmlNode, "Italic", b.Font.Italic);
-                XmlHelper.SetAttribute(xmlNode, "Underline", b.Font.Underline);
-                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
-                XmlHelper.SetAttribute(xmlNode, "AutoSize", b.AutoSize);
-                XmlHelper.SetAttribute(xmlNode, "TextAlign", b.TextAlign);
-                XmlHelper.SetAttribute(xmlNode, "Visible", b.Visible);
+                XmlHelper.SetAttribute(xmlNode, "FontSize", Convert.ToInt32(label.Font.Size));
+                XmlHelper.SetAttribute(xmlNode, "FontColor", ColorTranslator.ToHtml(label.ForeColor));
+                XmlHelper.SetAttribute(xmlNode, "Bold", label.Font.Bold);
+                XmlHelper.SetAttribute(xmlNode, "Italic", label.Font.Italic);
+                XmlHelper.SetAttribute(xmlNode, "Underline", label.Font.Underline);
+                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(label.BackColor));
+                XmlHelper.SetAttribute(xmlNode, "AutoSize", label.AutoSize);
+                XmlHelper.SetAttribute(xmlNode, "TextAlign", label.TextAlign);
+                XmlHelper.SetAttribute(xmlNode, "Visible", label.Visible);
                 // The three award labels are skipped, so their run-time text never overwrites the
                 // stored template.
-                if ("LabelAwardNum,LabelAwardInfo,LabelAwardTitle".IndexOf(b.Name) == -1)
+                if ("LabelAwardNum,LabelAwardInfo,LabelAwardTitle".IndexOf(label.Name) == -1)
                 {
-                    xmlNode.InnerText = b.Text.Trim();
+                    xmlNode.InnerText = label.Text.Trim();
                 }
             }
             catch (Exception exc)
@@ -316,8 +316,8 @@ namespace LuckyDraw
         /// <summary>
         /// 保存按钮参数信息
         /// </summary>
-        /// <param name="b">按钮控件</param>
-        private void SaveButtonInfo(Button b)
+        /// <param name="button">按钮控件</param>
+        private void SaveButtonInfo(Button button)
         {
             try
             {
@@ -326,28 +326,28 @@ namespace LuckyDraw
                 {
                     parentNode = XmlHelper.AddNode("Buttons");
                 }
-                XmlNode xmlNode = parentNode.SelectSingleNode(b.Name);
+                XmlNode xmlNode = parentNode.SelectSingleNode(button.Name);
                 if (xmlNode == null)
                 {
-                    xmlNode = XmlHelper.GetOrAddNode(parentNode, b.Name);
+                    xmlNode = XmlHelper.GetOrAddNode(parentNode, button.Name);
                 }
-                XmlHelper.SetAttribute(xmlNode, "X", b.Location.X);
-                XmlHelper.SetAttribute(xmlNode, "Y", b.Location.Y);
-                XmlHelper.SetAttribute(xmlNode, "Width", b.Width);
-                XmlHelper.SetAttribute(xmlNode, "Height", b.Height);
-                XmlHelper.SetAttribute(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
-                XmlHelper.SetAttribute(xmlNode, "FontSize", b.Font.Size);
-                XmlHelper.SetAttribute(xmlNode, "FontColor", ColorTranslator.ToHtml(b.ForeColor));
-                XmlHelper.SetAttribute(xmlNode, "Bold", b.Font.Bold);
-                XmlHelper.SetAttribute(xmlNode, "Italic", b.Font.Italic);
-                XmlHelper.SetAttribute(xmlNode, "Underline", b.Font.Underline);
-                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
+                XmlHelper.SetAttribute(xmlNode, "X", button.Location.X);
+                XmlHelper.SetAttribute(xmlNode, "Y", button.Location.Y);
+                XmlHelper.SetAttribute(xmlNode, "Width", button.Width);
+                XmlHelper.SetAttribute(xmlNode, "Height", button.Height);
+                XmlHelper.SetAttribute(xmlNode, "FontAttr", button.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(xmlNode, "FontSize", button.Font.Size);
+                XmlHelper.SetAttribute(xmlNode, "FontColor", ColorTranslator.ToHtml(button.ForeColor));
+                XmlHelper.SetAttribute(xmlNode, "Bold", button.Font.Bold);
+                XmlHelper.SetAttribute(xmlNode, "Italic", button.Font.Italic);
+                XmlHelper.SetAttribute(xmlNode, "Underline", button.Font.Underline);
+                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(button.BackColor));
                 // A button without a tagged image saves an empty ImageFile, which clears any
                 // earlier value.
-                XmlHelper.SetAttribute(xmlNode, "ImageFile", (b.BackgroundImage != null && b.BackgroundImage.Tag != null) ? b.BackgroundImage.Tag.ToString() : "");
-                XmlHelper.SetAttribute(xmlNode, "TextAlign", b.TextAlign);
-                XmlHelper.SetAttribute(xmlNode, "Visible", b.Visible);
-                xmlNode.InnerText = b.Text;
+                XmlHelper.SetAttribute(xmlNode, "ImageFile", (button.BackgroundImage != null && button.BackgroundImage.Tag != null) ? button.BackgroundImage.Tag.ToString() : "");
+                XmlHelper.SetAttribute(xmlNode, "TextAlign", button.TextAlign);
+                XmlHelper.SetAttribute(xmlNode, "Visible", button.Visible);
+                xmlNode.InnerText = button.Text;
             }
             catch (Exception exc)
             {
@@ -358,8 +358,8 @@ namespace LuckyDraw
         /// <summary>
         /// 保存图片框参数信息
         /// </summary>
-        /// <param name="b">图片框控件</param>
-        private void SavePictureBoxInfo(PictureBox b)
+        /// <param name="pictureBox">图片框控件</param>
+        private void SavePictureBoxInfo(PictureBox pictureBox)
         {
             try
             {
@@ -368,23 +368,23 @@ namespace LuckyDraw
                 {
                     parentNode = XmlHelper.AddNode("Pictures");
                 }
-                XmlNode xmlNode = parentNode.SelectSingleNode(b.Name);
+                XmlNode xmlNode = parentNode.SelectSingleNode(pictureBox.Name);
                 if (xmlNode == null)
                 {
-                    xmlNode = XmlHelper.GetOrAddNode(parentNode, b.Name);
+                    xmlNode = XmlHelper.GetOrAddNode(parentNode, pictureBox.Name);
                 }
-                XmlHelper.SetAttribute(xmlNode, "X", b.Location.X);
-                XmlHelper.SetAttribute(xmlNode, "Y", b.Location.Y);
-                XmlHelper.SetAttribute(xmlNode, "Width", b.Width);
-                XmlHelper.SetAttribute(xmlNode, "Height", b.Height);
-                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
-                XmlHelper.SetAttribute(xmlNode, "Visible", b.Visible);
+                XmlHelper.SetAttribute(xmlNode, "X", pictureBox.Location.X);
+                XmlHelper.SetAttribute(xmlNode, "Y", pictureBox.Location.Y);
+                XmlHelper.SetAttribute(xmlNode, "Width", pictureBox.Width);
+                XmlHelper.SetAttribute(xmlNode, "Height", pictureBox.Height);
+                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(pictureBox.BackColor));
+                XmlHelper.SetAttribute(xmlNode, "Visible", pictureBox.Visible);
                 // For picture boxes, ImageFile is written only when a tagged image exists.
                 // Otherwise the previous value stays in the XML.
                 string imageFile = null;
-                if (b.BackgroundImage != null && b.BackgroundImage.Tag != null)
+                if (pictureBox.BackgroundImage != null && pictureBox.BackgroundImage.Tag != null)
                 {
-                    imageFile = b.BackgroundImage.Tag.ToString();
+                    imageFile = pictureBox.BackgroundImage.Tag.ToString();
                 }
                 if (imageFile != null)
                 {
@@ -400,8 +400,8 @@ namespace LuckyDraw
         /// <summary>
         /// 保存滚动面板参数信息
         /// </summary>
-        /// <param name="b">滚动面板控件</param>
-        private void SaveJumpPanelInfo(JumpPanel b)
+        /// <param name="jumpPanel">滚动面板控件</param>
+        private void SaveJumpPanelInfo(JumpPanel jumpPanel)
         {
             try
             {
@@ -412,20 +412,20 @@ namespace LuckyDraw
                 {
                     xmlNode = XmlHelper.AddNode("JumpPanel");
                 }
-                XmlHelper.SetAttribute(xmlNode, "X", b.Location.X);
-                XmlHelper.SetAttribute(xmlNode, "Y", b.Location.Y);
-                XmlHelper.SetAttribute(xmlNode, "Width", b.Width);
-                XmlHelper.SetAttribute(xmlNode, "Height", b.Height);
-                XmlHelper.SetAttribute(xmlNode, "TextAlign", b.TextAlign);
-                XmlHelper.SetAttribute(xmlNode, "FontAttr", b.Font.FontFamily.GetName(16));
-                XmlHelper.SetAttribute(xmlNode, "ForeColor", ColorTranslator.ToHtml(b.ForeColor));
-                XmlHelper.SetAttribute(xmlNode, "Bold", b.Font.Bold);
-                XmlHelper.SetAttribute(xmlNode, "Italic", b.Font.Italic);
-                XmlHelper.SetAttribute(xmlNode, "Underline", b.Font.Underline);
-                XmlHelper.SetAttribute(xmlNode, "MinFontSize", b.MinFontSize);
-                XmlHelper.SetAttribute(xmlNode, "MaxFontSize", b.MaxFontSize);
-                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(b.BackColor));
-                XmlHelper.SetAttribute(xmlNode, "Visible", b.Visible);
+                XmlHelper.SetAttribute(xmlNode, "X", jumpPanel.Location.X);
+                XmlHelper.SetAttribute(xmlNode, "Y", jumpPanel.Location.Y);
+                XmlHelper.SetAttribute(xmlNode, "Width", jumpPanel.Width);
+                XmlHelper.SetAttribute(xmlNode, "Height", jumpPanel.Height);
+                XmlHelper.SetAttribute(xmlNode, "TextAlign", jumpPanel.TextAlign);
+                XmlHelper.SetAttribute(xmlNode, "FontAttr", jumpPanel.Font.FontFamily.GetName(16));
+                XmlHelper.SetAttribute(xmlNode, "ForeColor", ColorTranslator.ToHtml(jumpPanel.ForeColor));
+                XmlHelper.SetAttribute(xmlNode, "Bold", jumpPanel.Font.Bold);
+                XmlHelper.SetAttribute(xmlNode, "Italic", jumpPanel.Font.Italic);
+                XmlHelper.SetAttribute(xmlNode, "Underline", jumpPanel.Font.Underline);
+                XmlHelper.SetAttribute(xmlNode, "MinFontSize", jumpPanel.MinFontSize);
+                XmlHelper.SetAttribute(xmlNode, "MaxFontSize", jumpPanel.MaxFontSize);
+                XmlHelper.SetAttribute(xmlNode, "BackColor", ColorTranslator.ToHtml(jumpPanel.BackColor));
+                XmlHelper.SetAttribute(xmlNode, "Visible", jumpPanel.Visible);
             }
             catch (Exception exc)
             {
