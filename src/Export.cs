@@ -203,14 +203,14 @@ namespace LuckyDraw
             return true;
         }
 
-        private string StringFormat(Object b)
+        private string StringFormat(Object value)
         {
             string str;
 
-            if (b == null)
+            if (value == null)
                 return string.Empty;
 
-            str = b.ToString();
+            str = value.ToString();
             // Quotes are doubled first, and then any value containing a comma or quote is wrapped
             // in quotes. For example, a"b becomes "a""b".
             if (str.IndexOf('"') >= 0)

@@ -72,30 +72,30 @@ namespace LuckyDraw.Bll
 		/// <summary>
 		/// Bigger sources get lower quality, e.g. 2.6 MB gives 75 and 1.2 MB gives 90.
 		/// </summary>
-		private static int GetQuality(long p)//根据图片大小返回压缩质量
+		private static int GetQuality(long fileLength)//根据图片大小返回压缩质量
 		{
 			int Result;
-			if(p>3*1000*1000)//大于3M
+			if(fileLength>3*1000*1000)//大于3M
 			{
 				Result=72;
 			}
-			else if(p>2500*1000)
+			else if(fileLength>2500*1000)
 			{
 				Result=75;
 			}
-			else if (p>2*1000*1000)
+			else if (fileLength>2*1000*1000)
 			{
 				Result=80;
 			}
-			else if(p>1500*1000)
+			else if(fileLength>1500*1000)
 			{
 				Result=85;
 			}
-			else if(p>1000*1000)
+			else if(fileLength>1000*1000)
 			{
 				Result=90;
 			}
-			else if(p>700*1000)
+			else if(fileLength>700*1000)
 			{
 				Result=95;
 			}

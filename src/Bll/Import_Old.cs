@@ -47,7 +47,7 @@ namespace LuckyDraw.Bll
         /// 打开EXCEL文件
         /// </summary>
         /// <returns></returns>
-        private DataTable FileOpen(bool b)
+        private DataTable FileOpen(bool initDirectory)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.CheckPathExists = true;
@@ -56,7 +56,7 @@ namespace LuckyDraw.Bll
             // all-files entry.
             openFileDialog.Filter = "Excel文件(*.xls)|*.xls|所有文件(*.*)|*.*";
             openFileDialog.Multiselect = false;
-            if (b)
+            if (initDirectory)
             {
                 // Only set when asked; otherwise the dialog opens at the location Windows chooses.
                 openFileDialog.InitialDirectory = System.Windows.Forms.Application.StartupPath + "\\";  //设置起始目录

@@ -56,9 +56,9 @@ namespace LuckyDraw.Metadata
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Type GetTypeFromHandle(RuntimeTypeHandle b)
+        internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
         {
-            return Type.GetTypeFromHandle(b);
+            return Type.GetTypeFromHandle(handle);
         }
 
         /// <summary>
@@ -66,15 +66,15 @@ namespace LuckyDraw.Metadata
         /// Module[].
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetModules(object b)
+        internal static object GetModules(object assembly)
         {
-            return ((Assembly)b).GetModules();
+            return ((Assembly)assembly).GetModules();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ModuleHandle GetModuleHandle(object b)
+        internal static ModuleHandle GetModuleHandle(object module)
         {
-            return ((System.Reflection.Module)b).ModuleHandle;
+            return ((System.Reflection.Module)module).ModuleHandle;
         }
 
         /// <summary>

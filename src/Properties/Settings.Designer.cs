@@ -41,8 +41,8 @@ namespace LuckyDraw.Properties {
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Synchronize(object b) {
-            return System.Configuration.SettingsBase.Synchronized((System.Configuration.SettingsBase)b);
+        internal static object Synchronize(object settings) {
+            return System.Configuration.SettingsBase.Synchronized((System.Configuration.SettingsBase)settings);
         }
     }
 }

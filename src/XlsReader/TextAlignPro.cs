@@ -40,7 +40,7 @@ namespace LuckyDraw.XlsReader
             }
         }
 
-        private string SetCenter(string value, int total, char p, int index)
+        private string SetCenter(string value, int total, char paddingChar, int index)
         {
             // A value already at or beyond the width comes back unchanged and is never cut, which
             // also ends the recursion.
@@ -62,8 +62,8 @@ namespace LuckyDraw.XlsReader
             // Padding goes in every other position from index 1, so it ends up spread between
             // characters rather than only at the ends. For example, "AB" with total 4 and '*'
             // becomes "A*B", then the index wraps back to 1 and gives "A**B".
-            value = value.Insert(index, p.ToString());
-            return SetCenter(value, total, p, index + 2);
+            value = value.Insert(index, paddingChar.ToString());
+            return SetCenter(value, total, paddingChar, index + 2);
         }
 
         #endregion
