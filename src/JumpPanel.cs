@@ -228,10 +228,10 @@ namespace LuckyDraw
             string longest = string.Empty;
             foreach (PersonInfo person in persons)
             {
-                string text = person.PrivacyNo ?? person.PersonNo;
-                if (text != null && text.Length > longest.Length)
+                string shownNo = person.PrivacyNo ?? person.PersonNo;
+                if (shownNo != null && shownNo.Length > longest.Length)
                 {
-                    longest = text;
+                    longest = shownNo;
                 }
             }
             return longest;

@@ -639,19 +639,19 @@ namespace LuckyDraw
             List<ToolStripItem> ListTarget = new List<ToolStripItem>();
             for (int i = 0; i < array.Length; i++)
             {
-                string text = array[i];
+                string bgFileName = array[i];
                 // An entry equal to this name never becomes a menu item, even when the file
                 // exists; each occurrence adds a separator instead, so the list can be split into
                 // groups.
-                if (text == "蓝色.jpg")
+                if (bgFileName == "蓝色.jpg")
                 {
                     ListTarget.Add(new ToolStripSeparator());
                 }
-                else if (ListSource.Contains(text))
+                else if (ListSource.Contains(bgFileName))
                 {
-                    toolStripMenuItem = new ToolStripMenuItem(text, null, new EventHandler(DrawingBgMenu_Click));
+                    toolStripMenuItem = new ToolStripMenuItem(bgFileName, null, new EventHandler(DrawingBgMenu_Click));
                     toolStripMenuItem.MouseHover += new EventHandler(BgMenuItem_MouseHover);
-                    toolStripMenuItem.Tag = text;
+                    toolStripMenuItem.Tag = bgFileName;
                     ListTarget.Add(toolStripMenuItem);
                 }
             }
@@ -739,8 +739,8 @@ namespace LuckyDraw
                 {
                     return;
                 }
-                string text = "/images/bgs/" + toolStripMenuItem.Tag.ToString();
-                frmMain.Instance.ChangeDrawingBgImage(text);
+                string bgPath = "/images/bgs/" + toolStripMenuItem.Tag.ToString();
+                frmMain.Instance.ChangeDrawingBgImage(bgPath);
             }
         }
     }

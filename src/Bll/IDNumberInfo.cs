@@ -114,22 +114,22 @@ namespace LuckyDraw.Bll
         /// </summary>
         public string GetSex()
         {
-            string text = string.Empty;
+            string sex = string.Empty;
             int length = Number.Length;
             if (length == 15)
             {
-                text = Number.Substring(14, 1);
+                sex = Number.Substring(14, 1);
             }
             else if (length == 18)
             {
-                text = Number.Substring(16, 1);
+                sex = Number.Substring(16, 1);
             }
-            if (text.Equals(string.Empty))
+            if (sex.Equals(string.Empty))
             {
-                return text;
+                return sex;
             }
-            text = (int.Parse(text) % 2 != 0) ? p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(46536) : p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(46530);
-            return text;
+            sex = (int.Parse(sex) % 2 != 0) ? p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(46536) : p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(46530);
+            return sex;
         }
 
         /// <summary>
@@ -211,12 +211,12 @@ namespace LuckyDraw.Bll
             {
                 return false;
             }
-            string text = _Number.Substring(6, 4);
-            string text2 = _Number.Substring(10, 2);
-            string text3 = _Number.Substring(12, 2);
+            string birthYear = _Number.Substring(6, 4);
+            string birthMonth = _Number.Substring(10, 2);
+            string birthDay = _Number.Substring(12, 2);
             try
             {
-                DateTime.Parse(text + p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(86) + text2 + p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(86) + text3);
+                DateTime.Parse(birthYear + p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(86) + birthMonth + p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(86) + birthDay);
             }
             catch
             {
@@ -237,9 +237,9 @@ namespace LuckyDraw.Bll
         {
             try
             {
-                bool flag = ValidateNumber();
-                SetValidateStatus(flag ? 1 : 2);
-                return flag;
+                bool isValid = ValidateNumber();
+                SetValidateStatus(isValid ? 1 : 2);
+                return isValid;
             }
             catch
             {
@@ -340,30 +340,30 @@ namespace LuckyDraw.Bll
 
         public string GetBirthday(string format)
         {
-            string text;
+            string birthday;
             try
             {
                 DateTime dateTime;
                 if (_Number.Length == 18)
                 {
                     dateTime = DateTime.Parse(_Number.Substring(6, 4) + p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(86) + _Number.Substring(10, 2) + p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(86) + _Number.Substring(12, 2));
-                    text = dateTime.ToString(format);
+                    birthday = dateTime.ToString(format);
                 }
                 else if (_Number.Length == 15)
                 {
                     dateTime = DateTime.Parse(p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(46522) + _Number.Substring(6, 2) + p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(86) + _Number.Substring(8, 2) + p5rxOammRU5MABE92N.aGTmAxfcVbppDwPDtE.MF31JCyOfE(86) + _Number.Substring(10, 2));
-                    text = dateTime.ToString(format);
+                    birthday = dateTime.ToString(format);
                 }
                 else
                 {
-                    text = string.Empty;
+                    birthday = string.Empty;
                 }
             }
             catch
             {
-                text = string.Empty;
+                birthday = string.Empty;
             }
-            return text;
+            return birthday;
         }
     }
 }

@@ -34,8 +34,8 @@ namespace LuckyDraw.Bll
         /// </summary>
         public DataTable FromExcel(DataGridView dgv, bool initDirectory)
         {
-            var text = this.SelectExcelFile(initDirectory);
-            if (string.IsNullOrEmpty(text))
+            var fileName = this.SelectExcelFile(initDirectory);
+            if (string.IsNullOrEmpty(fileName))
             {
                 // A cancelled dialog returns null without setting ErrString. Callers cannot tell a
                 // cancel from a failure by the return value alone.
@@ -44,14 +44,14 @@ namespace LuckyDraw.Bll
 
             // A new reader is created for each import, so no state carries over from the previous
             // file.
-            this.Reader = new MainReader(text);
-            var text2 = this.GetFirstSheetName();
-            if (string.IsNullOrEmpty(text2))
+            this.Reader = new MainReader(fileName);
+            var sheetName = this.GetFirstSheetName();
+            if (string.IsNullOrEmpty(sheetName))
             {
                 return null;
             }
 
-            var dataTable = this.Reader.ImportData(text2);
+            var dataTable = this.Reader.ImportData(sheetName);
             if (dataTable == null)
             {
                 this.ErrString = this.Reader.ErrString;
@@ -163,9 +163,8 @@ namespace LuckyDraw.Bll
         {
             // An empty table is rejected before any header comparison, so later steps can assume
             // at least one row.
-            bool flag = dataTable.Rows.Count.Equals(0);
             bool result;
-            if (flag)
+            if (dataTable.Rows.Count.Equals(0))
             {
                 this.ErrString = jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53754);
                 result = false;
@@ -174,8 +173,7 @@ namespace LuckyDraw.Bll
             {
                 // Fewer columns than the grid shows is an error. More is accepted, and the extra
                 // columns are never compared.
-                bool flag2 = dataTable.Columns.Count < dgvCols.Count;
-                if (flag2)
+                if (dataTable.Columns.Count < dgvCols.Count)
                 {
                     this.ErrString = (jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53780) + dataTable.Columns.Count.ToString()) + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53806) + dgvCols.Count.ToString() + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53840);
                     result = false;
@@ -183,7 +181,7 @@ namespace LuckyDraw.Bll
                 else
                 {
                     var stringBuilder = new StringBuilder();
-                    int num = 0;
+                    int columnIndex = 0;
                     var enumerator = dgvCols.GetEnumerator();
                     try
                     {
@@ -193,13 +191,12 @@ namespace LuckyDraw.Bll
                             // Headers are compared by position with an exact, case-sensitive
                             // match. For example, the same names in a different order are all
                             // reported as mismatches.
-                            bool flag3 = dataTable.Columns[num].ColumnName != current.HeaderText;
-                            if (flag3)
+                            if (dataTable.Columns[columnIndex].ColumnName != current.HeaderText)
                             {
-                                stringBuilder.AppendLine((((((((jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53910) + (num + 1)) + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53920)) + dataTable.Columns[num].ColumnName) + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53932)) + current.HeaderText) + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53944))));
+                                stringBuilder.AppendLine((((((((jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53910) + (columnIndex + 1)) + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53920)) + dataTable.Columns[columnIndex].ColumnName) + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53932)) + current.HeaderText) + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53944))));
                             }
 
-                            num++;
+                            columnIndex++;
                         }
                     }
                     finally
@@ -208,8 +205,7 @@ namespace LuckyDraw.Bll
                         enumerator.Dispose();
                     }
 
-                    bool flag4 = stringBuilder.Length > 0;
-                    if (flag4)
+                    if (stringBuilder.Length > 0)
                     {
                         stringBuilder.AppendLine(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(53952));
                     }
@@ -217,8 +213,7 @@ namespace LuckyDraw.Bll
                     // ErrString is always overwritten here, and it ends up empty when every header
                     // matches.
                     this.ErrString = stringBuilder.ToString();
-                    bool flag5 = !string.IsNullOrEmpty(this.ErrString);
-                    if (flag5)
+                    if (!string.IsNullOrEmpty(this.ErrString))
                     {
                         result = false;
                     }
@@ -239,7 +234,7 @@ namespace LuckyDraw.Bll
         {
             // Row numbers in messages start at 2 because the first sheet row has already been
             // taken as column titles, so the first data row is sheet row 2.
-            int num = 2;
+            int rowNumber = 2;
             var stringBuilder = new StringBuilder();
             var enumerator = dataTable.Rows.GetEnumerator();
 
@@ -256,17 +251,16 @@ namespace LuckyDraw.Bll
                     {
                         // Columns whose Tag equals this marker may be blank. Columns with a null
                         // Tag are always checked.
-                        bool flag2 = dgvCols[i].Tag != null && dgvCols[i].Tag.ToString().Equals(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11854));
-                        if (!flag2)
+                        bool mayBeBlank = dgvCols[i].Tag != null && dgvCols[i].Tag.ToString().Equals(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(11854));
+                        if (!mayBeBlank)
                         {
-                            bool flag3 = dataRow[i].ToString().Trim().Equals(string.Empty);
-                            if (flag3)
+                            if (dataRow[i].ToString().Trim().Equals(string.Empty))
                             {
                                 // The row prefix is written only once per row, so all blank
                                 // columns of one row go into a single message line.
                                 if (err == string.Empty)
                                 {
-                                    err = string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(54012), num);
+                                    err = string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(54012), rowNumber);
                                 }
 
                                 err += string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(54028), dataTable.Columns[i].ColumnName);
@@ -274,15 +268,14 @@ namespace LuckyDraw.Bll
                         }
                     }
 
-                    bool flag4 = !err.Equals(string.Empty);
-                    if (flag4)
+                    if (!err.Equals(string.Empty))
                     {
                         // The separator left after the last column name is trimmed. Rows without
                         // blanks add nothing.
                         stringBuilder.AppendLine(err.TrimEnd('，'));
                     }
 
-                    num++;
+                    rowNumber++;
                 }
             }
             finally
@@ -295,9 +288,8 @@ namespace LuckyDraw.Bll
                 }
             }
 
-            bool flag5 = stringBuilder.Length > 0;
             bool result;
-            if (flag5)
+            if (stringBuilder.Length > 0)
             {
                 this.ErrString = stringBuilder.ToString();
                 result = false;

@@ -836,14 +836,14 @@ namespace LuckyDraw.Bll
         public int GetNewDrawOrder()
         {
             //如果奖项为空时，newOrder 从1开始
-            object obj = DB.ExecuteScalar("SELECT MAX(DrawOrder) FROM [Prize]");
-            if (obj.Equals(string.Empty))
+            object maxOrder = DB.ExecuteScalar("SELECT MAX(DrawOrder) FROM [Prize]");
+            if (maxOrder.Equals(string.Empty))
             {
                 return 1;
             }
             else
             {
-                return int.Parse((string)obj) + 1;
+                return int.Parse((string)maxOrder) + 1;
             }
         }
 

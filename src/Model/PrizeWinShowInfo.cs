@@ -691,15 +691,15 @@ namespace LuckyDraw.Model
             }
             // Width per column once the borders between columns are removed. Example: width 1000,
             // 4 columns, border 1 gives (1000 - 3) / 4 = 249.
-            int num = (this.formRect.Width - (this.columnsOriginal - 1) * this.borderWidth) / this.columnsOriginal;
+            int columnWidth = (this.formRect.Width - (this.columnsOriginal - 1) * this.borderWidth) / this.columnsOriginal;
             // The text must fit inside the cell minus horizontal padding on both sides, and inside
             // the full form height minus vertical padding.
-            Size size = new Size(num - 2 * this.colPaddingOriginal, this.formRect.Height - 2 * this.rowPadding);
+            Size size = new Size(columnWidth - 2 * this.colPaddingOriginal, this.formRect.Height - 2 * this.rowPadding);
             // The fitted size is limited to the range 5 to 500.
-            float num2 = LayoutCalc.CalcFontSize(this.maxLengthCellText, this.textFont, 5f, 500f, size);
+            float fontSize = LayoutCalc.CalcFontSize(this.maxLengthCellText, this.textFont, 5f, 500f, size);
             // Only the size changes; family and style are kept. The previous Font object is
             // replaced without being disposed here.
-            this.textFont = new Font(this.textFont.FontFamily, num2, this.textFont.Style);
+            this.textFont = new Font(this.textFont.FontFamily, fontSize, this.textFont.Style);
         }
 
         public void CalcCellSizeAndPadding()

@@ -35,19 +35,19 @@ namespace LuckyDraw.Model
         public void NextPrize()
         {
             //查找当前位置之后的奖级
-            bool flag = false;
+            bool hasLaterTitle = false;
             // First scan only checks whether any title row follows the current one, so the move
             // below either wraps or jumps.
             for (int i = ScrollStartRowIndex + 1; i < Rows.Count; i++)
             {
                 if (Rows[i].IsTitle)
                 {
-                    flag = true;
+                    hasLaterTitle = true;
                     break;
                 }
             }
             //从第一个奖级开始滚动
-            if (!flag)
+            if (!hasLaterTitle)
             {
                 // No later title row exists, so moving past the last prize level starts again from
                 // the top.
