@@ -58,9 +58,9 @@ namespace LuckyDraw
 			}
 			// Keeps the original extension and directory: for "C:\d\a.txt" with input " b ", the
 			// target is "C:\d\b.txt". Surrounding spaces are trimmed.
-			string text = Path.Combine(Path.GetDirectoryName(_fullFileName), txtNewName.Text.Trim() + Path.GetExtension(_fullFileName));
+			string newFullFileName = Path.Combine(Path.GetDirectoryName(_fullFileName), txtNewName.Text.Trim() + Path.GetExtension(_fullFileName));
 			// An unchanged name closes the dialog as Cancel without touching the file.
-			if (text == _fullFileName)
+			if (newFullFileName == _fullFileName)
 			{
 				DialogResult = DialogResult.Cancel;
 				return;
@@ -74,10 +74,10 @@ namespace LuckyDraw
 				}
 				// Directory.Move also renames files. It throws if the target already exists, and
 				// the catch below reports that.
-				Directory.Move(_fullFileName, text);
+				Directory.Move(_fullFileName, newFullFileName);
 				// Holds the new file name with its extension, without the directory, and only after
 				// the move succeeded.
-				_newFileName = Path.GetFileName(text);
+				_newFileName = Path.GetFileName(newFullFileName);
 				DialogResult = DialogResult.OK;
 			}
 			catch (Exception ex)

@@ -169,27 +169,27 @@ namespace LuckyDraw
 			if (this.pnlIDNumber.Visible)
 			{
 				item = (GuestStructInfo)this.pnlIDNumber.Tag;
-				string num = this.txtIDNumber.Text.Trim();
+				string idNumber = this.txtIDNumber.Text.Trim();
 				// Accepts either MinLength or exactly 15 characters, so the 15-or-18 message only
 				// holds when MinLength is 18.
-				if (num.Length != item.MinLength && num.Length != 15)
+				if (idNumber.Length != item.MinLength && idNumber.Length != 15)
 				{
 					this.txtIDNumber.Focus();
 					MessageBox.Show(item.FieldText + " must be 15 or 18 characters.");
 					return false;
 				}
 				IDNumberInfo idInfo = new IDNumberInfo();
-				idInfo.Number = num;
+				idInfo.Number = idNumber;
 				if (!idInfo.Validate())
 				{
 					this.txtIDNumber.Focus();
 					MessageBox.Show(item.FieldText + " is not valid.");
 					return false;
 				}
-				if (item.IsUnique && num.Length > 0 && Guest.GuestUnique(item.FieldName, num))
+				if (item.IsUnique && idNumber.Length > 0 && Guest.GuestUnique(item.FieldName, idNumber))
 				{
 					this.txtIDNumber.Focus();
-					MessageBox.Show(item.FieldText + " \"" + num + "\" already exists.");
+					MessageBox.Show(item.FieldText + " \"" + idNumber + "\" already exists.");
 					return false;
 				}
 			}

@@ -23,12 +23,12 @@ namespace LuckyDraw
             {
                 // Application.StartupPath has no trailing separator, so Path.Combine inserts one to
                 // name the file inside the folder.
-                string text1 = System.IO.Path.Combine(this.txtPath.Text, "appupdate.xml");
-                if (System.IO.File.Exists(text1))
+                string fileName = System.IO.Path.Combine(this.txtPath.Text, "appupdate.xml");
+                if (System.IO.File.Exists(fileName))
                 {
                     // Image.FromFile keeps the file locked while the image is alive; it also
                     // throws on non-image content, which the catch below reports.
-                    this.picHelp.BackgroundImage = Image.FromFile(text1);
+                    this.picHelp.BackgroundImage = Image.FromFile(fileName);
                 }
                 else
                 {

@@ -230,8 +230,7 @@ namespace LuckyDraw
 			// and the saved setting all follow the new checked state. The handler must not rely on
 			// its arguments.
 			this.AutoHideMenuItem_CheckedChanged(null, null);
-			bool flag2 = showRightMenu;
-			if (flag2)
+			if (showRightMenu)
 			{
 				this.ContextMenuStrip = this.contextMenu;
 			}
@@ -330,9 +329,9 @@ namespace LuckyDraw
 			// number. Remaining equals the total minus those already drawn, for example 10 total
 			// and 3 drawn shows 7.
 			this.label3.Text = (string)FormatString(get_Tag(this.label3).ToString(), GetPrizeCount(this.currentPrize));
-			int num = GetDrawedPrizeCount(this.currentPrize);
-			this.label4.Text = (string)FormatString(get_Tag(this.label4).ToString(), num);
-			this.label5.Text = (string)FormatString(get_Tag(this.label5).ToString(), GetPrizeCount(this.currentPrize) - num);
+			int drawedCount = GetDrawedPrizeCount(this.currentPrize);
+			this.label4.Text = (string)FormatString(get_Tag(this.label4).ToString(), drawedCount);
+			this.label5.Text = (string)FormatString(get_Tag(this.label5).ToString(), GetPrizeCount(this.currentPrize) - drawedCount);
 			this.picDraw.Image = (global::System.Drawing.Image)GetPrizeImage(this.currentPrize);
 		}
 

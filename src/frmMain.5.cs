@@ -37,15 +37,15 @@ namespace LuckyDraw
             // The size entry, drag and related items are only shown in windowed mode, and their
             // handlers are only attached then. Removing a handler that was never attached does
             // nothing, so ReleaseSizeToolbarEvents can be called in either mode.
-            bool flag = !MainConfigs.Config.FullScreen;
-            this.toolStripTextBox1.Visible = flag;
-            this.toolStripTextBox2.Visible = flag;
-            this.toolStripButton4.Visible = flag;
-            this.toolStripLabel1.Visible = flag;
-            this.toolStripLabel2.Visible = flag;
-            this.separator8.Visible = flag;
-            this.separator9.Visible = flag;
-            if (flag)
+            bool windowed = !MainConfigs.Config.FullScreen;
+            this.toolStripTextBox1.Visible = windowed;
+            this.toolStripTextBox2.Visible = windowed;
+            this.toolStripButton4.Visible = windowed;
+            this.toolStripLabel1.Visible = windowed;
+            this.toolStripLabel2.Visible = windowed;
+            this.separator8.Visible = windowed;
+            this.separator9.Visible = windowed;
+            if (windowed)
             {
                 this.toolStripButton4.MouseDown += new MouseEventHandler(this.OnDragButtonMouseDown);
                 this.toolStripTextBox1.KeyPress += new KeyPressEventHandler(this.OnSizeTextBoxKeyPress);
@@ -67,7 +67,7 @@ namespace LuckyDraw
         private void OnSizeTextBoxLeave(object sender, EventArgs e)
         {
             ToolStripTextBox box = (ToolStripTextBox) sender;
-            string str = null;
+            string message = null;
             if (box.Text.Trim().Length > 0)
             {
                 if (box.Name.Equals(this.toolStripTextBox1.Name))
@@ -77,7 +77,7 @@ namespace LuckyDraw
                     // entering 500 leaves the width unchanged and shows the range.
                     if ((width < this.MinimumSize.Width) || (width > 9999))
                     {
-                        str = string.Format("可用值的范围是：{0} - {1}。", this.MinimumSize.Width, 9999);
+                        message = string.Format("可用值的范围是：{0} - {1}。", this.MinimumSize.Width, 9999);
                     }
                     else
                     {
@@ -89,7 +89,7 @@ namespace LuckyDraw
                     int height = int.Parse(box.Text.Trim());
                     if ((height < this.MinimumSize.Height) || (height > 9999))
                     {
-                        str = string.Format("可用值的范围是：{0} - {1}。", this.MinimumSize.Height, 9999);
+                        message = string.Format("可用值的范围是：{0} - {1}。", this.MinimumSize.Height, 9999);
                     }
                     else
                     {
@@ -99,11 +99,11 @@ namespace LuckyDraw
             }
             else
             {
-                str = "请输入数值。";
+                message = "请输入数值。";
             }
-            if (str != null)
+            if (message != null)
             {
-                MessageBox.Show(str, "提提示");
+                MessageBox.Show(message, "提提示");
                 // Focus goes back to the box so the rejected value is corrected before moving on.
                 box.Focus();
             }

@@ -95,7 +95,7 @@ namespace LuckyDraw
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             SegmentInfo segmentInfo = (SegmentInfo)e.Argument;
-            string text = this.txtPreStr.Text.Trim() + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(14730) + this.txtFormat.Text.Trim();
+            string numberFormat = this.txtPreStr.Text.Trim() + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(14730) + this.txtFormat.Text.Trim();
             Persons persons = new Persons();
             try
             {
@@ -104,14 +104,14 @@ namespace LuckyDraw
                 {
                     for (int i = segmentInfo.BeginNum; i <= segmentInfo.EndNum; i++)
                     {
-                        list.Add(new PersonInfo(string.Format(text, i.ToString())));
+                        list.Add(new PersonInfo(string.Format(numberFormat, i.ToString())));
                     }
                 }
                 else
                 {
                     for (int i = segmentInfo.BeginNum; i <= segmentInfo.EndNum; i++)
                     {
-                        list.Add(new PersonInfo(string.Format(text, i.ToString().PadLeft(this.len, '0'))));
+                        list.Add(new PersonInfo(string.Format(numberFormat, i.ToString().PadLeft(this.len, '0'))));
                     }
                 }
                 if (this.checkExist && persons.IsExist(list))
@@ -133,7 +133,7 @@ namespace LuckyDraw
                     // rows; earlier segments stay committed.
                     this.tran = connection.BeginTransaction();
                     sQLiteCommand.Transaction = this.tran;
-                    int num = segmentInfo.BeginNum;
+                    int personNumber = segmentInfo.BeginNum;
                     foreach (PersonInfo personInfo in list)
                     {
                         parameter.Value = personInfo.PersonNo;
@@ -141,11 +141,11 @@ namespace LuckyDraw
                         // Progress is reported only when the running number is a multiple of
                         // beiginNum; a zero value here would throw a divide-by-zero, caught below
                         // and shown as a message.
-                        if (num % this.beiginNum == 0)
+                        if (personNumber % this.beiginNum == 0)
                         {
-                            ((BackgroundWorker)sender).ReportProgress(num);
+                            ((BackgroundWorker)sender).ReportProgress(personNumber);
                         }
-                        num++;
+                        personNumber++;
                     }
                     this.tran.Commit();
                 }
@@ -209,15 +209,15 @@ namespace LuckyDraw
         private void nudMinValue_ValueChanged(object sender, EventArgs e)
         {
             decimal num = this.nudMinValue.Value;
-            string text = num.ToString();
+            string startNo = num.ToString();
             // The preview pads the start number only when it is below the end number and padding
             // is on, e.g. 1..900 shows "001".
             if (this.chkIsCustomNumber.Checked && this.nudMinValue.Value < this.nudMaxValue.Value)
             {
                 num = this.nudMaxValue.Value;
-                text = text.PadLeft(num.ToString().Length, '0');
+                startNo = startNo.PadLeft(num.ToString().Length, '0');
             }
-            this.lblInfo.Text = this.txtPreStr.Text.Trim() + text + this.txtFormat.Text.Trim() + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(14858) + this.txtPreStr.Text.Trim() + this.nudMaxValue.Value.ToString() + this.txtFormat.Text.Trim();
+            this.lblInfo.Text = this.txtPreStr.Text.Trim() + startNo + this.txtFormat.Text.Trim() + jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(14858) + this.txtPreStr.Text.Trim() + this.nudMaxValue.Value.ToString() + this.txtFormat.Text.Trim();
         }
 
         protected override void Dispose(bool disposing)

@@ -50,14 +50,14 @@ namespace LuckyDraw
 		{
 			// Input that is empty or only whitespace returns without touching the list, so the
 			// dialog stays open and IsChanged stays false.
-			string text = txtPersons.Text.Trim();
-			if (text.Length.Equals(0))
+			string input = txtPersons.Text.Trim();
+			if (input.Length.Equals(0))
 			{
 				return;
 			}
 			// Splitting on both '\r' and '\n' with empty entries removed lets CRLF, LF and blank
 			// lines all yield one entry per non-empty line.
-			string[] lines = text.Split(new char[2]
+			string[] lines = input.Split(new char[2]
 			{
 				'\n',
 				'\r'

@@ -103,9 +103,9 @@ namespace LuckyDraw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            string text = this.txtPrizeName.Text;
-            string text2 = this.txtPrizeItem.Text;
-            if (text2.Equals(string.Empty) && text.Trim().Equals(string.Empty))
+            string prizeName = this.txtPrizeName.Text;
+            string prizeItem = this.txtPrizeItem.Text;
+            if (prizeItem.Equals(string.Empty) && prizeName.Trim().Equals(string.Empty))
             {
                 MessageBox.Show("添加内容的 奖品描述，奖品等级 均不能为空\r\n或者请检查你添加的 描述,等级 是否对应，没有对应也不能添加");
                 return;
@@ -117,7 +117,7 @@ namespace LuckyDraw
                 int addCount = (int)this.numPrizeNumber.Value;
                 // Single quotes are doubled so that names containing an apostrophe still match as
                 // literals.
-                int prizeID = DB.ExecuteScalarInt(string.Concat(new string[] { "SELECT ID FROM Prize WHERE PrizeName='", text.Replace("'", "''"), "' AND PrizeItem='", text2.Replace("'", "''"), "' AND Remark = ''" }));
+                int prizeID = DB.ExecuteScalarInt(string.Concat(new string[] { "SELECT ID FROM Prize WHERE PrizeName='", prizeName.Replace("'", "''"), "' AND PrizeItem='", prizeItem.Replace("'", "''"), "' AND Remark = ''" }));
                 // A non-positive ID means no record matched this description and level pair.
                 if (prizeID <= 0)
                 {

@@ -33,28 +33,28 @@ namespace LuckyDraw
             this.btnNull.Top = -100;
         }
 
-        private void btn_Click(object obj, EventArgs e)
+        private void btn_Click(object sender, EventArgs e)
         {
             // Focus goes to the hidden button so the clicked button does not keep a focus
             // rectangle.
             this.btnNull.Focus();
             Form form = null;
-            string str = ((Button)obj).Name;
-            if (str == "btnAddPerson")
+            string buttonName = ((Button)sender).Name;
+            if (buttonName == "btnAddPerson")
             {
                 if (frmLogin.ValidPurview(LoginWay.Advance))
                 {
                     form = new frmPerson();
                 }
             }
-            else if (str == "btnViewList")
+            else if (buttonName == "btnViewList")
             {
                 if (frmLogin.ValidPurview(LoginWay.Advance))
                 {
                     form = new frmPrize();
                 }
             }
-            else if (str == "btnViewWinnerList")
+            else if (buttonName == "btnViewWinnerList")
             {
                 form = new frmWinner();
             }

@@ -142,8 +142,8 @@ namespace LuckyDraw.Modules {
             if (e.ColumnIndex != 5) {
                 return;
             }
-            int num = 0;
-            if (!int.TryParse(e.FormattedValue.ToString(), out num) || num < 0) {
+            int adjustCount = 0;
+            if (!int.TryParse(e.FormattedValue.ToString(), out adjustCount) || adjustCount < 0) {
                 e.Cancel = true;
                 gridBinding.Rows[e.RowIndex].ErrorText = "调剂人数只接受数字";
                 MessageBox.Show("调剂人数只接受数字");
