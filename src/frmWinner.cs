@@ -196,18 +196,18 @@ namespace LuckyDraw
             int receivedIndex = this.dataGridViewCheckBoxColumn1.Index;
             int index = this.dataGridViewCheckBoxColumn2.Index;
 
-            foreach (DataGridViewRow m in dgvWinner.Rows)
+            foreach (DataGridViewRow row in dgvWinner.Rows)
             {
                 // Reads EditedFormattedValue so a checkbox being edited but not yet committed
                 // still decides the color. A collected prize wins over a given-up one, so a row
                 // with both flags is green.
-                if (Convert.ToBoolean(((m.Cells[receivedIndex]) as DataGridViewCheckBoxCell).EditedFormattedValue.ToString()))
+                if (Convert.ToBoolean(((row.Cells[receivedIndex]) as DataGridViewCheckBoxCell).EditedFormattedValue.ToString()))
                 {
-                    m.DefaultCellStyle.BackColor = Color.LightGreen;
+                    row.DefaultCellStyle.BackColor = Color.LightGreen;
                 }
-                else if (Convert.ToBoolean(((m.Cells[index]) as DataGridViewCheckBoxCell).EditedFormattedValue.ToString()))
+                else if (Convert.ToBoolean(((row.Cells[index]) as DataGridViewCheckBoxCell).EditedFormattedValue.ToString()))
                 {
-                    m.DefaultCellStyle.BackColor = Color.LightGray;
+                    row.DefaultCellStyle.BackColor = Color.LightGray;
                 }
             }
         }
@@ -338,10 +338,10 @@ namespace LuckyDraw
         {
             // The row number is drawn inside the row header, 4 pixels narrower than it so the text
             // does not touch the border; e.g. a header 41 wide gives a 37-wide area.
-            Rectangle o = new Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, dgvWinner.RowHeadersWidth - 4, e.RowBounds.Height);
+            Rectangle numberBounds = new Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, dgvWinner.RowHeadersWidth - 4, e.RowBounds.Height);
 
             // Row indexes start at 0, so 1 is added to show numbers from 1.
-            TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dgvWinner.RowHeadersDefaultCellStyle.Font, o, dgvWinner.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+            TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dgvWinner.RowHeadersDefaultCellStyle.Font, numberBounds, dgvWinner.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
         }
 
         private void ExportWinner(object sender, EventArgs e)
