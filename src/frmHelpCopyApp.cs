@@ -16,19 +16,19 @@ namespace LuckyDraw
             PrepareForm(this);
             this.InitializeComponent();
         }
-        private void frmHelpCopyApp_Load(object b, EventArgs e)
+        private void frmHelpCopyApp_Load(object sender, EventArgs e)
         {
             this.txtPath.Text = Application.StartupPath;
             try
             {
                 // Application.StartupPath has no trailing separator, so Path.Combine inserts one to
                 // name the file inside the folder.
-                string text1 = System.IO.Path.Combine(this.txtPath.Text, "appupdate.xml");
-                if (System.IO.File.Exists(text1))
+                string fileName = System.IO.Path.Combine(this.txtPath.Text, "appupdate.xml");
+                if (System.IO.File.Exists(fileName))
                 {
                     // Image.FromFile keeps the file locked while the image is alive; it also
                     // throws on non-image content, which the catch below reports.
-                    this.picHelp.BackgroundImage = Image.FromFile(text1);
+                    this.picHelp.BackgroundImage = Image.FromFile(fileName);
                 }
                 else
                 {
@@ -41,7 +41,7 @@ namespace LuckyDraw
                 LogFile.WriteLog(exception1);
             }
         }
-        private void frmHelpCopyApp_KeyUp(object b, KeyEventArgs e)
+        private void frmHelpCopyApp_KeyUp(object sender, KeyEventArgs e)
         {
             // This fires for keys pressed on any child control only because KeyPreview is set true
             // in InitializeComponent.
@@ -50,15 +50,15 @@ namespace LuckyDraw
                 this.Close();
             }
         }
-        private void btnClose_Click(object b, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
-        private void btnCreateShortcut_Click(object b, EventArgs e)
+        private void btnCreateShortcut_Click(object sender, EventArgs e)
         {
             LuckyShortcut.CreateShortcut();
         }
-        private void btnOpenPath_Click(object b, EventArgs e)
+        private void btnOpenPath_Click(object sender, EventArgs e)
         {
             PathPro.OpenAppPath();
         }
