@@ -81,12 +81,12 @@ namespace LuckyDraw
             }
             if (e.KeyCode == GetPlayWinnerKey(shortKey))
             {
-                mnuItem_Click(menuLottery, null);
+                mnuItem_Click(menuWinnerPlayer, null);
                 return;
             }
             if (e.KeyCode == GetWinnerListKey(shortKey))
             {
-                mnuItem_Click(menuPositiveRunApp, null);
+                mnuItem_Click(menuWinner, null);
                 return;
             }
             if (e.KeyCode == GetPersonListKey(shortKey))
@@ -96,14 +96,14 @@ namespace LuckyDraw
             }
             if (e.KeyCode == GetPrizeListKey(shortKey))
             {
-                mnuItem_Click(menuBindPersonList, null);
+                mnuItem_Click(menuPrize, null);
                 return;
             }
             // This key acts only without Control, so a Control chord with the same key can be used
             // elsewhere.
             if (!e.Control && e.KeyCode == GetConfigSetKey(shortKey))
             {
-                mnuItem_Click(menuRestorePic, null);
+                mnuItem_Click(menuSystem, null);
                 return;
             }
             if (e.KeyCode == shortKey.CeremonyMusic)

@@ -40,9 +40,9 @@ namespace LuckyDraw
                 if (!prize.IsExists())
                 {
                     MessageBox.Show("奖品信息加载异常！");
-                    // With no prize data, open the menu item held in menuBindPersonList as if it had been
+                    // With no prize data, open the prize settings as if their menu item had been
                     // clicked.
-                    mnuItem_Click(menuBindPersonList, null);
+                    mnuItem_Click(menuPrize, null);
                     return false;
                 }
                 if (!string.Empty.Equals(prize.ErrorInfo))
@@ -316,8 +316,8 @@ namespace LuckyDraw
 
         private void mnuMusic_Click(object sender, EventArgs e)
         {
-            this.menuExportList.Checked = !this.menuExportList.Checked;
-            if (this.menuExportList.Checked)
+            this.menuMusic.Checked = !this.menuMusic.Checked;
+            if (this.menuMusic.Checked)
                 PlayHelper.PlayCustom();
             else
                 PlayHelper.Stop();

@@ -7,9 +7,9 @@ namespace LuckyDraw
             this.components = new System.ComponentModel.Container();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.menuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuRestorePic = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSystem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuPersonList = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuBindPersonList = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPrize = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem4 = new System.Windows.Forms.ToolStripMenuItem();
             this.separator3 = new System.Windows.Forms.ToolStripSeparator();
             this.menuItem5 = new System.Windows.Forms.ToolStripMenuItem();
@@ -19,10 +19,10 @@ namespace LuckyDraw
             this.menuItem8 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem9 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuPositiveRunApp = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuLottery = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuWinner = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuWinnerPlayer = new System.Windows.Forms.ToolStripMenuItem();
             this.menuPreviewPrize = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuResetLucky = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAbstain = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem11 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem12 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem13 = new System.Windows.Forms.ToolStripMenuItem();
@@ -35,7 +35,7 @@ namespace LuckyDraw
             this.menuItem20 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuLayout = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem21 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuExportList = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuMusic = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem23 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem22 = new System.Windows.Forms.ToolStripMenuItem();
@@ -94,9 +94,9 @@ namespace LuckyDraw
             // menuItem3
             // 
             this.menuItem3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuRestorePic,
+            this.menuSystem,
             this.menuPersonList,
-            this.menuBindPersonList,
+            this.menuPrize,
             this.menuItem4,
             this.separator3,
             this.menuItem5,
@@ -108,11 +108,11 @@ namespace LuckyDraw
             this.menuItem3.Name = "menuItem3";
             this.menuItem3.Text = "系统(&S)";
             // 
-            // menuRestorePic
+            // menuSystem
             // 
-            this.menuRestorePic.Name = "mnuSystem";
-            this.menuRestorePic.Text = "系统设置";
-            this.menuRestorePic.Click += new System.EventHandler(this.mnuItem_Click);
+            this.menuSystem.Name = "mnuSystem";
+            this.menuSystem.Text = "系统设置";
+            this.menuSystem.Click += new System.EventHandler(this.mnuItem_Click);
             // 
             // menuPersonList
             // 
@@ -120,11 +120,11 @@ namespace LuckyDraw
             this.menuPersonList.Text = "人员名单";
             this.menuPersonList.Click += new System.EventHandler(this.mnuItem_Click);
             // 
-            // menuBindPersonList
+            // menuPrize
             // 
-            this.menuBindPersonList.Name = "mnuPrize";
-            this.menuBindPersonList.Text = "奖项设置";
-            this.menuBindPersonList.Click += new System.EventHandler(this.mnuItem_Click);
+            this.menuPrize.Name = "mnuPrize";
+            this.menuPrize.Text = "奖项设置";
+            this.menuPrize.Click += new System.EventHandler(this.mnuItem_Click);
             // 
             // menuItem4
             // 
@@ -165,26 +165,26 @@ namespace LuckyDraw
             // menuItem10
             // 
             this.menuItem10.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuPositiveRunApp,
-            this.menuLottery,
+            this.menuWinner,
+            this.menuWinnerPlayer,
             this.menuPreviewPrize,
-            this.menuResetLucky,
+            this.menuAbstain,
             this.menuItem11,
             this.menuItem12});
             this.menuItem10.Name = "menuItem10";
             this.menuItem10.Text = "抽奖(&D)";
             // 
-            // menuPositiveRunApp
+            // menuWinner
             // 
-            this.menuPositiveRunApp.Name = "mnuWinner";
-            this.menuPositiveRunApp.Text = "中奖名单";
-            this.menuPositiveRunApp.Click += new System.EventHandler(this.mnuItem_Click);
+            this.menuWinner.Name = "mnuWinner";
+            this.menuWinner.Text = "中奖名单";
+            this.menuWinner.Click += new System.EventHandler(this.mnuItem_Click);
             // 
-            // menuLottery
+            // menuWinnerPlayer
             // 
-            this.menuLottery.Name = "mnuWinnerPlayer";
-            this.menuLottery.Text = "中奖播放";
-            this.menuLottery.Click += new System.EventHandler(this.mnuItem_Click);
+            this.menuWinnerPlayer.Name = "mnuWinnerPlayer";
+            this.menuWinnerPlayer.Text = "中奖播放";
+            this.menuWinnerPlayer.Click += new System.EventHandler(this.mnuItem_Click);
             // 
             // menuPreviewPrize
             // 
@@ -192,11 +192,11 @@ namespace LuckyDraw
             this.menuPreviewPrize.Text = "重新加载";
             this.menuPreviewPrize.Click += new System.EventHandler(this.ReloadMenuItem_Click);
             // 
-            // menuResetLucky
+            // menuAbstain
             // 
-            this.menuResetLucky.Name = "menuResetLucky";
-            this.menuResetLucky.Text = "弃权";
-            this.menuResetLucky.Click += new System.EventHandler(this.AbstainPrizeMenuItem_Click);
+            this.menuAbstain.Name = "menuAbstain";
+            this.menuAbstain.Text = "弃权";
+            this.menuAbstain.Click += new System.EventHandler(this.AbstainPrizeMenuItem_Click);
             // 
             // menuItem11
             // 
@@ -269,17 +269,17 @@ namespace LuckyDraw
             // menuItem20
             // 
             this.menuItem20.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuExportList,
+            this.menuMusic,
             this.menuItem21,
             this.menuItem23});
             this.menuItem20.Name = "menuItem20";
             this.menuItem20.Text = "音乐";
             // 
-            // menuExportList
+            // menuMusic
             // 
-            this.menuExportList.Name = "menuExportList";
-            this.menuExportList.Text = "颁奖音乐";
-            this.menuExportList.Click += new System.EventHandler(this.mnuMusic_Click);
+            this.menuMusic.Name = "menuMusic";
+            this.menuMusic.Text = "颁奖音乐";
+            this.menuMusic.Click += new System.EventHandler(this.mnuMusic_Click);
             // 
             // menuItem21
             // 

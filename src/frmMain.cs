@@ -52,11 +52,11 @@ namespace LuckyDraw
         private System.Windows.Forms.ToolStripMenuItem menuItem4;
         private System.Windows.Forms.ToolStripMenuItem menuItem5;
         private System.Windows.Forms.ToolStripMenuItem menuItem6;
-        private System.Windows.Forms.ToolStripMenuItem menuBindPersonList;
+        private System.Windows.Forms.ToolStripMenuItem menuPrize;
         private System.Windows.Forms.ToolStripSeparator separator3;
-        private System.Windows.Forms.ToolStripMenuItem menuRestorePic;
+        private System.Windows.Forms.ToolStripMenuItem menuSystem;
         private System.Windows.Forms.ToolStripMenuItem menuItem7;
-        private System.Windows.Forms.ToolStripMenuItem menuPositiveRunApp;
+        private System.Windows.Forms.ToolStripMenuItem menuWinner;
         private System.Windows.Forms.ToolStripSeparator separator4;
         private System.Windows.Forms.ToolStripMenuItem menuItem8;
         private System.Windows.Forms.ToolStripMenuItem menuItem9;
@@ -73,7 +73,7 @@ namespace LuckyDraw
         private System.Windows.Forms.ToolStripMenuItem menuLayout;
         private System.Windows.Forms.ToolStripMenuItem menuItem11;
         private System.Windows.Forms.ToolStripSeparator separatorCopyRight1;
-        private System.Windows.Forms.ToolStripMenuItem menuExportList;
+        private System.Windows.Forms.ToolStripMenuItem menuMusic;
         private System.Windows.Forms.ToolStripSeparator separator6;
         private System.Windows.Forms.ToolStripSeparator separator7;
         private System.Windows.Forms.ToolStripSeparator separator8;
@@ -86,13 +86,13 @@ namespace LuckyDraw
         private System.Windows.Forms.ToolStripMenuItem menuItem12;
         private System.Windows.Forms.ToolStripSeparator separator10;
         private System.Windows.Forms.ToolStripMenuItem menuPreviewPrize;
-        private System.Windows.Forms.ToolStripMenuItem menuLottery;
+        private System.Windows.Forms.ToolStripMenuItem menuWinnerPlayer;
         private System.Windows.Forms.ToolStripMenuItem menuItem13;
         private System.Windows.Forms.PictureBox picDraw;
         private System.Windows.Forms.ToolStripSeparator separator11;
         private System.Windows.Forms.ToolStripMenuItem menuHelp;
         private System.Windows.Forms.ToolStripMenuItem menuItem14;
-        private System.Windows.Forms.ToolStripMenuItem menuResetLucky;
+        private System.Windows.Forms.ToolStripMenuItem menuAbstain;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label lblFirstInfo;
         private System.Windows.Forms.ToolStripMenuItem menuItem15;
@@ -248,14 +248,14 @@ void UpdateShortKeyTexts()
             // Pads each caption to 7 characters before the tab so that the key names line up, for
             // example "Draw" becomes "Draw   " followed by a tab and the key name.
             int width = 7;
-            if (this.menuRestorePic.Text.IndexOf(space) == -1) this.menuRestorePic.Text = this.menuRestorePic.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.ConfigSet);
-            if (this.menuPositiveRunApp.Text.IndexOf(space) == -1) this.menuPositiveRunApp.Text = string.Concat(this.menuPositiveRunApp.Text.PadRight(width, space), "\t", Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.WinnerList));
-            if (this.menuLottery.Text.IndexOf(space) == -1) this.menuLottery.Text = this.menuLottery.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PlayWinner);
+            if (this.menuSystem.Text.IndexOf(space) == -1) this.menuSystem.Text = this.menuSystem.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.ConfigSet);
+            if (this.menuWinner.Text.IndexOf(space) == -1) this.menuWinner.Text = string.Concat(this.menuWinner.Text.PadRight(width, space), "\t", Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.WinnerList));
+            if (this.menuWinnerPlayer.Text.IndexOf(space) == -1) this.menuWinnerPlayer.Text = this.menuWinnerPlayer.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PlayWinner);
             if (this.menuPersonList.Text.IndexOf(space) == -1) this.menuPersonList.Text = this.menuPersonList.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PersonList);
-            if (this.menuBindPersonList.Text.IndexOf(space) == -1) this.menuBindPersonList.Text = this.menuBindPersonList.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PrizeList);
-            if (this.menuExportList.Text.IndexOf(space) == -1) this.menuExportList.Text = this.menuExportList.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.CeremonyMusic);
+            if (this.menuPrize.Text.IndexOf(space) == -1) this.menuPrize.Text = this.menuPrize.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PrizeList);
+            if (this.menuMusic.Text.IndexOf(space) == -1) this.menuMusic.Text = this.menuMusic.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.CeremonyMusic);
             if (this.menuPreviewPrize.Text.IndexOf(space) == -1) this.menuPreviewPrize.Text = this.menuPreviewPrize.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.PreviewPrize);
-            if (this.menuResetLucky.Text.IndexOf(space) == -1) this.menuResetLucky.Text = this.menuResetLucky.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.AbstainPrize);
+            if (this.menuAbstain.Text.IndexOf(space) == -1) this.menuAbstain.Text = this.menuAbstain.Text.PadRight(width, space) + "\t" + Bll.KeyPro.GetKeyName(Bll.MainConfigs.Config.ShortKey.AbstainPrize);
             // Help keeps the fixed F1 key rather than a configured one, and it is added without a
             // space, so its own text is what marks it as added.
             if (this.menuHelp.Text.IndexOf("(F1)") == -1) this.menuHelp.Text = this.menuHelp.Text + "(F1)";//帮助
