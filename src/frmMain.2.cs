@@ -222,14 +222,14 @@ namespace LuckyDraw
         {
             // The eligible list is fetched again when a flag asks for it, when fixed winners,
             // blacklisted people or a group name are in play, when the list is empty, or when the
-            // value read from persons is over 6000 while fewer than 3000 people are held;
-            // otherwise the cached list is reused.
+            // value read from persons is over MaxNoWinnerCount while fewer than 3000 people are
+            // held; otherwise the cached list is reused.
             bool reload = LuckyDraw.Bll.Persons.ReloadNoWinnerList
                 || LuckyDraw.Bll.FixWinners.HaveFixWinner
                 || LuckyDraw.Bll.Blackers.HaveBlacker
                 || LuckyDraw.Bll.Prize.HaveGroupName
                 || LuckyPeoples.Count == 0
-                || (GetPersonTotal(persons) > 6000 && LuckyPeoples.Count < 3000);
+                || (GetPersonTotal(persons) > LuckyDraw.Bll.Persons.MaxNoWinnerCount && LuckyPeoples.Count < 3000);
 
             if (reload)
             {
