@@ -269,7 +269,7 @@ namespace LuckyDraw
             // naming the key from GetWinnerListKey.
             if (!flag && persons.GetWinnerTotal() >= 30)
             {
-                ShowMessage(string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7114), GetWinnerListKey(shortKey)));
+                ShowMessage(string.Format(jAv4ubXurrLVv84n5x.XDBm2lpjMEPf5Ubo2V.nTyeneMQJd(7114), (object)GetWinnerListKey(shortKey)));
                 return false;
             }
             if (persons.GetNoWinnerTotal() <= 0)
