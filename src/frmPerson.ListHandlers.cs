@@ -227,6 +227,8 @@ namespace LuckyDraw
 
         private void QueryChanged(object sender, EventArgs e)
         {
+            // A new search starts on its first page.
+            pageNum = 0;
             LoadPersons();
         }
 

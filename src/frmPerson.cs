@@ -99,7 +99,6 @@ namespace LuckyDraw
                 int pageCount = 0;
                 if (totle_cout > pageSize)
                 {
-                    if (txtSearch.Text.Trim() != "") { pageNum = 0; }
                     decimal pages = Math.Ceiling((decimal)totle_cout / (decimal)pageSize);
                     pageCount = int.Parse(pages.ToString());
                     if (pageNum >= pageCount) { pageNum = pageCount - 1; }
