@@ -60,14 +60,14 @@ namespace LuckyDraw.CustomCtrl
         /// <param name="value"></param>
         public void SetItemValue(string Key, string value)
         {
-            // Assumes DataSource is a DataView or one of its rows, with the key in column 0 and
-            // the text in column 1. Every row with a matching key sets the text, so the last match
-            // wins.
-            foreach (DataRowView row in (DataView)(this.cbo.DataSource))
+            // Assumes DataSource is a DataTable, as SetBaseData binds it, with the key in column 0
+            // and the text in column 1. Every row with a matching key sets the text, so the last
+            // match wins.
+            foreach (DataRowView row in ((DataTable)this.cbo.DataSource).DefaultView)
             {
                 if (Key == row.Row[0].ToString())
                 {
-                    this.cbo.SelectedText = row.Row[1].ToString();
+                    this.SelectedText = row.Row[1].ToString();
                 }
             }
         }
@@ -155,11 +155,11 @@ namespace LuckyDraw.CustomCtrl
                 int selrow = cbo.SelectedIndex;
                 if (selrow >= 0)
                 {
-                    // Delete() only marks an Added row as detached, but the row stays in Rows
-                    // until AcceptChanges. So Rows.Count may still include rows marked deleted.
-                    DataTable.Rows[selrow].Delete();
+                    // The list shows the table's default view, which leaves out rows marked
+                    // deleted, while Rows keeps them until AcceptChanges.
+                    DataTable.DefaultView[selrow].Row.Delete();
                 }
-                if (DataTable.Rows.Count > 0)
+                if (DataTable.DefaultView.Count > 0)
                 {
                     this.cbo.SelectedIndex = 0;
                 }
@@ -179,9 +179,7 @@ namespace LuckyDraw.CustomCtrl
             cbo.DisplayMember = InputComboBoxTexts.TextColumn;
             cbo.ValueMember = InputComboBoxTexts.ValueColumn;
             cbo.DataSource = dt;
-
-            // Throws if dt has no rows, because index 0 does not exist.
-            cbo.SelectedIndex = 0;
+            cbo.SelectedIndex = dt.Rows.Count > 0 ? 0 : -1;
         }
 
         #endregion
@@ -199,14 +197,20 @@ namespace LuckyDraw.CustomCtrl
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            // With no bound source, rows are added to a new local DataTable that is not bound, so
-            // the combo box does not show them.
+            // With no bound source, a new table with the value and text columns is bound once its
+            // first row is added.
             DataTable datatable = new DataTable();
 
             //获取列集合
             if (cbo.DataSource != null)
             {
                 datatable = (DataTable)cbo.DataSource;
+            }
+            else
+            {
+                datatable.Columns.Add(InputComboBoxTexts.ValueColumn);
+                datatable.Columns.Add(InputComboBoxTexts.TextColumn);
+                cbo.DisplayMember = InputComboBoxTexts.TextColumn;
             }
 
             if (cbo.Text.Trim() != "")
@@ -227,6 +231,8 @@ namespace LuckyDraw.CustomCtrl
                 DataRow NewRow = datatable.NewRow();
                 NewRow[cbo.DisplayMember] = cbo.Text.Trim();
                 datatable.Rows.Add(NewRow);
+                if (cbo.DataSource == null)
+                    SetBaseData(datatable);
             }
 
             if (this.KeyPress != null)
@@ -240,14 +246,16 @@ namespace LuckyDraw.CustomCtrl
         private void btnDel_Click(object sender, EventArgs e)
         {
             if (SelectedText.Length > 0) {
-                // Deleting a row while enumerating the view changes the view. The loop relies on
-                // every matching row being removed and the selection being reset to 0.
-                foreach (DataRowView dr in this.cbo.DataSource as DataView)
+                // Select() copies the table's current rows, so rows can be deleted while the loop
+                // runs. Every row with the text shown before the delete is removed, and the
+                // selection goes back to the first item.
+                string text = this.SelectedText;
+                foreach (DataRow dr in ((DataTable)this.cbo.DataSource).Select())
                 {
-                    if (dr[this.cbo.DisplayMember].ToString().Equals(this.SelectedText))
+                    if (dr[this.cbo.DisplayMember].ToString().Equals(text))
                     {
-                        dr.Row.Delete();
-                        this.SelectedIndex = 0;
+                        dr.Delete();
+                        this.SelectedIndex = this.cbo.Items.Count > 0 ? 0 : -1;
                     }
                 }
             }
