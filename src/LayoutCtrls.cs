@@ -61,9 +61,9 @@ namespace LuckyDraw
             {
                 XmlElement xmlelem = LuckyDraw.Bll.MainConfigs.XmlDoc.DocumentElement;
 
-                // Pictures are looked up under "main_" plus the control name, while saving writes
-                // them under "lay_pictures". A missing node leaves the control unchanged.
-                node = xmlelem.SelectSingleNode("main_" + ctrl.Name);
+                // Pictures are looked up where saving writes them, under "lay_pictures". A missing
+                // node leaves the control unchanged.
+                node = xmlelem.SelectSingleNode("lay_pictures/" + ctrl.Name);
 
                 if (node == null)
                     return;
@@ -92,7 +92,7 @@ namespace LuckyDraw
             {
                 XmlElement xmlelem = MainConfigs.XmlDoc.DocumentElement;
 
-                node = xmlelem.SelectSingleNode("btn_" + ctrl.Name);
+                node = xmlelem.SelectSingleNode("lay_controls/" + ctrl.Name);
                 if (node == null)
                     return;
                 ControlElement element = new ControlElement(node, ctrl);
@@ -137,7 +137,7 @@ namespace LuckyDraw
                 XmlElement xmlelem = MainConfigs.XmlDoc.DocumentElement;
                 // Unlike buttons and pictures, there is no null check here. A missing node goes
                 // straight to ControlElement, and any exception is only logged.
-                node = xmlelem.SelectSingleNode("lbl_" + ctrl.Name);
+                node = xmlelem.SelectSingleNode("lay_controls/" + ctrl.Name);
                 ControlElement element = new ControlElement(node, ctrl);
 
                 ctrl.Text = element.Content;

@@ -274,6 +274,7 @@ namespace LuckyDraw
 					GuestWinner guestWinner = new GuestWinner();
 					GuestWinnerInfo winnerInfo = new GuestWinnerInfo();
 					winnerInfo.SetByPrizeInfo(this.prizeInfo);
+					winnerInfo.GuestID = guest.ID;
 					guestWinner.AddNew(winnerInfo);
 				}
 				// DialogResult is set only after every save succeeds; an exception keeps the

@@ -86,7 +86,7 @@ namespace LuckyDraw.Bll
 					//获取客户自定义资料的搜索条件
 					strWhere2 += new GuestStruct().GetSqlWhere();
 				}
-				strWhere2 = (strWhere2 == string.Empty) ? "" : strWhere2.Substring(3);
+				strWhere2 = (strWhere2 == string.Empty) ? "" : strWhere2.Substring(strWhere2.StartsWith(" AND") ? 4 : 3);
 				if (strWhere2 != string.Empty) strWhere2 = " AND (" + strWhere2 + ")";
 			}
 			

@@ -165,6 +165,78 @@ namespace LuckyDraw.Tests
 
                 Assert.Equal(new Point(123, 77), panel.Location);
                 Assert.Equal(40F, panel.MaxFontSize);
+
+                // The other layout version reads a label back from where it saves it.
+                System.Windows.Forms.Control label = MainWindowTests.Find(form, "label4");
+                label.Text = "布局";
+                new LayoutCtrls().SaveContrlConfig(form);
+                label.Text = string.Empty;
+                new LayoutCtrls().ReadContrlConfig(form);
+                Assert.Equal("布局", label.Text);
+            }
+        }
+
+        [Fact]
+        public void Guest_RegisteredWithAPrizeOwnsTheWinAndIsFoundByAFormula()
+        {
+            PrizeInfo prize = DataLayerTests.AddPrize("一等奖", 1, 1);
+            MainConfigs.Config.GuestConfig.MaxDrawCount = 1;
+            using (frmMain main = MainWindowTests.OpenMainWindow())
+            using (frmGuest form = new frmGuest(prize))
+            {
+                form.Show();
+                form.Controls.Find("txtRealName", true)[0].Text = "张三";
+                form.Controls.Find("txtMobile", true)[0].Text = "13800000000";
+                ((System.Windows.Forms.Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(DB.ExecuteScalarInt("SELECT ID FROM t_Guests"), DB.ExecuteScalarInt("SELECT GuestID FROM GuestWinner"));
+
+            // A keyword search with only the open formulas as its guest conditions.
+            DB.ExecuteSql("INSERT INTO Formula (FormulaText, IsOpen) VALUES ('WinOrder >= 0', 1)");
+            MainConfigs.Config.GuestConfig.AddWay = 1;
+            Assert.Equal(1, new GuestWinner().GetWinners("一等奖", "一等奖奖品", "张").Rows.Count);
+        }
+
+        [Fact]
+        public void InputComboBox_AddsSelectsAndDeletesItems()
+        {
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            {
+                CustomCtrl.ComInputComboBox box = new CustomCtrl.ComInputComboBox();
+                form.Controls.Add(box);
+                form.Show();
+                System.Windows.Forms.Button add = (System.Windows.Forms.Button)box.Controls.Find("btnAdd", true)[0];
+                System.Windows.Forms.Button delete = (System.Windows.Forms.Button)box.Controls.Find("btnDel", true)[0];
+
+                // Added with no table bound yet, the item is shown.
+                box.cboBox.Text = "甲";
+                add.PerformClick();
+                Assert.Single(box.cboBox.Items);
+                Assert.Equal("甲", box.SelectedText);
+
+                DataTable empty = new DataTable();
+                empty.Columns.Add("Value");
+                empty.Columns.Add("Text");
+                box.SetBaseData(empty);
+                Assert.Equal(-1, box.SelectedIndex);
+
+                DataTable table = empty.Clone();
+                table.Rows.Add("1", "甲");
+                table.Rows.Add("2", "乙");
+                table.Rows.Add("3", "丙");
+                table.AcceptChanges();
+                box.SetBaseData(table);
+                box.SetItemValue("2", null);
+                Assert.Equal(1, box.SelectedIndex);
+
+                // Deleting the first item keeps the others, and a later delete takes the item shown.
+                box.SelectedIndex = 0;
+                delete.PerformClick();
+                Assert.Equal(2, box.cboBox.Items.Count);
+                box.SelectedIndex = 1;
+                box.Delete(null, null);
+                Assert.Equal(new[] { "乙" }, table.Select().Select(r => r["Text"].ToString()));
             }
         }
 
